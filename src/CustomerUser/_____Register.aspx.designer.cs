@@ -1,0 +1,41 @@
+namespace Fenroto.Logistics.Customer.Web.CustomerUser
+{
+    public partial class 顧客ユーザRegister
+    {
+        protected global::System.Web.UI.WebControls.TextBox txt顧客ユーザ_ログインID;
+        protected global::System.Web.UI.WebControls.RequiredFieldValidator vreq顧客ユーザ_ログインID;
+        protected global::AjaxControlToolkit.ValidatorCalloutExtender vcreq顧客ユーザ_ログインID;
+        protected global::System.Web.UI.WebControls.TextBox txt顧客ユーザ_姓;
+        protected global::System.Web.UI.WebControls.RequiredFieldValidator vreq顧客ユーザ_姓;
+        protected global::AjaxControlToolkit.ValidatorCalloutExtender vcreq顧客ユーザ_姓;
+        protected global::System.Web.UI.WebControls.TextBox txt顧客ユーザ_名;
+        protected global::System.Web.UI.WebControls.RequiredFieldValidator vreq顧客ユーザ_名;
+        protected global::AjaxControlToolkit.ValidatorCalloutExtender vcreq顧客ユーザ_名;
+        protected global::System.Web.UI.WebControls.TextBox txt顧客ユーザ_姓カナ;
+        protected global::System.Web.UI.WebControls.RequiredFieldValidator vreq顧客ユーザ_姓カナ;
+        protected global::AjaxControlToolkit.ValidatorCalloutExtender vcreq顧客ユーザ_姓カナ;
+        protected global::System.Web.UI.WebControls.TextBox txt顧客ユーザ_名カナ;
+        protected global::System.Web.UI.WebControls.RequiredFieldValidator vreq顧客ユーザ_名カナ;
+        protected global::AjaxControlToolkit.ValidatorCalloutExtender vcreq顧客ユーザ_名カナ;
+        protected global::System.Web.UI.WebControls.TextBox txt顧客ユーザ_メールアドレスPC;
+        protected global::System.Web.UI.WebControls.RequiredFieldValidator vreq顧客ユーザ_メールアドレスPC;
+        protected global::AjaxControlToolkit.ValidatorCalloutExtender vcreq顧客ユーザ_メールアドレスPC;
+        protected global::System.Web.UI.WebControls.TextBox txt顧客ユーザ_役職;
+        protected global::Fenroto.Common.Web.UI.Code.CodeDropDownList cdl顧客ユーザ_顧客権限;
+        protected global::System.Web.UI.WebControls.PlaceHolder plh顧客ユーザ_顧客組織ID;
+        protected global::System.Web.UI.WebControls.DropDownList ddl顧客ユーザ_顧客組織ID;
+        protected global::System.Web.UI.WebControls.RequiredFieldValidator vreq顧客ユーザ_顧客組織ID;
+        protected global::AjaxControlToolkit.ValidatorCalloutExtender vcreq顧客ユーザ_顧客組織ID;
+        protected global::System.Web.UI.WebControls.PlaceHolder plh顧客ユーザ_メニューグループID;
+        protected global::System.Web.UI.WebControls.DropDownList ddl顧客ユーザ_メニューグループID;
+        protected global::System.Web.UI.WebControls.RequiredFieldValidator vreq顧客ユーザ_メニューグループID;
+        protected global::AjaxControlToolkit.ValidatorCalloutExtender vcreq顧客ユーザ_メニューグループID;
+        protected global::System.Web.UI.WebControls.TextBox txt顧客ユーザ_パスワード;
+        protected global::System.Web.UI.WebControls.RequiredFieldValidator vreq顧客ユーザ_パスワード;
+        protected global::AjaxControlToolkit.ValidatorCalloutExtender vcreq顧客ユーザ_パスワード;
+        protected global::Fenroto.Common.Web.UI.TextBox.MultiLineTextBox txa顧客ユーザ_備考;
+        protected global::Fenroto.Logistics.Common.Web.CoolButton clbtn登録;
+        protected global::Fenroto.Logistics.Common.Web.CoolButton clbtnリセット;
+        protected global::Fenroto.Logistics.Common.Web.CoolButton clbtn戻る;
+    }
+}

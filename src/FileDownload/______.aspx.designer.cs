@@ -1,0 +1,17 @@
+namespace Fenroto.Logistics.Customer.Web.FileDownload
+{
+	public partial class ダウンロード
+	{
+		protected global::System.Web.UI.WebControls.Label lblレイアウト_レイアウト名;
+		protected global::Fenroto.Common.Web.UI.Date.MaskedDateBox mdxファイル_更新日From;
+		protected global::Fenroto.Common.Web.UI.Date.MaskedDateBox mdxファイル_更新日To;
+		protected global::Fenroto.Logistics.Common.Web.CoolButton clbtn検索;
+		protected global::Fenroto.Logistics.Common.Web.CoolButton clbtnリセット;
+		protected global::System.Web.UI.WebControls.PlaceHolder plhファイルList;
+		protected global::Fenroto.Common.Web.UI.Misc.PageSize uctlファイルPageSize;
+		protected global::System.Web.UI.WebControls.Label lblファイルAllCount;
+		protected global::System.Web.UI.WebControls.Label lblファイルCountUnit;
+		protected global::System.Web.UI.WebControls.DataGrid dgdファイルList;
+		protected global::Fenroto.Logistics.Common.Web.CoolButton clbtnダウンロード;
+	}
+}

@@ -1,0 +1,33 @@
+namespace Fenroto.Logistics.Customer.Web.ItemKeyword {
+
+	public partial class 商品キーワードModify {
+
+		protected global::System.Web.UI.WebControls.TextBox txt商品キーワード_商品キーワード名;
+
+		protected global::System.Web.UI.WebControls.RequiredFieldValidator vreq商品キーワード_商品キーワード名;
+
+		protected global::AjaxControlToolkit.ValidatorCalloutExtender vcreq商品キーワード_商品キーワード名;
+
+		protected global::System.Web.UI.WebControls.TextBox txt商品キーワード_表示順;
+
+		protected global::System.Web.UI.WebControls.RequiredFieldValidator vreq商品キーワード_表示順;
+
+		protected global::System.Web.UI.WebControls.CompareValidator vcmp商品キーワード_表示順;
+
+		protected global::AjaxControlToolkit.ValidatorCalloutExtender vcreq商品キーワード_表示順;
+
+		protected global::AjaxControlToolkit.ValidatorCalloutExtender vccmp商品キーワード_表示順;
+
+		protected global::System.Web.UI.WebControls.Label lbl商品キーワード_商品キーワードID;
+
+		protected global::System.Web.UI.WebControls.Label lbl商品キーワード_更新日;
+
+		protected global::Fenroto.Logistics.Common.Web.CoolButton clbtn修正;
+
+		protected global::Fenroto.Logistics.Common.Web.CoolButton clbtnリセット;
+
+		protected global::Fenroto.Logistics.Common.Web.CoolButton clbtn削除;
+
+		protected global::Fenroto.Logistics.Common.Web.CoolButton clbtn戻る;
+	}
+}
