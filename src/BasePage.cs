@@ -4,16 +4,11 @@ using System.Web.UI;
 using System.Web;
 using System.Web.UI.WebControls;
 using Fenroto.Common;
-using Fenroto.Common.Util.Log;
 using Fenroto.Common.Util;
 using System.Web.UI.HtmlControls;
 using AjaxControlToolkit;
-using Fenroto.Common.Util.IO;
-using Fenroto.Common.Web.Data;
 using Fenroto.Common.Web.Util;
 using Fenroto.Logistics.Common;
-using Fenroto.Common.Web.Util.Validate;
-using Fenroto.Logistics.Common.Web.Util;
 
 /*
     【システム機能】

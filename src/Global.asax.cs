@@ -4,7 +4,6 @@ using System.Reflection;
 using Fenroto.Logistics.Customer.Common.Constant;
 using Fenroto.Common.Web.UI.Misc;
 using Fenroto.Logistics.Common;
-using Fenroto.Common.Web.UI.Batch;
 using Fenroto.Logistics.Customer.Common.Orm;
 using Fenroto.Logistics.Customer.Common.Orm.Base;
 using Fenroto.Common.Web;

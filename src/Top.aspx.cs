@@ -16,7 +16,6 @@ using Fenroto.Logistics.Common;
 
 using Fenroto.Logistics.Customer.Common;
 using Fenroto.Logistics.Customer.Common.Constant;
-using Fenroto.Logistics.Customer.Common.Exceptions;
 using Fenroto.Logistics.Customer.Common.Logic;
 using Fenroto.Logistics.Customer.Common.Orm;
 using Fenroto.Logistics.Customer.Common.Orm.Base;
@@ -179,6 +178,24 @@ namespace Fenroto.Logistics.Customer.Web
                 // The board list is built only on the first load of the grid, not on postback.
                 Create掲示板List();
             }
+        }
+
+        /// <summary>
+        /// Binds the board to the posts published today (an empty start or end date leaves that side open),
+        /// newest first; when there are none, shows the message instead of the list.
+        /// </summary>
+        private void Create掲示板List()
+        {
+            var 掲示板LVOList = new 掲示板Logic(SessionLoginUser).Get掲示板LVOList(null, new SortInfo("掲示板.掲載開始日", SortOrderType.Desc))
+                .Where(lvo => !(lvo.掲載開始日.HasValue && lvo.掲載開始日.Value > DateTime.Today)
+                    && !(lvo.掲載終了日.HasValue && lvo.掲載終了日.Value < DateTime.Today))
+                .Select(lvo => new 掲示板Data { 掲示板_タイトル名 = lvo.タイトル名, 掲示板_コメント = lvo.コメント })
+                .ToList();
+
+            plh掲示板List.Visible = 掲示板LVOList.Count > 0;
+            lbl掲示板メッセージ.Visible = 掲示板LVOList.Count == 0;
+            dgd掲示板List.DataSource = 掲示板LVOList;
+            dgd掲示板List.DataBind();
         }
 
         private void SetUpPage()

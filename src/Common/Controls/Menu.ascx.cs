@@ -13,8 +13,6 @@ using Fenroto.Common.Data;
 using Fenroto.Common.Web;
 using Fenroto.Common.Web.Util;
 
-using Fenroto.Logistics.Common.Orm;
-using Fenroto.Logistics.Common.Logic;
 
 using Fenroto.Logistics.Customer.Common.Orm;
 using Fenroto.Logistics.Customer.Common.Logic;
@@ -115,6 +113,15 @@ namespace Fenroto.Logistics.Customer.Web.Common.Controls
         private static void Join顧客ユーザ(顧客ユーザDAO 顧客ユーザDAO)
         {
             顧客ユーザDAO.LeftOuterJoin顧客組織();
+        }
+
+        /// <summary>
+        /// The menu rows, one per サブメニュー, grouped by トップメニュー in display order.
+        /// </summary>
+        private List<トップメニューLVO> Getメニュー()
+        {
+            return new トップメニューLogic(BasePage.SessionLoginUser).GetトップメニューLVOList(null,
+                new SortInfo("トップメニュー.表示順, トップメニュー.トップメニューID, サブメニュー.表示順", SortOrderType.Asc), null, 0, true, Join);
         }
 
         protected void TopMenu_MenuItemClick(object sender, MenuEventArgs e)

@@ -1,0 +1,193 @@
+-- Schema of the customer site (PostgreSQL). Tables follow the ORM families: one table per family,
+-- one column per VO property; string keys come from the sequence named <table>ID.
+
+-- SQL Server's ISNULL, which the first commit's SQL uses.
+CREATE FUNCTION isnull(bigint, bigint) RETURNS bigint AS 'SELECT COALESCE($1, $2)' LANGUAGE SQL IMMUTABLE;
+CREATE FUNCTION isnull(numeric, numeric) RETURNS numeric AS 'SELECT COALESCE($1, $2)' LANGUAGE SQL IMMUTABLE;
+CREATE FUNCTION isnull(text, text) RETURNS text AS 'SELECT COALESCE($1, $2)' LANGUAGE SQL IMMUTABLE;
+
+-- 運用ユーザ: the warehouse's operators who log in to the customer site.
+CREATE SEQUENCE 運用ユーザID;
+CREATE TABLE 運用ユーザ (
+  運用ユーザID text PRIMARY KEY DEFAULT nextval('運用ユーザID')::text,
+  ログインID text NOT NULL UNIQUE,
+  パスワード text NOT NULL,
+  姓 text NOT NULL,
+  名 text,
+  更新日 timestamp
+);
+
+CREATE SEQUENCE メニューグループID;
+CREATE TABLE メニューグループ (
+  メニューグループID text PRIMARY KEY,
+  メニューグループ名 text NOT NULL,
+  表示順 int
+);
+
+CREATE SEQUENCE 顧客組織ID;
+CREATE TABLE 顧客組織 (
+  顧客組織ID text PRIMARY KEY,
+  組織コード text NOT NULL,
+  組織名 text NOT NULL,
+  親組織ID text,
+  階層 int,
+  表示順 int,
+  郵便番号1 text,
+  郵便番号2 text,
+  都道府県 text,
+  住所1 text,
+  住所2 text,
+  住所3 text,
+  電話番号 text,
+  FAX番号 text,
+  メールアドレス text,
+  メニューグループID text,
+  備考 text,
+  更新日 timestamp
+);
+
+CREATE SEQUENCE 顧客ユーザID;
+CREATE TABLE 顧客ユーザ (
+  顧客ユーザID text PRIMARY KEY,
+  ログインID text NOT NULL UNIQUE,
+  姓 text NOT NULL,
+  名 text,
+  姓カナ text,
+  名カナ text,
+  メールアドレスPC text,
+  役職 text,
+  顧客権限 text,
+  顧客組織ID text,
+  メニューグループID text,
+  パスワード text NOT NULL,
+  備考 text,
+  ロック text DEFAULT '0',
+  ログイン失敗回数 int DEFAULT 0,
+  最終ログイン日時 timestamp,
+  表示 text DEFAULT '1',
+  更新日 timestamp
+);
+
+-- Everyone who can log in: operators and customer users.
+CREATE VIEW ユーザ AS
+  SELECT 運用ユーザID AS ユーザID, ログインID, パスワード, '運用ユーザ'::text AS ユーザ区分, 姓, 名, NULL::text AS 顧客権限 FROM 運用ユーザ
+  UNION ALL
+  SELECT 顧客ユーザID, ログインID, パスワード, '顧客ユーザ'::text, 姓, 名, 顧客権限 FROM 顧客ユーザ;
+
+CREATE SEQUENCE メニューID;
+CREATE TABLE メニュー (
+  メニューID text PRIMARY KEY,
+  メニュー名 text NOT NULL,
+  URL text,
+  アセンブリ名 text,
+  備考 text,
+  更新日 timestamp
+);
+
+CREATE TABLE トップメニュー (
+  トップメニューID text PRIMARY KEY,
+  トップメニュー名 text NOT NULL,
+  メニューID text,
+  表示順 int
+);
+
+CREATE TABLE サブメニュー (
+  サブメニューID text PRIMARY KEY,
+  トップメニューID text NOT NULL,
+  サブメニュー名 text NOT NULL,
+  メニューID text NOT NULL,
+  表示順 int
+);
+
+CREATE TABLE システム設定 (
+  システム設定コード text PRIMARY KEY,
+  システム設定カテゴリ text,
+  システム設定名 text NOT NULL,
+  設定値1 text,
+  設定値2 text,
+  設定値3 text,
+  備考 text,
+  更新日 timestamp
+);
+
+CREATE TABLE 名称種別 (
+  名称種別コード text PRIMARY KEY,
+  名称種別名 text NOT NULL,
+  更新日 timestamp
+);
+
+CREATE TABLE 名称 (
+  名称種別コード text NOT NULL,
+  名称コード text NOT NULL,
+  名称値1 text,
+  名称値2 text,
+  名称値3 text,
+  表示順 int,
+  初期表示 text,
+  表示 text,
+  PRIMARY KEY (名称種別コード, 名称コード)
+);
+
+CREATE SEQUENCE 掲示板ID;
+CREATE TABLE 掲示板 (
+  掲示板ID text PRIMARY KEY,
+  タイトル名 text NOT NULL,
+  重要度 text,
+  掲載開始日 timestamp,
+  掲載終了日 timestamp,
+  コメント text,
+  更新日 timestamp
+);
+
+CREATE SEQUENCE 商品ID;
+CREATE TABLE 商品 (
+  商品ID text PRIMARY KEY,
+  商品コード text,
+  商品名 text,
+  在庫管理 text
+);
+
+CREATE SEQUENCE 注文ID;
+CREATE TABLE 注文 (
+  注文ID text PRIMARY KEY,
+  注文コード text,
+  ステータス text,
+  更新日 timestamp
+);
+
+CREATE SEQUENCE 注文明細ID;
+CREATE TABLE 注文明細 (
+  注文明細ID text PRIMARY KEY,
+  注文ID text NOT NULL,
+  商品ID text,
+  数量 int
+);
+
+CREATE SEQUENCE 出荷ID;
+CREATE TABLE 出荷 (
+  出荷ID text PRIMARY KEY,
+  注文ID text,
+  出荷日 timestamp
+);
+
+CREATE SEQUENCE 出荷明細ID;
+CREATE TABLE 出荷明細 (
+  出荷明細ID text PRIMARY KEY,
+  出荷ID text NOT NULL,
+  注文明細ID text,
+  数量 int
+);
+
+CREATE SEQUENCE 入庫ID;
+CREATE TABLE 入庫 (
+  入庫ID text PRIMARY KEY,
+  入庫日 timestamp
+);
+
+CREATE SEQUENCE 入庫明細ID;
+CREATE TABLE 入庫明細 (
+  入庫明細ID text PRIMARY KEY,
+  入庫ID text NOT NULL,
+  商品ID text,
+  数量 int
+);

@@ -1,0 +1,9 @@
+<%@ Page Language="C#" EnableSessionState="ReadOnly" %>
+<!DOCTYPE html>
+<html>
+<head><meta charset="utf-8" /><title>お客様サイト</title></head>
+<body>
+    <p class="message-error">システムを開始できませんでした。しばらくしてから、もう一度お試しください。</p>
+    <p><a href="<%= ResolveUrl("~/Login.aspx") %>">ログイン画面へ</a></p>
+</body>
+</html>

@@ -1,0 +1,1 @@
+<%@ Application Language="C#" Inherits="Fenroto.Logistics.Customer.Web.Global" %>
