@@ -1,0 +1,120 @@
+using System.Diagnostics;
+using System.Net;
+using System.Text.RegularExpressions;
+
+namespace Tests;
+
+/// <summary>
+/// What a browser without scripts does with a WebForms page: GET it, keep cookies, post the form back
+/// with its hidden and input fields, changed fields and the clicked button, follow redirects.
+/// </summary>
+public class WebForm
+{
+    public static readonly string Site = Environment.GetEnvironmentVariable("SITE_URL") ?? "http://127.0.0.1:8090/";
+    private readonly HttpClient client = new(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = true });
+
+    public string Url { get; private set; } = "";
+    public string Html { get; private set; } = "";
+
+    public WebForm Get(string path)
+    {
+        return Read(client.GetAsync(new Uri(new Uri(Site), path)).Result);
+    }
+
+    /// <summary>Posts the form back: its fields, the changes (by the end of the field's name), and the button (by the end of its name).</summary>
+    public WebForm Post(string button = null, Dictionary<string, string> changes = null, string eventTarget = null, string eventArgument = "")
+    {
+        var fields = Fields();
+        foreach (var change in changes ?? new())
+        {
+            string name = fields.Keys.FirstOrDefault(k => k == change.Key || k.EndsWith("$" + change.Key))
+                ?? throw new ArgumentException($"No field {change.Key} in {Url}");
+            fields[name] = change.Value;
+        }
+        if (button != null)
+        {
+            var m = Regex.Match(Html, $"<input[^>]*type=\"submit\"[^>]*name=\"([^\"]*\\$?{Regex.Escape(button)})\"[^>]*value=\"([^\"]*)\"");
+            if (!m.Success) throw new ArgumentException($"No button {button} in {Url}");
+            fields[WebUtility.HtmlDecode(m.Groups[1].Value)] = WebUtility.HtmlDecode(m.Groups[2].Value);
+        }
+        if (eventTarget != null)
+        {
+            fields["__EVENTTARGET"] = eventTarget;
+            fields["__EVENTARGUMENT"] = eventArgument;
+        }
+        return Read(client.PostAsync(Url, new FormUrlEncodedContent(fields)).Result);
+    }
+
+    private WebForm Read(HttpResponseMessage response)
+    {
+        Url = response.RequestMessage!.RequestUri!.ToString();
+        Html = response.Content.ReadAsStringAsync().Result;
+        return this;
+    }
+
+    /// <summary>The form's fields as a browser would send them (checked boxes, selected options, text).</summary>
+    public Dictionary<string, string> Fields()
+    {
+        var fields = new Dictionary<string, string>();
+        foreach (Match m in Regex.Matches(Html, "<input([^>]*)>"))
+        {
+            string a = m.Groups[1].Value;
+            string name = Attr(a, "name"), type = Attr(a, "type") ?? "text";
+            if (name == null || type is "submit" or "button" or "image" or "file") continue;
+            if (type is "checkbox" or "radio" && !a.Contains("checked")) continue;
+            fields[name] = Attr(a, "value") ?? (type == "checkbox" ? "on" : "");
+        }
+        foreach (Match m in Regex.Matches(Html, "<select([^>]*)>(.*?)</select>", RegexOptions.Singleline))
+        {
+            string name = Attr(m.Groups[1].Value, "name");
+            var selected = Regex.Match(m.Groups[2].Value, "<option[^>]*selected=\"selected\"[^>]*value=\"([^\"]*)\"");
+            var first = Regex.Match(m.Groups[2].Value, "<option[^>]*value=\"([^\"]*)\"");
+            if (name != null) fields[name] = WebUtility.HtmlDecode((selected.Success ? selected : first).Groups[1].Value);
+        }
+        foreach (Match m in Regex.Matches(Html, "<textarea([^>]*)>(.*?)</textarea>", RegexOptions.Singleline))
+        {
+            string name = Attr(m.Groups[1].Value, "name");
+            if (name != null) fields[name] = WebUtility.HtmlDecode(m.Groups[2].Value.TrimStart('\r', '\n'));
+        }
+        return fields;
+    }
+
+    private static string Attr(string attributes, string name)
+    {
+        var m = Regex.Match(attributes, $"\\b{name}=\"([^\"]*)\"");
+        return m.Success ? WebUtility.HtmlDecode(m.Groups[1].Value) : null;
+    }
+
+    /// <summary>The text of the element whose id ends with the ID (a label's span, a cell...).</summary>
+    public string Text(string id)
+    {
+        var m = Regex.Match(Html, $"<(\\w+)[^>]*id=\"[^\"]*{Regex.Escape(id)}\"[^>]*>(.*?)</\\1>", RegexOptions.Singleline);
+        return m.Success ? WebUtility.HtmlDecode(Regex.Replace(m.Groups[2].Value, "<[^>]+>", "")).Trim() : null;
+    }
+
+    public bool Has(string text) => WebUtility.HtmlDecode(Html).Contains(text);
+
+    /// <summary>Logs in through Login.aspx.</summary>
+    public static WebForm LogIn(string loginId, string password)
+    {
+        var form = new WebForm().Get("Login.aspx");
+        return form.Post("cbtnログイン", new() { ["txtログインID"] = loginId, ["txtパスワード"] = password });
+    }
+}
+
+/// <summary>Rows the warehouse side records, written straight into the test database.</summary>
+public static class Db
+{
+    public static string Exec(string sql)
+    {
+        var psi = new ProcessStartInfo("psql", $"-h 127.0.0.1 -U logistics -d {Environment.GetEnvironmentVariable("TEST_DB") ?? "logistics_test"} -qAt -v ON_ERROR_STOP=1 -c \"{sql.Replace("\"", "\\\"")}\"")
+        { RedirectStandardOutput = true, RedirectStandardError = true };
+        psi.Environment["PGPASSWORD"] = "logistics";
+        using var p = Process.Start(psi)!;
+        string output = p.StandardOutput.ReadToEnd();
+        string error = p.StandardError.ReadToEnd();
+        p.WaitForExit();
+        if (p.ExitCode != 0) throw new InvalidOperationException(error);
+        return output.Trim();
+    }
+}
