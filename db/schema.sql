@@ -191,3 +191,37 @@ CREATE TABLE 入庫明細 (
   商品ID text,
   数量 int
 );
+
+CREATE SEQUENCE 仕入先ID;
+CREATE TABLE 仕入先 (
+  仕入先ID text PRIMARY KEY,
+  仕入先コード text NOT NULL,
+  仕入先名 text NOT NULL,
+  仕入先名カナ text,
+  郵便番号1 text,
+  郵便番号2 text,
+  都道府県 text,
+  住所1 text,
+  住所2 text,
+  住所3 text,
+  電話番号 text,
+  FAX番号 text,
+  メールアドレス text,
+  ホームページ text,
+  備考 text,
+  表示 text DEFAULT '1',
+  更新日 timestamp
+);
+
+CREATE SEQUENCE 仕入先担当者ID;
+CREATE TABLE 仕入先担当者 (
+  仕入先担当者ID text PRIMARY KEY,
+  仕入先ID text NOT NULL,
+  仕入先担当者名 text NOT NULL,
+  仕入先担当者名カナ text,
+  部署 text,
+  役職 text,
+  電話番号 text,
+  FAX番号 text,
+  備考 text
+);

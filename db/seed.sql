@@ -101,3 +101,7 @@ INSERT INTO トップメニュー (トップメニューID, トップメニュ�
   ('4', '入庫', NULL, 4),
   ('5', '在庫', NULL, 5),
   ('6', 'ファイル', NULL, 6);
+
+-- Suppliers (issue 3)
+INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m3-1', '仕入先', '~/Supplier/仕入先Search.aspx');
+INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m3-1', '2', '仕入先', 'm3-1', 10);

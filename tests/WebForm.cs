@@ -28,6 +28,7 @@ public class WebForm
         foreach (var change in changes ?? new())
         {
             string name = fields.Keys.FirstOrDefault(k => k == change.Key || k.EndsWith("$" + change.Key))
+                ?? Regex.Matches(Html, "name=\"([^\"]*\\$" + Regex.Escape(change.Key) + ")\"").Select(m => WebUtility.HtmlDecode(m.Groups[1].Value)).FirstOrDefault() // an unchecked box
                 ?? throw new ArgumentException($"No field {change.Key} in {Url}");
             fields[name] = change.Value;
         }

@@ -116,5 +116,36 @@ using Fenroto.Logistics.Customer.Common.Orm;
         private new void SetUpPage()
         {
         }
+
+        /// <summary>
+        /// 検索条件を画面に設定します。
+        /// </summary>
+        private void SetUpData(仕入先CVO cvo)
+        {
+            txt仕入先_仕入先コード.Text = cvo.仕入先コード.LikeMiddle;
+            txt仕入先_仕入先名.Text = cvo.仕入先名.LikeMiddle;
+            txt仕入先_仕入先名カナ.Text = cvo.仕入先名カナ.LikeMiddle;
+            cdl仕入先_都道府県.SelectedValue = cvo.都道府県.Equal;
+            txt仕入先_住所1.Text = cvo.住所1.LikeMiddle;
+            txt仕入先_電話番号.Text = cvo.電話番号.LikeMiddle;
+            // Checked means hidden suppliers are included, i.e. no 表示 condition.
+            chk仕入先_表示.Checked = cvo.表示.Equal == null;
+        }
+
+        /// <summary>
+        /// 画面の内容から検索条件を作成します。
+        /// </summary>
+        private 仕入先CVO CreateCVO()
+        {
+            var cvo = new 仕入先CVO();
+            cvo.仕入先コード.LikeMiddle = Fenroto.Common.Util.StringUtil.TrimToNull(txt仕入先_仕入先コード.Text);
+            cvo.仕入先名.LikeMiddle = Fenroto.Common.Util.StringUtil.TrimToNull(txt仕入先_仕入先名.Text);
+            cvo.仕入先名カナ.LikeMiddle = Fenroto.Common.Util.StringUtil.TrimToNull(txt仕入先_仕入先名カナ.Text);
+            cvo.都道府県.Equal = Fenroto.Common.Util.StringUtil.TrimToNull(cdl仕入先_都道府県.SelectedValue);
+            cvo.住所1.LikeMiddle = Fenroto.Common.Util.StringUtil.TrimToNull(txt仕入先_住所1.Text);
+            cvo.電話番号.LikeMiddle = Fenroto.Common.Util.StringUtil.TrimToNull(txt仕入先_電話番号.Text);
+            cvo.表示.Equal = chk仕入先_表示.Checked ? null : "1";
+            return cvo;
+        }
     }
 }

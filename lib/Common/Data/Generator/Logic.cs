@@ -233,10 +233,12 @@ namespace Fenroto.Common.Data.Generator
                 meta.Key.SetValue(row, new StringValue(SequenceUtil.Nextval(meta.Table + "ID", db)), null);
             }
             Stamp(row, meta, true);
+            // Empty columns are left out, so the table's defaults apply.
+            var columns = meta.Columns.Where(c => ((BaseValue)c.GetValue(row, null)).HasValue).ToList();
             var parameters = new Parameters();
-            foreach (var c in meta.Columns) parameters.Add("@" + c.Name, ((BaseValue)c.GetValue(row, null)).RawValue);
+            foreach (var c in columns) parameters.Add("@" + c.Name, ((BaseValue)c.GetValue(row, null)).RawValue);
             db.ExecuteNonQuery(string.Format("INSERT INTO {0} ({1}) VALUES ({2})", meta.Table,
-                string.Join(", ", meta.Columns.Select(c => c.Name)), string.Join(", ", meta.Columns.Select(c => "@" + c.Name))), parameters);
+                string.Join(", ", columns.Select(c => c.Name)), string.Join(", ", columns.Select(c => "@" + c.Name))), parameters);
             if (withChildren) SaveChildren(db, row, meta, (string)(StringValue)meta.GetKey(row));
         }
 

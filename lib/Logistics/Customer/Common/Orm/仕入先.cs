@@ -1,0 +1,106 @@
+// Generated from the family spec: the table family 仕入先 (columns, joins, conditions, queries).
+using System;
+using System.Collections.Generic;
+using Fenroto.Common.Data;
+using Fenroto.Common.Data.Generator;
+using Fenroto.Common.Data.Generator.CondValue;
+using Fenroto.Common.Data.Generator.Value;
+using Fenroto.Logistics.Common;
+using Fenroto.Logistics.Customer.Common.Orm;
+
+namespace Fenroto.Logistics.Customer.Common.Orm.Base
+{
+    [Serializable]
+    public class Base仕入先VO : BaseRow
+    {
+        public StringValue 仕入先ID { get { return Get<StringValue>(); } set { Set(value); } }
+        public StringValue 仕入先コード { get { return Get<StringValue>(); } set { Set(value); } }
+        public StringValue 仕入先名 { get { return Get<StringValue>(); } set { Set(value); } }
+        public StringValue 仕入先名カナ { get { return Get<StringValue>(); } set { Set(value); } }
+        public StringValue 郵便番号1 { get { return Get<StringValue>(); } set { Set(value); } }
+        public StringValue 郵便番号2 { get { return Get<StringValue>(); } set { Set(value); } }
+        public StringValue 都道府県 { get { return Get<StringValue>(); } set { Set(value); } }
+        public StringValue 住所1 { get { return Get<StringValue>(); } set { Set(value); } }
+        public StringValue 住所2 { get { return Get<StringValue>(); } set { Set(value); } }
+        public StringValue 住所3 { get { return Get<StringValue>(); } set { Set(value); } }
+        public StringValue 電話番号 { get { return Get<StringValue>(); } set { Set(value); } }
+        public StringValue FAX番号 { get { return Get<StringValue>(); } set { Set(value); } }
+        public StringValue メールアドレス { get { return Get<StringValue>(); } set { Set(value); } }
+        public StringValue ホームページ { get { return Get<StringValue>(); } set { Set(value); } }
+        public StringValue 備考 { get { return Get<StringValue>(); } set { Set(value); } }
+        public StringValue 表示 { get { return Get<StringValue>(); } set { Set(value); } }
+        public DateTimeValue 更新日 { get { return Get<DateTimeValue>(); } set { Set(value); } }
+    }
+}
+
+namespace Fenroto.Logistics.Customer.Common.Orm
+{
+    [Serializable]
+    public partial class 仕入先VO : Base.Base仕入先VO
+    {
+        public List<仕入先担当者VO> 仕入先担当者List { get { return Get<List<仕入先担当者VO>>(); } set { Set(value); } }
+        public bool Has仕入先担当者List { get { return Has("仕入先担当者List"); } }
+    }
+
+    [Serializable]
+    public partial class 仕入先LVO : 仕入先VO
+    {
+    }
+
+    [Serializable]
+    public partial class 仕入先CVO : BaseCVO
+    {
+        public StringCondValue 仕入先ID { get { return Get<StringCondValue>(); } set { Set(value); } }
+        public StringCondValue 仕入先コード { get { return Get<StringCondValue>(); } set { Set(value); } }
+        public StringCondValue 仕入先名 { get { return Get<StringCondValue>(); } set { Set(value); } }
+        public StringCondValue 仕入先名カナ { get { return Get<StringCondValue>(); } set { Set(value); } }
+        public StringCondValue 郵便番号1 { get { return Get<StringCondValue>(); } set { Set(value); } }
+        public StringCondValue 郵便番号2 { get { return Get<StringCondValue>(); } set { Set(value); } }
+        public StringCondValue 都道府県 { get { return Get<StringCondValue>(); } set { Set(value); } }
+        public StringCondValue 住所1 { get { return Get<StringCondValue>(); } set { Set(value); } }
+        public StringCondValue 住所2 { get { return Get<StringCondValue>(); } set { Set(value); } }
+        public StringCondValue 住所3 { get { return Get<StringCondValue>(); } set { Set(value); } }
+        public StringCondValue 電話番号 { get { return Get<StringCondValue>(); } set { Set(value); } }
+        public StringCondValue FAX番号 { get { return Get<StringCondValue>(); } set { Set(value); } }
+        public StringCondValue メールアドレス { get { return Get<StringCondValue>(); } set { Set(value); } }
+        public StringCondValue ホームページ { get { return Get<StringCondValue>(); } set { Set(value); } }
+        public StringCondValue 備考 { get { return Get<StringCondValue>(); } set { Set(value); } }
+        public StringCondValue 表示 { get { return Get<StringCondValue>(); } set { Set(value); } }
+        public DateTimeCondValue 更新日 { get { return Get<DateTimeCondValue>(); } set { Set(value); } }
+        public 仕入先担当者CVO 仕入先担当者 { get { return Get<仕入先担当者CVO>(); } set { Set(value); } }
+    }
+
+    public partial class 仕入先DAO : BaseDAO<仕入先LVO>
+    {
+    }
+}
+
+namespace Fenroto.Logistics.Customer.Common.Logic.Base
+{
+    public partial class Base仕入先Logic : BaseLogic<仕入先VO, 仕入先LVO, 仕入先CVO, 仕入先DAO>
+    {
+        public Base仕入先Logic(LoginUser loginUser, DBUtil dbUtil) : base(loginUser, dbUtil)
+        {
+        }
+
+        public List<仕入先LVO> Get仕入先LVOList(仕入先CVO cvo = null, SortInfo sortInfo = null, int? maxRows = null, int startRow = 0, bool isLazy = true, Join join = null)
+        {
+            return GetList(cvo, sortInfo, maxRows, startRow, join);
+        }
+
+        public 仕入先LVO Get仕入先LVO(string id, bool isLazy = true, Join join = null)
+        {
+            return GetByPK(id, join);
+        }
+    }
+}
+
+namespace Fenroto.Logistics.Customer.Common.Logic
+{
+    public partial class 仕入先Logic : Base.Base仕入先Logic
+    {
+        public 仕入先Logic(LoginUser loginUser, DBUtil dbUtil = null) : base(loginUser, dbUtil)
+        {
+        }
+    }
+}
