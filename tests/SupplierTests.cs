@@ -25,7 +25,7 @@ public class SupplierTests
     private static WebForm Search(string code, Dictionary<string, string> more = null)
     {
         var fields = new Dictionary<string, string>(more ?? new()) { ["txt仕入先_仕入先コード"] = code };
-        return WebForm.LogIn("admin", "admin").Get("Supplier/仕入先Search.aspx").Post("clbtn検索", fields);
+        return Click(WebForm.LogIn("admin", "admin"), "仕入先").Post("clbtn検索", fields);
     }
 
     private static string Contacts(string code) =>

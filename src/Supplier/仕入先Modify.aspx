@@ -46,5 +46,5 @@
 </asp:Content>
 <asp:Content ContentPlaceHolderID="cplhMasterFooterRight" runat="server">
     <fl:CoolButton ID="clbtn修正" runat="server" Text="修正" OnClick="clbtn修正_Click" />
-    <fl:CoolButton ID="clbtn削除" runat="server" Text="削除" OnClick="clbtn削除_Click" CausesValidation="false" OnClientClick="return confirm('削除しますか？');" />
+    <fl:CoolButton ID="clbtn削除" runat="server" Text="削除" OnClick="clbtn削除_Click" CausesValidation="false" />
 </asp:Content>
