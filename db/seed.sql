@@ -101,3 +101,13 @@ INSERT INTO トップメニュー (トップメニューID, トップメニュ�
   ('4', '入庫', NULL, 4),
   ('5', '在庫', NULL, 5),
   ('6', 'ファイル', NULL, 6);
+
+-- Issue 5: bulletin board, product keywords and system settings in the マスタ menu.
+INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES
+  ('m5-1', '掲示板', '~/BulletinBoard/掲示板List.aspx'),
+  ('m5-2', '商品キーワード', '~/ItemKeyword/商品キーワードList.aspx'),
+  ('m5-3', 'システム設定', '~/SystemSetting/システム設定SearchList.aspx');
+INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES
+  ('m5-1', '2', '掲示板', 'm5-1', 51),
+  ('m5-2', '2', '商品キーワード', 'm5-2', 52),
+  ('m5-3', '2', 'システム設定', 'm5-3', 53);

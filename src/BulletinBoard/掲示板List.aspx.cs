@@ -6,10 +6,8 @@ using System.Web.UI.WebControls;
 using Fenroto.Common.Data;
 using Fenroto.Common.Web;
 using Fenroto.Common.Web.Util;
-using Fenroto.Common.Web.UI.DataGridColumn;
 using Fenroto.Common.Web.UI.Misc;
 using Fenroto.Logistics.Common.Web;
-using Fenroto.Logistics.Common.Web.Util;
 using Fenroto.Logistics.Customer.Common.Logic;
 
 namespace Fenroto.Logistics.Customer.Web.BulletinBoard {

@@ -62,7 +62,7 @@ namespace Fenroto.Logistics.Customer.Web.BulletinBoard
             // any other exception is not caught here.
             try
             {
-                new 掲示板Logic(base.SessionLoginUser).Register(CreateVO());
+                new 掲示板Logic(SessionLoginUser).Register(CreateVO());
             }
             catch (UserException ex)
             {
