@@ -191,3 +191,11 @@ CREATE TABLE 入庫明細 (
   商品ID text,
   数量 int
 );
+
+CREATE SEQUENCE 商品キーワードID;
+CREATE TABLE 商品キーワード (
+  商品キーワードID text PRIMARY KEY,
+  商品キーワード名 text NOT NULL,
+  表示順 int NOT NULL,
+  更新日 timestamp
+);

@@ -7,10 +7,8 @@ using System.Web.UI.WebControls;
 
 using Fenroto.Common.Data;
 using Fenroto.Common.Web;
-using Fenroto.Common.Web.UI.Header;
 using Fenroto.Common.Web.UI.Misc;
 using Fenroto.Common.Web.Util;
-using Fenroto.Common.Web.UI.Footer;
 using Fenroto.Logistics.Common.Web;
 using Fenroto.Logistics.Customer.Common.Logic;
 using Fenroto.Logistics.Customer.Common.Orm;

@@ -1,0 +1,25 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/SiteMaster.Master" Inherits="Fenroto.Logistics.Customer.Web.ItemKeyword.商品キーワードRegister" Title="商品キーワード登録" %>
+<asp:Content ContentPlaceHolderID="cplhMasterHeader" runat="server"><h1>商品キーワード登録</h1></asp:Content>
+<asp:Content ContentPlaceHolderID="cplhMasterContent" runat="server">
+    <table>
+        <tr><th>商品キーワード名</th><td>
+            <asp:TextBox ID="txt商品キーワード_商品キーワード名" runat="server" />
+            <asp:RequiredFieldValidator ID="vreq商品キーワード_商品キーワード名" runat="server" ControlToValidate="txt商品キーワード_商品キーワード名" ErrorMessage="商品キーワード名を入力してください。" Text="商品キーワード名を入力してください。" Display="Dynamic" />
+            <ajaxToolkit:ValidatorCalloutExtender ID="vcreq商品キーワード_商品キーワード名" runat="server" TargetControlID="vreq商品キーワード_商品キーワード名" />
+        </td></tr>
+        <tr><th>表示順</th><td>
+            <asp:TextBox ID="txt商品キーワード_表示順" runat="server" />
+            <asp:RequiredFieldValidator ID="vreq商品キーワード_表示順" runat="server" ControlToValidate="txt商品キーワード_表示順" ErrorMessage="表示順を入力してください。" Text="表示順を入力してください。" Display="Dynamic" />
+            <asp:CompareValidator ID="vcmp商品キーワード_表示順" runat="server" ControlToValidate="txt商品キーワード_表示順" Operator="DataTypeCheck" Type="Integer" ErrorMessage="表示順は数値で入力してください。" Text="表示順は数値で入力してください。" Display="Dynamic" />
+            <ajaxToolkit:ValidatorCalloutExtender ID="vcreq商品キーワード_表示順" runat="server" TargetControlID="vreq商品キーワード_表示順" />
+            <ajaxToolkit:ValidatorCalloutExtender ID="vccmp商品キーワード_表示順" runat="server" TargetControlID="vcmp商品キーワード_表示順" />
+        </td></tr>
+    </table>
+</asp:Content>
+<asp:Content ContentPlaceHolderID="cplhMasterFooterLeft" runat="server">
+    <fl:CoolButton ID="clbtn戻る" runat="server" Text="戻る" CausesValidation="false" OnClick="clbtn戻る_Click" />
+</asp:Content>
+<asp:Content ContentPlaceHolderID="cplhMasterFooterRight" runat="server">
+    <fl:CoolButton ID="clbtn登録" runat="server" Text="登録" OnClick="clbtn登録_Click" />
+    <fl:CoolButton ID="clbtnリセット" runat="server" Text="リセット" CausesValidation="false" OnClick="clbtnリセット_Click" />
+</asp:Content>
