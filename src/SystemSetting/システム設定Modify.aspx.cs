@@ -1,6 +1,5 @@
 using System;
 using System.Web;
-using Fenroto.Logistics.Common.Orm.相互参照;
 using Fenroto.Logistics.Customer.Common.Orm;
 using Fenroto.Logistics.Customer.Common.Orm.Base;
 using Fenroto.Logistics.Customer.Common.Logic;
@@ -9,9 +8,7 @@ using Fenroto.Common.Data;
 using Fenroto.Common.Util.Exception;
 using Fenroto.Common.Web;
 using Fenroto.Logistics.Common.Web;
-using Fenroto.Logistics.Common.Web.Auth.Logic;
 using Fenroto.Common.Web.Util;
-using Fenroto.Common.Web.Session;
 using Fenroto.Common.Data.Generator;
 using Fenroto.Common.Data.Generator.Value;
 using Fenroto.Logistics.Customer.Common.Constant;

@@ -7,7 +7,6 @@ using Fenroto.Common.Data.Generator;
 using Fenroto.Common.Util;
 using Fenroto.Common.Util.Exception;
 using Fenroto.Common.Web;
-using Fenroto.Common.Web.Data;
 using Fenroto.Common.Web.UI.Code;
 using Fenroto.Common.Web.Util;
 using Fenroto.Logistics.Common.Web;

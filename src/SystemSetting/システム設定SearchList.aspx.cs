@@ -126,6 +126,24 @@ namespace Fenroto.Logistics.Customer.Web.SystemSetting
         {
         }
 
+        // Puts the search conditions back into the inputs.
+        private void SetUpData(システム設定CVO cvo)
+        {
+            cddlシステム設定_システム設定カテゴリ.SelectedValue = cvo.システム設定カテゴリ.Equal;
+            txtシステム設定_システム設定コード.Text = cvo.システム設定コード.LikeMiddle;
+            txtシステム設定_システム設定名.Text = cvo.システム設定名.LikeMiddle;
+        }
+
+        // The search conditions from the inputs; a blank input sets no condition.
+        private システム設定CVO CreateCVO()
+        {
+            var cvo = new システム設定CVO();
+            cvo.システム設定カテゴリ.Equal = Fenroto.Common.Util.StringUtil.TrimToNull(cddlシステム設定_システム設定カテゴリ.SelectedValue);
+            cvo.システム設定コード.LikeMiddle = Fenroto.Common.Util.StringUtil.TrimToNull(txtシステム設定_システム設定コード.Text);
+            cvo.システム設定名.LikeMiddle = Fenroto.Common.Util.StringUtil.TrimToNull(txtシステム設定_システム設定名.Text);
+            return cvo;
+        }
+
         /// <summary>
         /// システム設定一覧の表示
         /// </summary>
