@@ -225,3 +225,10 @@ CREATE TABLE 仕入先担当者 (
   FAX番号 text,
   備考 text
 );
+CREATE SEQUENCE 商品キーワードID;
+CREATE TABLE 商品キーワード (
+  商品キーワードID text PRIMARY KEY,
+  商品キーワード名 text NOT NULL,
+  表示順 int NOT NULL,
+  更新日 timestamp
+);

@@ -105,3 +105,14 @@ INSERT INTO トップメニュー (トップメニューID, トップメニュ�
 -- Suppliers (issue 3)
 INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m3-1', '仕入先', '~/Supplier/仕入先Search.aspx');
 INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m3-1', '2', '仕入先', 'm3-1', 10);
+-- Issue 5: bulletin board, product keywords and system settings in the マスタ menu.
+INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES
+  ('m5-1', '掲示板', '~/BulletinBoard/掲示板List.aspx'),
+  ('m5-2', '商品キーワード', '~/ItemKeyword/商品キーワードList.aspx'),
+  ('m5-3', 'システム設定', '~/SystemSetting/システム設定SearchList.aspx');
+INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES
+  ('m5-1', '2', '掲示板', 'm5-1', 51),
+  ('m5-2', '2', '商品キーワード', 'm5-2', 52),
+  ('m5-3', '2', 'システム設定', 'm5-3', 53);
+INSERT INTO 名称 (名称種別コード, 名称コード, 名称値1, 名称値2, 表示順, 初期表示, 表示) VALUES
+  ('システム設定カテゴリ', 'システム', 'システム', NULL, 2, '0', '1');
