@@ -102,6 +102,9 @@ INSERT INTO トップメニュー (トップメニューID, トップメニュ�
   ('5', '在庫', NULL, 5),
   ('6', 'ファイル', NULL, 6);
 
+-- Suppliers (issue 3)
+INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m3-1', '仕入先', '~/Supplier/仕入先Search.aspx');
+INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m3-1', '2', '仕入先', 'm3-1', 10);
 -- Issue 5: bulletin board, product keywords and system settings in the マスタ menu.
 INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES
   ('m5-1', '掲示板', '~/BulletinBoard/掲示板List.aspx'),
