@@ -191,3 +191,46 @@ CREATE TABLE 入庫明細 (
   商品ID text,
   数量 int
 );
+
+-- Carriers (masters) and this customer's use of them, their slip types and delivery time slots.
+CREATE TABLE 運送事業者 (
+  運送事業者ID text PRIMARY KEY,
+  運送事業者名 text NOT NULL,
+  備考 text,
+  表示順 int,
+  更新日 timestamp
+);
+
+CREATE TABLE 利用運送事業者 (
+  運送事業者ID text PRIMARY KEY,
+  表示 text,
+  顧客運送事業者名 text NOT NULL,
+  表示順 int NOT NULL,
+  備考 text,
+  更新日 timestamp
+);
+
+CREATE TABLE 伝票種別 (
+  伝票種別ID text PRIMARY KEY,
+  運送事業者ID text NOT NULL,
+  伝票種別名 text NOT NULL,
+  備考 text,
+  配達指定時間帯設定 text,
+  表示順 int,
+  更新日 timestamp
+);
+
+CREATE TABLE 利用伝票種別 (
+  伝票種別ID text PRIMARY KEY,
+  表示 text,
+  顧客伝票種別名 text NOT NULL,
+  表示順 int NOT NULL,
+  更新日 timestamp
+);
+
+CREATE TABLE 配達指定時間帯 (
+  配達指定時間帯ID text PRIMARY KEY,
+  伝票種別ID text NOT NULL,
+  配達指定時間帯名 text NOT NULL,
+  表示順 int
+);

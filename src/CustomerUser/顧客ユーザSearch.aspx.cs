@@ -78,5 +78,39 @@ namespace Fenroto.Logistics.Customer.Web.CustomerUser {
 		/// </summary>
 		private void SetUpPage() {
 		}
+
+		/// <summary>
+		/// 検索条件をコントロールへ設定
+		/// </summary>
+		private void SetUpData(顧客ユーザCVO cvo) {
+			txt顧客ユーザ_ログインID.Text = cvo.ログインID.LikeMiddle;
+			txt顧客ユーザ_姓.Text = cvo.姓.LikeMiddle;
+			txt顧客ユーザ_名.Text = cvo.名.LikeMiddle;
+			txt顧客ユーザ_姓カナ.Text = cvo.姓カナ.LikeMiddle;
+			txt顧客ユーザ_名カナ.Text = cvo.名カナ.LikeMiddle;
+			txt顧客ユーザ_メールアドレスPC.Text = cvo.メールアドレスPC.LikeMiddle;
+			cdl顧客ユーザ_顧客権限.SelectedValue = cvo.顧客権限.Equal;
+			crl顧客ユーザ_ロック.SelectedValue = cvo.ロック.Equal;
+			// Checked means hidden users are included, i.e. no 表示 condition.
+			chk顧客ユーザ_表示.Checked = cvo.表示.Equal == null;
+		}
+
+		/// <summary>
+		/// コントロールから検索条件を作成
+		/// </summary>
+		private 顧客ユーザCVO CreateCVO() {
+			顧客ユーザCVO cvo = new 顧客ユーザCVO();
+			// Blank input leaves the field out of the search.
+			cvo.ログインID.LikeMiddle = Fenroto.Common.Util.StringUtil.TrimToNull(txt顧客ユーザ_ログインID.Text);
+			cvo.姓.LikeMiddle = Fenroto.Common.Util.StringUtil.TrimToNull(txt顧客ユーザ_姓.Text);
+			cvo.名.LikeMiddle = Fenroto.Common.Util.StringUtil.TrimToNull(txt顧客ユーザ_名.Text);
+			cvo.姓カナ.LikeMiddle = Fenroto.Common.Util.StringUtil.TrimToNull(txt顧客ユーザ_姓カナ.Text);
+			cvo.名カナ.LikeMiddle = Fenroto.Common.Util.StringUtil.TrimToNull(txt顧客ユーザ_名カナ.Text);
+			cvo.メールアドレスPC.LikeMiddle = Fenroto.Common.Util.StringUtil.TrimToNull(txt顧客ユーザ_メールアドレスPC.Text);
+			cvo.顧客権限.Equal = Fenroto.Common.Util.StringUtil.TrimToNull(cdl顧客ユーザ_顧客権限.SelectedValue);
+			cvo.ロック.Equal = Fenroto.Common.Util.StringUtil.TrimToNull(crl顧客ユーザ_ロック.SelectedValue);
+			cvo.表示.Equal = chk顧客ユーザ_表示.Checked ? null : "1";
+			return cvo;
+		}
 	}
 }

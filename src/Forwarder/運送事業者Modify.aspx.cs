@@ -9,7 +9,6 @@ using System.Web.UI.WebControls.WebParts;
 using Fenroto.Common.Util.Exception;
 using Fenroto.Common.Web.Util;
 using Fenroto.Common.Web.UI.Code;
-using Fenroto.Common.Web.UI.Grid.Data;
 using Fenroto.Logistics.Common.Web;
 using Fenroto.Logistics.Customer.Common.Logic;
 using Fenroto.Logistics.Customer.Common.Logic.Base;

@@ -172,7 +172,8 @@ namespace Fenroto.Common.Data
         public string SortKey { get; set; }
         public SortOrderType SortOrder { get; set; }
 
-        public SortInfo(string sortKey) : this(sortKey, SortOrderType.Asc)
+        /// <summary>A key with no order added: it may be a whole ORDER BY list with its own ASC/DESC.</summary>
+        public SortInfo(string sortKey) : this(sortKey, SortOrderType.None)
         {
         }
 

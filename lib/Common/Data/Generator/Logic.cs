@@ -240,12 +240,13 @@ namespace Fenroto.Common.Data.Generator
             if (withChildren) SaveChildren(db, row, meta, (string)(StringValue)meta.GetKey(row));
         }
 
-        /// <summary>UPDATE of a row's columns (all but its key and registration stamps) by key, and of its children.</summary>
+        /// <summary>UPDATE of a row's assigned columns (all but its key and registration stamps) by key, and of its children.</summary>
         protected void Update(DBUtil db, BaseRow row, string key, bool withChildren)
         {
             var meta = TableMeta.Of(row.GetType());
             Stamp(row, meta, false);
-            var columns = meta.Columns.Skip(1).Where(c => c.Name != "登録日" && c.Name != "登録ユーザID").ToList();
+            var set = row.SetValues.Select(v => v.Key).ToList();
+            var columns = meta.Columns.Skip(1).Where(c => c.Name != "登録日" && c.Name != "登録ユーザID" && set.Contains(c.Name)).ToList();
             var parameters = new Parameters();
             foreach (var c in columns) parameters.Add("@" + c.Name, ((BaseValue)c.GetValue(row, null)).RawValue);
             parameters.Add("@key", key);

@@ -15,7 +15,7 @@ namespace Fenroto.Logistics.Customer.Common.Logic
             cvo.ログインID.Equal = loginId ?? "";
             cvo.パスワード.Equal = password ?? "";
             var user = new ユーザLogic(null).GetユーザLVOList(cvo).FirstOrDefault();
-            if (user == null) return null;
+            if (!顧客ユーザLogic.ログイン記録(loginId, user != null) || user == null) return null;
             return new LoginUser
             {
                 ユーザID = user.ユーザID,
