@@ -86,6 +86,9 @@ namespace AjaxControlToolkit
         protected override void OnPreRender(System.EventArgs e)
         {
             base.OnPreRender(e);
+            // The cancel button closes the popup.
+            var cancel = FindTarget(CancelControlID);
+            if (cancel != null && Page.Request.Form[cancel.UniqueID] != null) Shown = false;
             var popup = FindTarget(PopupControlID) as WebControl;
             if (popup == null) return;
             if (Shown && Enabled)
