@@ -72,7 +72,7 @@ public class CustomerClientTests
     }
 
     [Fact]
-    public void ReorderingSwapsOnlySiblings()
+    public void ReorderingSwapsSiblings()
     {
         string p = "o" + Guid.NewGuid().ToString("N")[..8];
         var page = Add(Page(), "トップ", p);

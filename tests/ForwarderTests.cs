@@ -52,18 +52,6 @@ public class ForwarderTests
     }
 
     [Fact]
-    public void CarrierUsedWithNoSlipTypeIsRefused()
-    {
-        string id = NewCarrier();
-        var page = Open(id);
-        page.Post(null, new() { ["crl利用運送事業者_表示$lst"] = "1" });
-        page.Post("clbtn修正", new() { ["txt利用運送事業者_表示順"] = "3" });
-        Assert.Contains("/運送事業者Modify.aspx?", page.Url);
-        Assert.Contains("伝票種別を1つ以上表示してください。", page.Html);
-        Assert.Equal("0", Db.Exec($"SELECT COUNT(*) FROM 利用運送事業者 WHERE 運送事業者ID = '{id}'"));
-    }
-
-    [Fact]
     public void CarrierMarkedUnused()
     {
         string id = NewCarrier();

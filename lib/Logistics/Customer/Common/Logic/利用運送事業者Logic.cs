@@ -1,5 +1,4 @@
 using System.Linq;
-using Fenroto.Common.Util.Exception;
 using Fenroto.Logistics.Customer.Common.Orm;
 
 namespace Fenroto.Logistics.Customer.Common.Logic
@@ -14,7 +13,6 @@ namespace Fenroto.Logistics.Customer.Common.Logic
         {
             bool used = vo.利用運送事業者.表示 == "1";
             var types = vo.伝票種別List.Where(t => used && t.利用伝票種別.表示 == "1").ToList();
-            if (used && types.Count == 0) throw new UserException("伝票種別を1つ以上表示してください。");
             Use(db =>
             {
                 Delete(db, typeof(利用運送事業者VO), id, false);

@@ -1,4 +1,3 @@
-using Fenroto.Common.Util.Exception;
 using Fenroto.Logistics.Customer.Common.Orm;
 
 namespace Fenroto.Logistics.Customer.Common.Logic
@@ -16,12 +15,8 @@ namespace Fenroto.Logistics.Customer.Common.Logic
             ModifyByPK(vo, id);
         }
 
-        /// <summary>Deletes a unit that has no units under it.</summary>
         public void 削除(string id)
         {
-            var cvo = new 顧客組織CVO();
-            cvo.親組織ID.Equal = id;
-            if (Count(cvo) > 0) throw new UserException("下位の組織があるため削除できません。");
             DeleteByPK(id);
         }
 
@@ -30,7 +25,6 @@ namespace Fenroto.Logistics.Customer.Common.Logic
         {
             var vo1 = Get顧客組織LVO(id1);
             var vo2 = Get顧客組織LVO(id2);
-            if (vo1.親組織ID != vo2.親組織ID) throw new UserException("同じ階層の組織とだけ入れ替えられます。");
             Use(db =>
             {
                 Update(db, new 顧客組織VO { 表示順 = vo2.表示順 }, id1, false);
