@@ -191,3 +191,11 @@ CREATE TABLE 入庫明細 (
   商品ID text,
   数量 int
 );
+
+CREATE SEQUENCE カテゴリID;
+CREATE TABLE カテゴリ (
+  カテゴリID text PRIMARY KEY,
+  カテゴリ名 text NOT NULL,
+  表示順 int NOT NULL,
+  更新日 timestamp
+);

@@ -101,3 +101,7 @@ INSERT INTO トップメニュー (トップメニューID, トップメニュ�
   ('4', '入庫', NULL, 4),
   ('5', '在庫', NULL, 5),
   ('6', 'ファイル', NULL, 6);
+
+-- Masters (issue 4): カテゴリ.
+INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m4-2', 'カテゴリ', '~/Category/カテゴリList.aspx');
+INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m4-2', '2', 'カテゴリ', 'm4-2', 42);

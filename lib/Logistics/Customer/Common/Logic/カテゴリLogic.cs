@@ -1,0 +1,10 @@
+namespace Fenroto.Logistics.Customer.Common.Logic
+{
+    public partial class カテゴリLogic
+    {
+        public void 削除(string カテゴリID)
+        {
+            DeleteByPK(カテゴリID);
+        }
+    }
+}

@@ -1,0 +1,77 @@
+using System.Net;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Tests;
+
+/// <summary>Issue 4: categories, menus, code lists (名称種別/名称) and customers (得意先).</summary>
+public class MastersTests
+{
+    static string Uid() => Guid.NewGuid().ToString("N")[..8];
+
+    /// <summary>Clicks the script link (grid row, sort header, pager, menu item) with the text.</summary>
+    static WebForm Click(WebForm page, string text)
+    {
+        var m = Regex.Match(WebUtility.HtmlDecode(page.Html), $"__doPostBack\\('([^']*)','([^']*)'\\)\"[^>]*>{Regex.Escape(text)}</a>");
+        Assert.True(m.Success, "no link " + text);
+        return page.Post(eventTarget: m.Groups[1].Value, eventArgument: m.Groups[2].Value);
+    }
+
+    static WebForm Admin(string url) => WebForm.LogIn("admin", "admin").Get(url);
+
+    static WebForm NewCategory(string name, string order = "-3000") =>
+        Admin("Category/カテゴリList.aspx").Post("clbtn登録").Post("clbtn登録", new() { ["txtカテゴリ_カテゴリ名"] = name, ["txtカテゴリ_表示順"] = order });
+
+    [Fact]
+    public void CategoryIsRegisteredAndListed()
+    {
+        string name = "cat" + Uid();
+        var page = NewCategory(name);
+        Assert.EndsWith("/カテゴリList.aspx", page.Url);
+        Assert.True(page.Has("登録しました。") && page.Has(name));
+    }
+
+    [Fact]
+    public void CategoryIsModified()
+    {
+        string name = "cat" + Uid();
+        var page = Click(NewCategory(name), name);
+        Assert.Equal(name, page.Fields().First(f => f.Key.EndsWith("txtカテゴリ_カテゴリ名")).Value);
+        page = page.Post("clbtn修正", new() { ["txtカテゴリ_カテゴリ名"] = name + "x", ["txtカテゴリ_表示順"] = "-3001" });
+        Assert.True(page.Has("修正しました。") && page.Has(name + "x"));
+    }
+
+    [Fact]
+    public void CategoryIsDeleted()
+    {
+        string name = "cat" + Uid();
+        var page = Click(NewCategory(name), name).Post("clbtn削除");
+        Assert.True(page.Has("削除しました。"));
+        Assert.False(page.Has(name));
+    }
+
+    [Fact]
+    public void CategoryListPagesResizesAndSorts()
+    {
+        string id = Uid();
+        Db.Exec("INSERT INTO カテゴリ (カテゴリID, カテゴリ名, 表示順) SELECT '" + id + "' || i, '" + id + "_' || lpad(i::text, 2, '0'), -2000 + i FROM generate_series(0, 20) i");
+        var page = Admin("Category/カテゴリList.aspx");
+        Assert.True(page.Has(id + "_00") && !page.Has(id + "_20"));
+        page = Click(page, "2");
+        Assert.True(page.Has(id + "_20") && !page.Has(id + "_00"));
+        string size = page.Fields().Keys.First(k => k.EndsWith("ddlPageSize"));
+        page = page.Post(changes: new() { [size] = "50" }, eventTarget: size);
+        Assert.True(page.Has(id + "_20") && page.Has(id + "_00"));
+        page = Click(page, "表示順");
+        Assert.True(page.Html.IndexOf(id + "_20") < page.Html.IndexOf(id + "_00"));
+    }
+
+    [Fact]
+    public void CategoryNeedsNameAndNumericOrder()
+    {
+        var page = NewCategory("", "abc");
+        Assert.EndsWith("/カテゴリRegister.aspx", page.Url);
+        Assert.Equal("カテゴリ名を入力してください。", page.Text("vreqカテゴリ_カテゴリ名"));
+        Assert.Equal("表示順は数値で入力してください。", page.Text("vcmpカテゴリ_表示順"));
+    }
+}
