@@ -105,3 +105,7 @@ INSERT INTO トップメニュー (トップメニューID, トップメニュ�
 -- Masters (issue 4): カテゴリ.
 INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m4-2', 'カテゴリ', '~/Category/カテゴリList.aspx');
 INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m4-2', '2', 'カテゴリ', 'm4-2', 42);
+-- メニュー (issue 4); registered menus take IDs from the sequence, above the seeded ones.
+INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m4-3', 'メニュー', '~/Menu/メニューList.aspx');
+INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m4-3', '2', 'メニュー', 'm4-3', 43);
+SELECT setval('メニューID', 100);

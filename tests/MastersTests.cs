@@ -74,4 +74,44 @@ public class MastersTests
         Assert.Equal("カテゴリ名を入力してください。", page.Text("vreqカテゴリ_カテゴリ名"));
         Assert.Equal("表示順は数値で入力してください。", page.Text("vcmpカテゴリ_表示順"));
     }
+
+    static WebForm NewMenu(string name, string url = "~/Top.aspx") =>
+        Admin("Menu/メニューList.aspx").Post("clbtn登録").Post("clbtn登録", new() { ["txtメニュー_メニュー名"] = name, ["txtメニュー_URL"] = url });
+
+    [Fact]
+    public void MenuIsRegisteredAndListed()
+    {
+        string name = "menu" + Uid();
+        var page = NewMenu(name);
+        Assert.EndsWith("/メニューList.aspx", page.Url);
+        Assert.True(page.Has("登録しました。") && page.Has(name));
+    }
+
+    [Fact]
+    public void MenuIsModified()
+    {
+        string name = "menu" + Uid();
+        var page = Click(NewMenu(name), name);
+        Assert.Equal("~/Top.aspx", page.Fields().First(f => f.Key.EndsWith("txtメニュー_URL")).Value);
+        page = page.Post("clbtn修正", new() { ["txtメニュー_メニュー名"] = name + "x" });
+        Assert.True(page.Has("修正しました。") && page.Has(name + "x"));
+    }
+
+    [Fact]
+    public void MenuIsDeleted()
+    {
+        string name = "menu" + Uid();
+        var page = Click(NewMenu(name), name).Post("clbtn削除");
+        Assert.True(page.Has("削除しました。"));
+        Assert.False(page.Has(name));
+    }
+
+    [Fact]
+    public void RegisteredMenuOpensItsPageFromTheSiteMenu()
+    {
+        string name = "menu" + Uid();
+        NewMenu(name, "~/Category/カテゴリList.aspx");
+        Db.Exec($"INSERT INTO サブメニュー SELECT メニューID, '2', メニュー名, メニューID, 99 FROM メニュー WHERE メニュー名 = '{name}'");
+        Assert.EndsWith("/Category/カテゴリList.aspx", Click(WebForm.LogIn("admin", "admin"), name).Url);
+    }
 }

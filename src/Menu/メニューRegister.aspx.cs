@@ -1,7 +1,5 @@
 using Fenroto.Common.Data.Generator;
 using Fenroto.Common.Data.Sequence;
-using Fenroto.Common.IO;
-using Fenroto.Common.Reflection;
 using Fenroto.Common.Util.Exception;
 using Fenroto.Common.Web.Util;
 using Fenroto.Logistics.Common.Web;
