@@ -109,3 +109,12 @@ INSERT INTO サブメニュー (サブメニューID, トップメニューID, �
 INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m4-3', 'メニュー', '~/Menu/メニューList.aspx');
 INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m4-3', '2', 'メニュー', 'm4-3', 43);
 SELECT setval('メニューID', 100);
+-- 名称種別/名称 (issue 4): the code lists the pages use, and the menu row.
+INSERT INTO 名称種別 (名称種別コード, 名称種別名) VALUES ('初期表示', '初期表示'), ('個人法人', '個人/法人');
+INSERT INTO 名称 (名称種別コード, 名称コード, 名称値1, 名称値2, 表示順, 初期表示, 表示) VALUES
+  ('初期表示', '1', 'する', NULL, 1, '0', '1'),
+  ('初期表示', '0', 'しない', NULL, 2, '1', '1'),
+  ('個人法人', '個人', '個人', NULL, 1, '0', '1'),
+  ('個人法人', '法人', '法人', NULL, 2, '1', '1');
+INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m4-4', '名称', '~/Name/名称種別List.aspx');
+INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m4-4', '2', '名称', 'm4-4', 44);

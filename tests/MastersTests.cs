@@ -114,4 +114,72 @@ public class MastersTests
         Db.Exec($"INSERT INTO サブメニュー SELECT メニューID, '2', メニュー名, メニューID, 99 FROM メニュー WHERE メニュー名 = '{name}'");
         Assert.EndsWith("/Category/カテゴリList.aspx", Click(WebForm.LogIn("admin", "admin"), name).Url);
     }
+
+    /// <summary>Adds a name through 名称Register from the kind's page (with changes to the kind's fields).</summary>
+    static WebForm AddName(WebForm kind, string code, string value, Dictionary<string, string> kindFields = null) =>
+        kind.Post("clbtn名称登録", kindFields).Post("clbtn登録", new() { ["txt名称_名称コード"] = code, ["txt名称_名称値1"] = value, ["txt名称_表示順"] = "1" });
+
+    static WebForm NewKind(string kind) =>
+        AddName(Admin("Name/名称種別List.aspx").Post("clbtn登録"), "n1", "N1", new() { ["txt名称種別_名称種別コード"] = kind, ["txt名称種別_名称種別名"] = kind }).Post("clbtn登録");
+
+    static string Names(string kind) => Db.Exec($"SELECT string_agg(名称コード || '=' || 名称値1, ',' ORDER BY 名称コード) FROM 名称 WHERE 名称種別コード = '{kind}'");
+
+    [Fact]
+    public void NameKindIsRegisteredWithNamesAddedEditedAndRemovedBeforeSaving()
+    {
+        string kind = "k" + Uid();
+        var page = AddName(Admin("Name/名称種別List.aspx").Post("clbtn登録"), "n1", "N1", new() { ["txt名称種別_名称種別コード"] = kind, ["txt名称種別_名称種別名"] = kind });
+        page = Click(AddName(page, "n2", "N2"), "n1").Post("clbtn修正", new() { ["txt名称_名称値1"] = "N1x" });
+        page = Click(page, "n2").Post("clbtn削除");
+        Assert.Equal("", Names(kind));
+        page = page.Post("clbtn登録");
+        Assert.True(page.Has("登録しました。") && page.Has(kind));
+        Assert.Equal("n1=N1x", Names(kind));
+    }
+
+    [Fact]
+    public void NameKindWithoutNamesIsRefused()
+    {
+        string kind = "k" + Uid();
+        var page = Admin("Name/名称種別List.aspx").Post("clbtn登録").Post("clbtn登録", new() { ["txt名称種別_名称種別コード"] = kind, ["txt名称種別_名称種別名"] = kind });
+        Assert.EndsWith("/名称種別Register.aspx", page.Url);
+        Assert.Equal("名称を登録してください。", page.Text("vcst名称List"));
+        Assert.Equal("0", Db.Exec($"SELECT count(*) FROM 名称種別 WHERE 名称種別コード = '{kind}'"));
+    }
+
+    [Fact]
+    public void NameKindWithAnExistingCodeIsRefused()
+    {
+        var page = NewKind("表示");
+        Assert.EndsWith("/名称種別Register.aspx", page.Url);
+        Assert.True(page.Has("名称種別コードは既に登録されています。"));
+    }
+
+    [Fact]
+    public void NameKindIsModifiedWithItsNames()
+    {
+        string kind = "k" + Uid();
+        var page = AddName(Click(NewKind(kind), kind), "n2", "N2", new() { ["txt名称種別_名称種別名"] = kind + "x" });
+        page = Click(page, "n1").Post("clbtn修正", new() { ["txt名称_名称値1"] = "N1x" }).Post("clbtn修正");
+        Assert.True(page.Has("修正しました。") && page.Has(kind + "x"));
+        Assert.Equal("n1=N1x,n2=N2", Names(kind));
+    }
+
+    [Fact]
+    public void NameKindIsDeletedWithItsNames()
+    {
+        string kind = "k" + Uid();
+        var page = Click(NewKind(kind), kind).Post("clbtn削除");
+        Assert.True(page.Has("削除しました。"));
+        Assert.Equal("0", Db.Exec($"SELECT (SELECT count(*) FROM 名称種別 WHERE 名称種別コード = '{kind}') + (SELECT count(*) FROM 名称 WHERE 名称種別コード = '{kind}')"));
+    }
+
+    [Fact]
+    public void ChangedCodeListShowsAtOnceInItsControls()
+    {
+        string caption = "c" + Uid();
+        Assert.False(Admin("Name/名称種別List.aspx").Post("clbtn登録").Post("clbtn名称登録").Has(caption));
+        AddName(Click(Admin("Name/名称種別List.aspx"), "初期表示"), caption, caption).Post("clbtn修正");
+        Assert.True(Admin("Name/名称種別List.aspx").Post("clbtn登録").Post("clbtn名称登録").Has(caption));
+    }
 }

@@ -1,6 +1,5 @@
 using System;
 using Fenroto.Common.Data.Generator;
-using Fenroto.Common.Reflection;
 using Fenroto.Common.Util.Exception;
 using Fenroto.Common.Web.Util;
 using Fenroto.Logistics.Common.Web;

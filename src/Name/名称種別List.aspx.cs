@@ -11,7 +11,6 @@ using Fenroto.Common.Data;
 using Fenroto.Common.Web;
 using Fenroto.Common.Web.UI.Misc;
 using Fenroto.Common.Web.Util;
-using Fenroto.Common.Web.Util.Resource;
 using Fenroto.Logistics.Common.Web;
 using Fenroto.Logistics.Customer.Common.Logic;
 using Fenroto.Logistics.Customer.Common.Orm;

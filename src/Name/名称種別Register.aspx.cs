@@ -9,18 +9,12 @@ using Fenroto.Common.Data.Generator;
 using Fenroto.Common.Util;
 using Fenroto.Common.Util.Exception;
 using Fenroto.Common.Web;
-using Fenroto.Common.Web.Data;
 using Fenroto.Common.Web.UI.Code;
-using Fenroto.Common.Web.UI.Code.Data.Filter;
-using Fenroto.Common.Web.UI.Code.Data.Setter;
-using Fenroto.Common.Web.UI.Code.Data.Validator;
 using Fenroto.Common.Web.Util;
 using Fenroto.Logistics.Common.Web;
-using Fenroto.Logistics.Common.Web.Util;
 using Fenroto.Logistics.Customer.Common.Constant;
 using Fenroto.Logistics.Customer.Common.Logic;
 using Fenroto.Logistics.Customer.Common.Orm;
-using Fenroto.Logistics.Customer.Common.Util.Access.UserGroup;
 
 namespace Fenroto.Logistics.Customer.Web.Name {
     public partial class 名称種別Register : BasePage {

@@ -29,7 +29,7 @@ namespace Fenroto.Logistics.Customer.Common.Orm
     [Serializable]
     public partial class 名称VO : Base.Base名称VO
     {
-        [Code("する_しない")] public 名称VO 初期表示Name { get { return Get<名称VO>(); } set { Set(value); } }
+        public 名称VO 初期表示Name { get { return Get<名称VO>(); } set { Set(value); } }
         [Code("表示")] public 名称VO 表示Name { get { return Get<名称VO>(); } set { Set(value); } }
     }
 
