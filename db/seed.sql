@@ -118,3 +118,6 @@ INSERT INTO 名称 (名称種別コード, 名称コード, 名称値1, 名称�
   ('個人法人', '法人', '法人', NULL, 2, '1', '1');
 INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m4-4', '名称', '~/Name/名称種別List.aspx');
 INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m4-4', '2', '名称', 'm4-4', 44);
+-- 得意先 (issue 4).
+INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m4-1', '得意先', '~/Client/得意先Search.aspx');
+INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m4-1', '2', '得意先', 'm4-1', 41);

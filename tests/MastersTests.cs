@@ -174,12 +174,73 @@ public class MastersTests
         Assert.Equal("0", Db.Exec($"SELECT (SELECT count(*) FROM 名称種別 WHERE 名称種別コード = '{kind}') + (SELECT count(*) FROM 名称 WHERE 名称種別コード = '{kind}')"));
     }
 
+    /// <summary>Opens a kind from the list shown 100 a page.</summary>
+    static WebForm OpenKind(string kind)
+    {
+        var page = Admin("Name/名称種別List.aspx");
+        string size = page.Fields().Keys.First(k => k.EndsWith("ddlPageSize"));
+        return Click(page.Post(changes: new() { [size] = "100" }, eventTarget: size), kind);
+    }
+
     [Fact]
     public void ChangedCodeListShowsAtOnceInItsControls()
     {
         string caption = "c" + Uid();
-        Assert.False(Admin("Name/名称種別List.aspx").Post("clbtn登録").Post("clbtn名称登録").Has(caption));
-        AddName(Click(Admin("Name/名称種別List.aspx"), "初期表示"), caption, caption).Post("clbtn修正");
-        Assert.True(Admin("Name/名称種別List.aspx").Post("clbtn登録").Post("clbtn名称登録").Has(caption));
+        Assert.False(Admin("Client/得意先Search.aspx").Has(caption));
+        AddName(OpenKind("都道府県"), caption, caption).Post("clbtn修正");
+        Assert.True(Admin("Client/得意先Search.aspx").Has(caption));
+    }
+
+    static WebForm NewClient(string code, string name = "得意先") =>
+        Admin("Client/得意先Search.aspx").Post("clbtn登録").Post("clbtn登録", new() { ["txt得意先_得意先コード"] = code, ["txt得意先_得意先名"] = name, ["txt得意先_住所1"] = "住所", ["txt得意先_電話番号"] = "03" });
+
+    [Fact]
+    public void ClientIsRegisteredAndListed()
+    {
+        string code = "0" + Uid();
+        var page = NewClient(code);
+        Assert.EndsWith("/得意先List.aspx", page.Url);
+        Assert.True(page.Has("登録しました。") && page.Has(code));
+    }
+
+    [Fact]
+    public void ClientNeedsItsRequiredFields()
+    {
+        var page = NewClient("", "");
+        Assert.EndsWith("/得意先Register.aspx", page.Url);
+        Assert.Equal("得意先コードを入力してください。", page.Text("vreq得意先_得意先コード"));
+        Assert.Equal("得意先名を入力してください。", page.Text("vreq得意先_得意先名"));
+    }
+
+    [Fact]
+    public void ClientIsModified()
+    {
+        string code = "0" + Uid();
+        var page = Click(NewClient(code), code).Post("clbtn修正", new() { ["txt得意先_得意先名"] = code + "名" });
+        Assert.True(page.Has("修正しました。") && page.Has(code + "名"));
+    }
+
+    [Fact]
+    public void ClientIsDeleted()
+    {
+        string code = "0" + Uid();
+        var page = Click(NewClient(code), code).Post("clbtn削除");
+        Assert.True(page.Has("削除しました。"));
+        Assert.False(page.Has(code));
+    }
+
+    [Fact]
+    public void ClientSearchListsShownRowsWithPagingPageSizeAndSort()
+    {
+        string id = Uid();
+        Db.Exec("INSERT INTO 得意先 (得意先ID, 得意先コード, 得意先名, 住所1, 電話番号, 表示) SELECT '" + id + "' || i, '" + id + "_' || lpad(i::text, 2, '0'), '" + id + "', '住所', '03', CASE WHEN i = 21 THEN '0' ELSE '1' END FROM generate_series(0, 21) i");
+        var page = Admin("Client/得意先Search.aspx").Post("clbtn検索", new() { ["txt得意先_得意先名"] = id });
+        Assert.Equal("21", page.Text("lbl得意先AllCount"));
+        Assert.True(page.Has(id + "_00") && !page.Has(id + "_20"));
+        page = Click(page, "2");
+        Assert.True(page.Has(id + "_20") && !page.Has(id + "_00"));
+        string size = page.Fields().Keys.First(k => k.EndsWith("ddlPageSize"));
+        page = Click(page.Post(changes: new() { [size] = "50" }, eventTarget: size), "得意先コード");
+        Assert.True(page.Html.IndexOf(id + "_20") < page.Html.IndexOf(id + "_00"));
     }
 }

@@ -10,13 +10,11 @@ using Fenroto.Common.Web;
 using Fenroto.Common.Web.UI.Code;
 using Fenroto.Common.Web.Util;
 using Fenroto.Logistics.Customer.Common;
-using Fenroto.Logistics.Customer.Common.Generator.Logic;
 using Fenroto.Logistics.Customer.Common.Logic;
 using Fenroto.Logistics.Customer.Common.Logic.Base;
 using Fenroto.Logistics.Customer.Common.Orm;
 using Fenroto.Logistics.Customer.Web.Common;
 using Fenroto.Logistics.Common.Web;
-using Fenroto.Logistics.Customer.Web.得意先Manager;
 
 namespace Fenroto.Logistics.Customer.Web.Client
 {
