@@ -142,3 +142,22 @@ INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES
 INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES
   ('m6-1', '2', '顧客ユーザ', 'm6-1', 61), ('m6-2', '2', '顧客組織', 'm6-2', 62), ('m6-3', '2', '運送事業者', 'm6-3', 63);
 SELECT setval('顧客組織ID', 100);
+-- Masters (issue 4): カテゴリ.
+INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m4-2', 'カテゴリ', '~/Category/カテゴリList.aspx');
+INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m4-2', '2', 'カテゴリ', 'm4-2', 42);
+-- メニュー (issue 4); registered menus take IDs from the sequence, above the seeded ones.
+INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m4-3', 'メニュー', '~/Menu/メニューList.aspx');
+INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m4-3', '2', 'メニュー', 'm4-3', 43);
+SELECT setval('メニューID', 100);
+-- 名称種別/名称 (issue 4): the code lists the pages use, and the menu row.
+INSERT INTO 名称種別 (名称種別コード, 名称種別名) VALUES ('初期表示', '初期表示'), ('個人法人', '個人/法人');
+INSERT INTO 名称 (名称種別コード, 名称コード, 名称値1, 名称値2, 表示順, 初期表示, 表示) VALUES
+  ('初期表示', '1', 'する', NULL, 1, '0', '1'),
+  ('初期表示', '0', 'しない', NULL, 2, '1', '1'),
+  ('個人法人', '個人', '個人', NULL, 1, '0', '1'),
+  ('個人法人', '法人', '法人', NULL, 2, '1', '1');
+INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m4-4', '名称', '~/Name/名称種別List.aspx');
+INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m4-4', '2', '名称', 'm4-4', 44);
+-- 得意先 (issue 4).
+INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m4-1', '得意先', '~/Client/得意先Search.aspx');
+INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m4-1', '2', '得意先', 'm4-1', 41);
