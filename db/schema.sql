@@ -208,31 +208,6 @@ CREATE TABLE 仕入先 (
   FAX番号 text,
   メールアドレス text,
   ホームページ text,
-CREATE SEQUENCE カテゴリID;
-CREATE TABLE カテゴリ (
-  カテゴリID text PRIMARY KEY,
-  カテゴリ名 text NOT NULL,
-  表示順 int NOT NULL,
-  更新日 timestamp
-);
-
-CREATE SEQUENCE 得意先ID;
-CREATE TABLE 得意先 (
-  得意先ID text PRIMARY KEY,
-  得意先コード text NOT NULL,
-  得意先名 text NOT NULL,
-  得意先名カナ text,
-  郵便番号1 text,
-  郵便番号2 text,
-  都道府県 text,
-  住所1 text NOT NULL,
-  住所2 text,
-  住所3 text,
-  電話番号 text NOT NULL,
-  FAX番号 text,
-  メールアドレス text,
-  ホームページ text,
-  個人法人 text,
   備考 text,
   表示 text DEFAULT '1',
   更新日 timestamp
@@ -298,4 +273,34 @@ CREATE TABLE 配達指定時間帯 (
   伝票種別ID text NOT NULL,
   配達指定時間帯名 text NOT NULL,
   表示順 int
+);
+
+CREATE SEQUENCE カテゴリID;
+CREATE TABLE カテゴリ (
+  カテゴリID text PRIMARY KEY,
+  カテゴリ名 text NOT NULL,
+  表示順 int NOT NULL,
+  更新日 timestamp
+);
+
+CREATE SEQUENCE 得意先ID;
+CREATE TABLE 得意先 (
+  得意先ID text PRIMARY KEY,
+  得意先コード text NOT NULL,
+  得意先名 text NOT NULL,
+  得意先名カナ text,
+  郵便番号1 text,
+  郵便番号2 text,
+  都道府県 text,
+  住所1 text NOT NULL,
+  住所2 text,
+  住所3 text,
+  電話番号 text NOT NULL,
+  FAX番号 text,
+  メールアドレス text,
+  ホームページ text,
+  個人法人 text,
+  備考 text,
+  表示 text DEFAULT '1',
+  更新日 timestamp
 );

@@ -142,6 +142,7 @@ INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES
 INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES
   ('m6-1', '2', '顧客ユーザ', 'm6-1', 61), ('m6-2', '2', '顧客組織', 'm6-2', 62), ('m6-3', '2', '運送事業者', 'm6-3', 63);
 SELECT setval('顧客組織ID', 100);
+
 -- Masters (issue 4): カテゴリ.
 INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m4-2', 'カテゴリ', '~/Category/カテゴリList.aspx');
 INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m4-2', '2', 'カテゴリ', 'm4-2', 42);
