@@ -152,7 +152,21 @@ CREATE TABLE 注文 (
   注文ID text PRIMARY KEY,
   注文コード text,
   ステータス text,
-  更新日 timestamp
+  更新日 timestamp,
+  注文区分 text,
+  注文日 timestamp,
+  運送事業者ID text,
+  伝票種別ID text,
+  配達指定日 timestamp,
+  配達指定時間帯ID text,
+  伝票品名 text,
+  伝票備考 text,
+  支払方法 text,
+  ギフト区分 text,
+  備考 text,
+  イレギュラー区分 text DEFAULT '通常',
+  イレギュラー理由 text,
+  登録ユーザID text
 );
 
 CREATE SEQUENCE 注文明細ID;
@@ -160,7 +174,19 @@ CREATE TABLE 注文明細 (
   注文明細ID text PRIMARY KEY,
   注文ID text NOT NULL,
   商品ID text,
-  数量 int
+  数量 int,
+  注文明細コード text,
+  販売単価 int,
+  税区分 text,
+  消費税 int,
+  販売価格 int,
+  ピッキングリスト印字 text,
+  納品書印字 text,
+  ステータス text,
+  汎用1 text,
+  汎用2 text,
+  汎用3 text,
+  更新日 timestamp
 );
 
 CREATE SEQUENCE 出荷ID;
@@ -303,4 +329,60 @@ CREATE TABLE 得意先 (
   備考 text,
   表示 text DEFAULT '1',
   更新日 timestamp
+);
+-- Orders (issue 9): the order's requester, recipient and amounts (1:1 by 注文ID), shipment slips, and the
+-- stock allocated to order lines.
+CREATE TABLE 注文依頼主 (
+  注文ID text PRIMARY KEY,
+  依頼者名 text NOT NULL,
+  郵便番号1 text,
+  郵便番号2 text,
+  都道府県 text,
+  住所1 text,
+  住所2 text,
+  住所3 text,
+  電話番号 text,
+  FAX番号 text,
+  メールアドレス text
+);
+
+CREATE TABLE 注文荷届先 (
+  注文ID text PRIMARY KEY,
+  得意先ID text,
+  荷届先名 text NOT NULL,
+  郵便番号1 text,
+  郵便番号2 text,
+  都道府県 text,
+  住所1 text,
+  住所2 text,
+  住所3 text,
+  電話番号 text,
+  FAX番号 text,
+  メールアドレス text
+);
+
+CREATE TABLE 注文金額 (
+  注文ID text PRIMARY KEY,
+  明細合計 int,
+  送料 int,
+  手数料 int,
+  調整 int,
+  消費税 int,
+  合計 int
+);
+
+CREATE SEQUENCE 出荷伝票ID;
+CREATE TABLE 出荷伝票 (
+  出荷伝票ID text PRIMARY KEY,
+  出荷ID text NOT NULL,
+  伝票番号 text
+);
+
+CREATE SEQUENCE 注文明細在庫ID;
+CREATE TABLE 注文明細在庫 (
+  注文明細在庫ID text PRIMARY KEY,
+  注文明細ID text NOT NULL,
+  在庫ID text,
+  数量 int,
+  引当済数 int
 );

@@ -34,6 +34,7 @@ create_db() {
 }
 
 # serve SITE_DIR PORT: fastcgi-mono-server4 on PORT+1000 behind nginx on PORT, state under .run/PORT.
+# The stand-in of the carrier ヤマト運輸's parcel inquiry (stubs/YamatoTracking) is served at /stubs/yamato/.
 serve() {
   local site=$1 port=$2 state="$RUN/$2"
   mkdir -p "$state/tmp"
@@ -64,7 +65,7 @@ http {
   }
 }
 CONF
-  fastcgi-mono-server4 /applications=/:"$site" /socket=tcp:127.0.0.1:$((port + 1000)) >"$state/fastcgi.log" 2>&1 &
+  fastcgi-mono-server4 /applications=/:"$site",/stubs/yamato:"$ROOT/stubs/YamatoTracking" /socket=tcp:127.0.0.1:$((port + 1000)) >"$state/fastcgi.log" 2>&1 &
   echo $! > "$state/fastcgi.pid"
   nginx -c "$state/nginx.conf" >"$state/nginx.log" 2>&1 &
   echo $! > "$state/nginx.pid.main"

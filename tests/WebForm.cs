@@ -21,7 +21,7 @@ public class WebForm
         return Read(client.GetAsync(new Uri(new Uri(Site), path)).Result);
     }
 
-    /// <summary>Posts the form back: its fields, the changes (by the end of the field's name), and the button (by the end of its name).</summary>
+    /// <summary>Posts the form (to its action): its fields, the changes (by the end of the field's name), and the button (by the end of its name).</summary>
     public WebForm Post(string button = null, Dictionary<string, string> changes = null, string eventTarget = null, string eventArgument = "")
     {
         var fields = Fields();
@@ -43,7 +43,8 @@ public class WebForm
             fields["__EVENTTARGET"] = eventTarget;
             fields["__EVENTARGUMENT"] = eventArgument;
         }
-        return Read(client.PostAsync(Url, new FormUrlEncodedContent(fields)).Result);
+        var action = Regex.Match(Html, "<form[^>]*action=\"([^\"]*)\"");
+        return Read(client.PostAsync(action.Success ? new Uri(new Uri(Url), WebUtility.HtmlDecode(action.Groups[1].Value)) : new Uri(Url), new FormUrlEncodedContent(fields)).Result);
     }
 
     private WebForm Read(HttpResponseMessage response)

@@ -86,7 +86,9 @@ namespace AjaxControlToolkit
         protected override void OnPreRender(System.EventArgs e)
         {
             base.OnPreRender(e);
-            // The cancel button closes the popup.
+            // The target button opens the popup, the cancel button closes it.
+            var target = FindTarget(TargetControlID);
+            if (target != null && Page.Request.Form[target.UniqueID] != null) Shown = true;
             var cancel = FindTarget(CancelControlID);
             if (cancel != null && Page.Request.Form[cancel.UniqueID] != null) Shown = false;
             var popup = FindTarget(PopupControlID) as WebControl;

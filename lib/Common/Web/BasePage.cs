@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Web;
 using System.Web.UI;
 using Fenroto.Common.Web.Util;
 using Fenroto.Logistics.Common;
@@ -10,12 +11,12 @@ namespace Fenroto.Common.Web
     public abstract class BasePage : Page
     {
         /// <summary>The logged-in user (session key "LoginUser"); without one, to the time-out page.</summary>
-        public LoginUser SessionLoginUser
+        public static LoginUser SessionLoginUser
         {
             get
             {
-                var user = Session["LoginUser"] as LoginUser;
-                if (user == null) Response.Redirect("~/Common/Pages/SessionTimeout.aspx", true);
+                var user = HttpContext.Current.Session["LoginUser"] as LoginUser;
+                if (user == null) HttpContext.Current.Response.Redirect("~/Common/Pages/SessionTimeout.aspx", true);
                 return user;
             }
         }

@@ -29,6 +29,10 @@ namespace Fenroto.Logistics.Customer.Common.Orm
     [Serializable]
     public partial class 出荷LVO : 出荷VO
     {
+        public 出荷伝票LVO 出荷伝票 { get { return Get<出荷伝票LVO>(); } set { Set(value); } }
+        public bool Has出荷伝票 { get { return Has("出荷伝票"); } }
+        public 注文LVO 注文 { get { return Get<注文LVO>(); } set { Set(value); } }
+        public bool Has注文 { get { return Has("注文"); } }
     }
 
     [Serializable]
@@ -37,10 +41,18 @@ namespace Fenroto.Logistics.Customer.Common.Orm
         public StringCondValue 出荷ID { get { return Get<StringCondValue>(); } set { Set(value); } }
         public StringCondValue 注文ID { get { return Get<StringCondValue>(); } set { Set(value); } }
         public DateTimeCondValue 出荷日 { get { return Get<DateTimeCondValue>(); } set { Set(value); } }
+        public 出荷伝票CVO 出荷伝票 { get { return Get<出荷伝票CVO>(); } set { Set(value); } }
+        public 注文CVO 注文 { get { return Get<注文CVO>(); } set { Set(value); } }
     }
 
     public partial class 出荷DAO : BaseDAO<出荷LVO>
     {
+        public 出荷伝票DAO Join出荷伝票(bool useLeftJoin = false, string alias = null) { return Join<出荷伝票DAO>(useLeftJoin, alias); }
+        public 出荷伝票DAO LeftOuterJoin出荷伝票(bool withName = false, string alias = null) { return Join<出荷伝票DAO>(true, alias); }
+        public 出荷伝票DAO LeftOuterJoin出荷伝票(string alias) { return Join<出荷伝票DAO>(true, alias); }
+        public 注文DAO Join注文(bool useLeftJoin = false, string alias = null) { return Join<注文DAO>(useLeftJoin, alias); }
+        public 注文DAO LeftOuterJoin注文(bool withName = false, string alias = null) { return Join<注文DAO>(true, alias); }
+        public 注文DAO LeftOuterJoin注文(string alias) { return Join<注文DAO>(true, alias); }
     }
 }
 
