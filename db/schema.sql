@@ -144,7 +144,32 @@ CREATE TABLE 商品 (
   商品ID text PRIMARY KEY,
   商品コード text,
   商品名 text,
-  在庫管理 text
+  在庫管理 text,
+  商品名カナ text,
+  仕入先ID text,
+  型番 text,
+  JANコード text,
+  カテゴリID text,
+  色 text,
+  サイズ text,
+  割れ物 text,
+  ロット管理 text,
+  有効期限管理 text,
+  状態管理 text,
+  シリアル管理 text,
+  ラベル出力 text,
+  ピッキングリスト印字 text,
+  納品書印字 text,
+  備考 text,
+  入庫単位 text,
+  入数 int,
+  出荷単位 text,
+  出荷単位数 int,
+  単価管理 text,
+  発注点管理 text,
+  セット管理 text,
+  表示 text,
+  更新日 timestamp
 );
 
 CREATE SEQUENCE 注文ID;
@@ -302,5 +327,55 @@ CREATE TABLE 得意先 (
   個人法人 text,
   備考 text,
   表示 text DEFAULT '1',
+  更新日 timestamp
+);
+
+-- 商品's 1:1 rows, keywords, set components and images (saved and removed with the product), and stock.
+CREATE TABLE 商品単価 (
+  商品ID text PRIMARY KEY,
+  仕入単価 int,
+  販売単価 int,
+  税区分 text,
+  消費税 int
+);
+
+CREATE TABLE 商品発注点 (
+  商品ID text PRIMARY KEY,
+  発注点 int,
+  発注数 int,
+  発注ロット int,
+  発注単位 text
+);
+
+CREATE TABLE 関連商品キーワード (
+  商品ID text NOT NULL,
+  商品キーワードID text NOT NULL,
+  PRIMARY KEY (商品ID, 商品キーワードID)
+);
+
+CREATE TABLE 商品セット (
+  商品ID text NOT NULL,
+  構成商品ID text NOT NULL,
+  数量 int
+);
+
+CREATE SEQUENCE 商品画像ID;
+CREATE TABLE 商品画像 (
+  商品画像ID text PRIMARY KEY,
+  商品ID text NOT NULL,
+  ファイル大名 text NOT NULL,
+  ファイル大 bytea,
+  代表ファイル text
+);
+
+CREATE SEQUENCE 在庫ID;
+CREATE TABLE 在庫 (
+  在庫ID text PRIMARY KEY,
+  商品ID text NOT NULL,
+  状態 text,
+  数量 int,
+  注文数 int,
+  注文可能数 int,
+  注残数 int,
   更新日 timestamp
 );

@@ -1,7 +1,6 @@
 using Fenroto.Common.Data.Generator;
 using Fenroto.Common.Web.Util;
 using Fenroto.Logistics.Common.Web;
-using Fenroto.Logistics.Common.Web.Util;
 using Fenroto.Logistics.Customer.Common.Logic;
 using Fenroto.Logistics.Customer.Common.Orm;
 using System;

@@ -11,39 +11,17 @@ namespace Fenroto.Logistics.Customer.Web.Item
     using Fenroto.Common.Data.Generator;
     using Fenroto.Common.Util;
     using Fenroto.Common.Util.Exception;
-    using Fenroto.Common.Util.Log;
     using Fenroto.Common.Web;
     using Fenroto.Common.Web.UI;
     using Fenroto.Common.Web.UI.Code.Logic;
-    using Fenroto.Common.Web.UI.Util;
-    using Fenroto.Common.Web.UI.Util.WorkFlow;
     using Fenroto.Common.Web.Util;
-    using Fenroto.Common.Web.Util.Attribute;
-    using Fenroto.Common.Web.Util.CheckConvert;
-    using Fenroto.Common.Web.Util.FormCtrl;
     using Fenroto.Logistics.Common;
     using Fenroto.Logistics.Common.Web;
-    using Fenroto.Logistics.Common.Web.Util;
-    using Fenroto.Logistics.Customer.Common.ApplicationTreatment.Base;
-    using Fenroto.Logistics.Customer.Common.ApplicationTreatment.Classified;
-    using Fenroto.Logistics.Common.Orm;
     using Fenroto.Logistics.Customer;
     using Fenroto.Logistics.Customer.Common.Logic;
     using Fenroto.Logistics.Customer.Common.Orm;
     using Fenroto.Logistics.Customer.Common.Orm.Base;
-    using Fenroto.Logistics.Customer.Common.Orm.MQ.Base;
-    using Fenroto.Logistics.Customer.Common.Util;
-    using Fenroto.Logistics.Customer.Common.Util.Attribute;
-    using Fenroto.Logistics.Customer.Common.Util.Constants;
-    using Fenroto.Logistics.Customer.Common.Util.DataImport;
-    using Fenroto.Logistics.Customer.Common.Util.DataImport.Base;
-    using Fenroto.Logistics.Customer.Common.Util.DataImport.Classified;
-    using Fenroto.Logistics.Customer.Common.Util.Xls;
     using Fenroto.Logistics.Customer.Common.Logic.Base;
-    using Fenroto.Common.Microsoft.Office.Excel.Xls;
-    using Fenroto.Logistics.Customer.Common.Util.MQ;
-    using Fenroto.Logistics.Customer.Common.Util.Mail;
-    using Common.Util.MQ;
 
 
     /// <summary>

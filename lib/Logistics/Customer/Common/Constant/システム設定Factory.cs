@@ -52,5 +52,6 @@ namespace Fenroto.Logistics.Customer.Common.Constant
         public システム設定LVO お問い合わせ { get { return this["お問い合わせ"]; } }
         public システム設定LVO 倉庫会社名 { get { return this["倉庫会社名"]; } }
         public システム設定LVO 顧客会社名 { get { return this["顧客会社名"]; } }
+        public システム設定LVO 顧客商品コード管理 { get { return this["顧客商品コード管理"]; } }
     }
 }
