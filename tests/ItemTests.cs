@@ -10,8 +10,14 @@ public class ItemTests
 
     static string U() => Guid.NewGuid().ToString("N")[..10];
 
-    static WebForm Click(WebForm page, string text) =>
-        page.Post(eventTarget: Regex.Match(page.Html, $"__doPostBack\\(&#39;([^&]*)&#39;,&#39;&#39;\\)\">{text}<").Groups[1].Value);
+    /// <summary>Clicks the menu, grid or pager link whose text is given.</summary>
+    static WebForm Click(WebForm page, string text)
+    {
+        var m = Regex.Match(page.Html, $"__doPostBack\\(&#39;([^&]*)&#39;,&#39;([^&]*)&#39;\\)\"[^>]*>{text}<");
+        return page.Post(eventTarget: m.Groups[1].Value, eventArgument: m.Groups[2].Value);
+    }
+
+    static WebForm SearchPage() => Click(WebForm.LogIn("admin", "admin"), "商品");
 
     /// <summary>The test's category, supplier, two keywords and a product to take as set component.</summary>
     static void Masters(string u) => Db.Exec($"INSERT INTO カテゴリ VALUES ('c{u}', 'C{u}', 1); INSERT INTO 仕入先 (仕入先ID, 仕入先コード, 仕入先名) VALUES ('s{u}', 's{u}', 'S{u}');"
@@ -25,10 +31,10 @@ public class ItemTests
     static WebForm NewProduct(string u)
     {
         Masters(u);
-        return WebForm.LogIn("admin", "admin").Get("Item/商品Search.aspx").Post("clbtn登録");
+        return SearchPage().Post("clbtn登録");
     }
 
-    static WebForm Search(Dictionary<string, string> conditions) => WebForm.LogIn("admin", "admin").Get("Item/商品Search.aspx").Post("clbtn検索", conditions);
+    static WebForm Search(Dictionary<string, string> conditions) => SearchPage().Post("clbtn検索", conditions);
 
     [Fact]
     public void ProductIsRegisteredWithPriceReorderPointKeywordsSetAndImage()
