@@ -61,7 +61,7 @@ public class ItemTests
     }
 
     [Fact]
-    public void EmptyNameAndDuplicateJanAreRefused()
+    public void EmptyNameAndDuplicateJanAreRefusedButAnEmptyJanIsNone()
     {
         string u = U();
         var page = NewProduct(u);
@@ -73,6 +73,8 @@ public class ItemTests
         Assert.True(page.Post("clbtn登録", form).Has("入力されたJANコードは既に登録されています。"));
         Assert.EndsWith("/商品Register.aspx", page.Url);
         Assert.Equal("0", Db.Exec($"SELECT count(*) FROM 商品 WHERE 商品コード = 'R{u}'"));
+        form["txt商品_JANコード"] = "";
+        Assert.True(page.Post("clbtn登録", form).Has("登録しました。"));
     }
 
     [Fact]

@@ -995,10 +995,10 @@ namespace Fenroto.Logistics.Customer.Web.Item
 			_CVO.JANコード.Equal = 商品VO.JANコード;
 
 			// Any match among the other products raises a UserException, which the save handler
-			// catches and shows as an error message.
+			// catches and shows as an error message. An empty JANコード matches nothing.
 			var _件数 = new 商品Logic(SessionLoginUser).Count(_CVO, true);
 
-			if (_件数 > 0)
+			if (商品VO.JANコード.HasValue && _件数 > 0)
 			{
 				throw new UserException("入力されたJANコードは既に登録されています。");
 			}

@@ -606,12 +606,12 @@ namespace Fenroto.Logistics.Customer.Web.Item
         {
 
             // The barcode must match exactly. Any registered product with the same JANコード makes
-            // Count greater than zero and stops registration.
+            // Count greater than zero and stops registration; an empty JANコード is no barcode to match.
             var CVO = new 商品CVO();
             CVO.JANコード.Equal = 商品VO.JANコード;
 
             var Count = new 商品Logic(BasePage.SessionLoginUser).Count(CVO);
-            if (Count > 0)
+            if (商品VO.JANコード.HasValue && Count > 0)
             {
                 throw new Fenroto.Common.Util.Exception.UserException("入力されたJANコードは既に登録されています。");
             }
