@@ -29,6 +29,8 @@ namespace Fenroto.Logistics.Customer.Common.Orm.Base
         public StringValue 汎用2 { get { return Get<StringValue>(); } set { Set(value); } }
         public StringValue 汎用3 { get { return Get<StringValue>(); } set { Set(value); } }
         public DateTimeValue 更新日 { get { return Get<DateTimeValue>(); } set { Set(value); } }
+        public 商品VO 商品 { get { return Get<商品VO>(); } set { Set(value); } }
+        public bool Has商品 { get { return Has("商品"); } }
     }
 }
 
@@ -45,6 +47,8 @@ namespace Fenroto.Logistics.Customer.Common.Orm
     {
         public 注文LVO 注文 { get { return Get<注文LVO>(); } set { Set(value); } }
         public bool Has注文 { get { return Has("注文"); } }
+        public 注文明細在庫LVO 注文明細在庫 { get { return Get<注文明細在庫LVO>(); } set { Set(value); } }
+        public bool Has注文明細在庫 { get { return Has("注文明細在庫"); } }
     }
 
     [Serializable]
@@ -67,6 +71,7 @@ namespace Fenroto.Logistics.Customer.Common.Orm
         public StringCondValue 汎用3 { get { return Get<StringCondValue>(); } set { Set(value); } }
         public DateTimeCondValue 更新日 { get { return Get<DateTimeCondValue>(); } set { Set(value); } }
         public 注文CVO 注文 { get { return Get<注文CVO>(); } set { Set(value); } }
+        public 注文明細在庫CVO 注文明細在庫 { get { return Get<注文明細在庫CVO>(); } set { Set(value); } }
     }
 
     public partial class 注文明細DAO : BaseDAO<注文明細LVO>
@@ -74,6 +79,9 @@ namespace Fenroto.Logistics.Customer.Common.Orm
         public 注文DAO Join注文(bool useLeftJoin = false, string alias = null) { return Join<注文DAO>(useLeftJoin, alias); }
         public 注文DAO LeftOuterJoin注文(bool withName = false, string alias = null) { return Join<注文DAO>(true, alias); }
         public 注文DAO LeftOuterJoin注文(string alias) { return Join<注文DAO>(true, alias); }
+        public 注文明細在庫DAO Join注文明細在庫(bool useLeftJoin = false, string alias = null) { return Join<注文明細在庫DAO>(useLeftJoin, alias); }
+        public 注文明細在庫DAO LeftOuterJoin注文明細在庫(bool withName = false, string alias = null) { return Join<注文明細在庫DAO>(true, alias); }
+        public 注文明細在庫DAO LeftOuterJoin注文明細在庫(string alias) { return Join<注文明細在庫DAO>(true, alias); }
     }
 }
 
