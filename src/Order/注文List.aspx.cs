@@ -6,7 +6,6 @@ using System.Web.UI.WebControls;
 using Fenroto.Common.Data;
 using Fenroto.Common.Data.Generator.Value;
 using Fenroto.Common.IO.FileIO;
-using Fenroto.Common.Microsoft.Office.Excel;
 using Fenroto.Common.Util;
 using Fenroto.Common.Web;
 using Fenroto.Common.Web.UI.Misc;
@@ -113,6 +112,18 @@ namespace Fenroto.Logistics.Customer.Web.Order
 			注文_出荷_出荷伝票_伝票番号,
 			注文_イレギュラー理由,
 			注文_ステータス,
+			注文_備考
+		}
+
+		// The CSV file's columns: the order's own, which the download reads without joins.
+		private enum FileColumns
+		{
+			注文_注文コード,
+			注文_注文区分Name_名称値1,
+			注文_注文日,
+			注文_配達指定日,
+			注文_ステータスName_名称値1,
+			注文_イレギュラー理由,
 			注文_備考
 		}
 
@@ -227,6 +238,13 @@ namespace Fenroto.Logistics.Customer.Web.Order
 			{
 				var lvo = list[i];
 				var line = new string[EnumUtil.Count(typeof(FileColumns))];
+				line[(int)FileColumns.注文_注文コード] = lvo.注文コード;
+				line[(int)FileColumns.注文_注文区分Name_名称値1] = lvo.注文区分Name.名称値1;
+				line[(int)FileColumns.注文_注文日] = lvo.注文日.ToString("yyyy/MM/dd");
+				line[(int)FileColumns.注文_配達指定日] = lvo.配達指定日.ToString("yyyy/MM/dd");
+				line[(int)FileColumns.注文_ステータスName_名称値1] = lvo.ステータスName.名称値1;
+				line[(int)FileColumns.注文_イレギュラー理由] = lvo.イレギュラー理由;
+				line[(int)FileColumns.注文_備考] = lvo.備考;
 				file.Add(line);
 			}
 

@@ -18,7 +18,6 @@ using Fenroto.Logistics.Customer.Common.Constant;
 using Fenroto.Logistics.Customer.Common.Logic;
 using Fenroto.Logistics.Customer.Common.Orm;
 using Fenroto.Logistics.Customer.Common.Orm.Base;
-using Fenroto.Logistics.Customer.Common.Util;
 using Fenroto.Logistics.Customer.Web.Common.Controls;
 using Fenroto.Logistics.Customer.Common.Logic.Base;
 using Fenroto.Common.Data.Generator.CondValue;

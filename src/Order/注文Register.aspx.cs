@@ -175,7 +175,7 @@ namespace Fenroto.Logistics.Customer.Web.Order
 
             #region 運送事業者ドロップダウン
             //運送事業者ドロップダウン作成
-            利用運送事業者Logic 利用運送事業者Logic = new 利用運送事業者Logic(base.SessionLoginUser);
+            利用運送事業者Logic 利用運送事業者Logic = new 利用運送事業者Logic(SessionLoginUser);
             List<利用運送事業者LVO> 利用運送事業者LVOList = 利用運送事業者Logic.Get利用運送事業者LVOList(null, new Fenroto.Common.Data.SortInfo("利用運送事業者.表示順"), null, 0, true);
 
             ddl注文_運送事業者ID.DataTextField = "顧客運送事業者名";
@@ -198,7 +198,7 @@ namespace Fenroto.Logistics.Customer.Web.Order
             #endregion
 
             #region 得意先
-            得意先Logic 得意先Logic = new 得意先Logic(base.SessionLoginUser);
+            得意先Logic 得意先Logic = new 得意先Logic(SessionLoginUser);
             List<得意先LVO> 得意先LVOList = 得意先Logic.Get得意先LVOList(null, new Fenroto.Common.Data.SortInfo("得意先.得意先名カナ"), null, 0, true);
 
             // The customer picker is hidden when the user has no customers registered.
@@ -448,7 +448,7 @@ namespace Fenroto.Logistics.Customer.Web.Order
                 利用伝票種別CVO.伝票種別.運送事業者ID = (StringCondValue)this.ddl注文_運送事業者ID.SelectedValue;
 
                 //利用伝票種別Logic.Get利用伝票種別LVOList利用伝票種別LVOListを使用して伝票種別ID初期化
-                利用伝票種別Logic 利用伝票種別Logic = new 利用伝票種別Logic(base.SessionLoginUser);
+                利用伝票種別Logic 利用伝票種別Logic = new 利用伝票種別Logic(SessionLoginUser);
                 List<利用伝票種別LVO> 利用伝票種別LVOList = 利用伝票種別Logic.Get利用伝票種別LVOList(利用伝票種別CVO, new Fenroto.Common.Data.SortInfo("利用伝票種別.表示順"));
 
                 ddl注文_伝票種別ID.DataTextField = "顧客伝票種別名";
@@ -482,7 +482,7 @@ namespace Fenroto.Logistics.Customer.Web.Order
             {
 
                 //配達指定時間帯ドロップダウンの初期化
-                配達指定時間帯Logic 配達指定時間帯Logic = new 配達指定時間帯Logic(base.SessionLoginUser);
+                配達指定時間帯Logic 配達指定時間帯Logic = new 配達指定時間帯Logic(SessionLoginUser);
                 List<配達指定時間帯LVO> 配達指定時間帯LVOList = 配達指定時間帯Logic.Get配達指定時間帯LVOListBy伝票種別ID(this.ddl注文_伝票種別ID.SelectedValue, new Fenroto.Common.Data.SortInfo("配達指定時間帯.表示順"));
 
                 ddl注文_配達指定時間帯ID.DataTextField = "配達指定時間帯名";
@@ -491,7 +491,7 @@ namespace Fenroto.Logistics.Customer.Web.Order
                 ddl注文_配達指定時間帯ID.DataBind();
                 ddl注文_配達指定時間帯ID.Items.Insert(0, new ListItem());
 
-                伝票種別Logic Logic = new 伝票種別Logic(base.SessionLoginUser);
+                伝票種別Logic Logic = new 伝票種別Logic(SessionLoginUser);
                 伝票種別LVO LVO = Logic.Get伝票種別LVO(ddl注文_伝票種別ID.SelectedValue);
 
                 //配達指定時間帯、配達指定日フィールドの操作可否設定

@@ -20,7 +20,6 @@ using Fenroto.Logistics.Customer.Common.Orm;
 using Fenroto.Logistics.Customer.Common.Logic.Base;
 using Fenroto.Common.Web.UI.Code;
 using System.Web.UI.WebControls.Expressions;
-using Fenroto.Common.Microsoft.Office.Excel.Sheet;
 
 namespace Fenroto.Logistics.Customer.Web.Common.Controls.SubControls
 {
