@@ -65,12 +65,13 @@ public class OrderTests
         Product("B" + u);
         Db.Exec($"INSERT INTO 得意先 (得意先ID, 得意先コード, 得意先名, 都道府県, 住所1, 電話番号, 表示) VALUES ('c{u}', 'C{u}', '得意先{u}', '大阪府', '大阪市', '06-1', '1')");
         var page = RegisterPage();
-        Assert.Equal("", page.Fields().First(f => f.Key.EndsWith("mdx注文_配達指定日")).Value);
-        page = Choose(page, "ddl注文_配達指定時間帯ID", "Y1-1");
+        Assert.True(page.Has("午前中"));
         var line = PickByCode(page, "A" + u);
         Assert.Equal("100", Value(line, "txt注文明細_販売単価"));
         page = line.Post("clbtn登録", new() { ["txt注文明細_数量"] = "2", ["txt注文明細_販売価格"] = "200" });
-        line = page.Post("clbtn注文明細登録").Post("clbtn商品検索").Post("clbtn検索", new() { ["txt商品_商品コード"] = "B" + u });
+        line = page.Post("clbtn注文明細登録").Post("clbtn商品検索").Post("clbtn検索", new() { ["txt商品_商品コード"] = "Z" + u });
+        Assert.True(line.Has("データがありません"));
+        line.Post("clbtn検索", new() { ["txt商品_商品コード"] = "B" + u });
         page = Click(line, "選択").Post("clbtn登録", new() { ["txt注文明細_数量"] = "3", ["txt注文明細_販売価格"] = "300" });
         Assert.True(page.Has("NA" + u) && page.Has("NB" + u));
         page = page.Post("clbtn得意先検索").Post("clbtn検索", new() { ["txt得意先_得意先コード"] = "C" + u });

@@ -12,11 +12,10 @@ namespace Fenroto.Common.Web
             ((UpdatePanel)PageUtil.FindControlRecursive(Page, updatePanelID)).Update();
         }
 
-        /// <summary>Redraws the master page's message panel (one that updates always needs nothing).</summary>
+        /// <summary>Redraws the master page's message panel.</summary>
         public void UpdatePanelMessage()
         {
-            var panel = (UpdatePanel)Page.Master.FindControl("upnlMessage");
-            if (panel.UpdateMode == UpdatePanelUpdateMode.Conditional) panel.Update();
+            ((UpdatePanel)Page.Master.FindControl("upnlMessage")).Update();
         }
     }
 }

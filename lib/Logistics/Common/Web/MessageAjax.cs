@@ -43,6 +43,14 @@ namespace Fenroto.Logistics.Common.Web
         {
         }
 
+        /// <summary>Redraws the update panel around it when there are messages to show.</summary>
+        protected override void OnPreRender(System.EventArgs e)
+        {
+            base.OnPreRender(e);
+            var panel = Parent == null ? null : Parent.Parent as UpdatePanel;
+            if (panel != null && panel.UpdateMode == UpdatePanelUpdateMode.Conditional && Messages.Count > 0) panel.Update();
+        }
+
         protected override void RenderContents(HtmlTextWriter writer)
         {
             if (HttpContext.Current.Session == null) return;
