@@ -206,7 +206,14 @@ CREATE TABLE 出荷明細 (
 CREATE SEQUENCE 入庫ID;
 CREATE TABLE 入庫 (
   入庫ID text PRIMARY KEY,
-  入庫日 timestamp
+  入庫日 timestamp,
+  入庫予定ID text,
+  納品番号 text,
+  ステータス text,
+  イレギュラー区分 text,
+  イレギュラー理由 text,
+  備考 text,
+  更新日 timestamp
 );
 
 CREATE SEQUENCE 入庫明細ID;
@@ -214,7 +221,11 @@ CREATE TABLE 入庫明細 (
   入庫明細ID text PRIMARY KEY,
   入庫ID text NOT NULL,
   商品ID text,
-  数量 int
+  数量 int,
+  入庫予定明細ID text,
+  状態 text,
+  ステータス text,
+  棚入日 date
 );
 
 CREATE SEQUENCE 仕入先ID;
@@ -379,3 +390,43 @@ CREATE TABLE 在庫 (
   注残数 int,
   更新日 timestamp
 );
+
+-- Receipts, binning, stock and movements (issue 12). 入庫予定/入庫予定明細: stubs with the columns the receipt
+-- pages read; the DueIn issue extends them in place.
+CREATE SEQUENCE 入庫予定ID;
+CREATE TABLE 入庫予定 (
+  入庫予定ID text PRIMARY KEY,
+  入庫予定コード text,
+  仕入先ID text
+);
+
+CREATE SEQUENCE 入庫予定明細ID;
+CREATE TABLE 入庫予定明細 (
+  入庫予定明細ID text PRIMARY KEY,
+  入庫予定ID text NOT NULL,
+  商品ID text,
+  予定数量 int
+);
+
+-- The binned receipt lines summed per binning day, receipt, product and state (key: the group's first line).
+CREATE VIEW 棚入日別状態別入庫集計 AS
+  SELECT min(入庫明細ID) AS 棚入日別状態別入庫集計ID, 棚入日, 入庫ID, 商品ID, 状態, sum(数量) AS 数量
+  FROM 入庫明細 WHERE 棚入日 IS NOT NULL GROUP BY 棚入日, 入庫ID, 商品ID, 状態;
+
+CREATE SEQUENCE 受払ID;
+CREATE TABLE 受払 (
+  受払ID text PRIMARY KEY,
+  受払日 date,
+  受払区分 text,
+  商品ID text,
+  状態 text,
+  数量 int
+);
+
+-- Stock per product and state with the product's order quantity (発注数) and its last receipt and shipment days.
+CREATE VIEW 在庫Ex AS
+  SELECT z.在庫ID, z.商品ID, z.状態, z.数量, z.注文数, z.注文可能数, z.注残数, h.発注数,
+    (SELECT max(n.入庫日)::date FROM 入庫 n JOIN 入庫明細 m ON m.入庫ID = n.入庫ID WHERE m.商品ID = z.商品ID) AS 最終入庫日,
+    (SELECT max(s.出荷日)::date FROM 出荷 s JOIN 出荷明細 d ON d.出荷ID = s.出荷ID JOIN 注文明細 o ON o.注文明細ID = d.注文明細ID
+      WHERE o.商品ID = z.商品ID) AS 最終出荷日
+  FROM 在庫 z LEFT JOIN 商品発注点 h ON h.商品ID = z.商品ID;

@@ -10,7 +10,6 @@ using Fenroto.Logistics.Customer.Common.Logic.Base;
 using Fenroto.Common.Data;
 using Fenroto.Common.Web;
 using Fenroto.Logistics.Common.Web;
-using Fenroto.Logistics.Common.Orm.相互参照;
 using System.IO;
 using Fenroto.Common.IO.FileIO;
 using Fenroto.Common.IO.Util;

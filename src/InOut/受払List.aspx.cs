@@ -10,7 +10,6 @@ using Fenroto.Common.IO.FileIO;
 using Fenroto.Common.Util;
 using Fenroto.Common.Web;
 using Fenroto.Common.Web.UI;
-using Fenroto.Common.Web.UI.WebControls;
 using Fenroto.Common.Web.Util;
 using Fenroto.Logistics.Common.Web;
 using Fenroto.Logistics.Customer.Common.Logic;

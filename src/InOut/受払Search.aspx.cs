@@ -11,8 +11,6 @@ using Fenroto.Logistics.Common;
 using Fenroto.Logistics.Customer.Common.Logic;
 using Fenroto.Logistics.Customer.Common.Orm;
 using Fenroto.Logistics.Customer.Common.Orm.Base;
-using Fenroto.Logistics.Customer.Common.Util;
-using Fenroto.Logistics.Customer.Web.MasterMainte.Base;
 using Fenroto.Logistics.Common.Web;
 
 namespace Fenroto.Logistics.Customer.Web.InOut

@@ -11,7 +11,6 @@ using Fenroto.Common.Web.UI.Misc;
 using Fenroto.Common.Data;
 using Fenroto.Logistics.Customer.Common.Logic;
 using Fenroto.Logistics.Customer.Common.Orm;
-using Fenroto.Logistics.Common.Web.Util;
 
 namespace Fenroto.Logistics.Customer.Web.Stock {
     /// <summary>

@@ -10,7 +10,6 @@ using Fenroto.Common.Web.UI.Misc;
 using Fenroto.Logistics.Common.Web;
 using Fenroto.Logistics.Customer.Common.Logic;
 using Fenroto.Logistics.Customer.Common.Orm;
-using Fenroto.Logistics.Common.Web.Util;
 
 namespace Fenroto.Logistics.Customer.Web.Warehousing {
     /// <summary>

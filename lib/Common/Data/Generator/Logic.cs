@@ -137,15 +137,18 @@ namespace Fenroto.Common.Data.Generator
             }
         }
 
-        private static string Where(BaseCVO cvo, Node root, Parameters parameters, string column, object value)
+        private static string Where(BaseCVO cvo, List<Node> nodes, Parameters parameters, string column, object value)
         {
             var where = new List<string>();
+            var root = nodes[0];
             if (column != null)
             {
                 where.Add(root.Alias + "." + column + " = @key");
                 parameters.Add("@key", value);
             }
-            if (cvo != null) cvo.AppendWhere(where, parameters, root.Alias, root.Meta);
+            // A nested CVO of a joined table takes its conditions on the joined rows.
+            if (cvo != null) cvo.AppendWhere(where, parameters, root.Alias, root.Meta, (alias, property) => nodes
+                .Where(n => n.Parent != null && n.Parent.Alias == alias && n.Property.Name == property).Select(n => n.Alias).FirstOrDefault());
             return where.Count == 0 ? "" : " WHERE " + string.Join(" AND ", where);
         }
 
@@ -156,9 +159,9 @@ namespace Fenroto.Common.Data.Generator
             var nodes = Nodes(typeof(T), dao, out from);
             var parameters = new Parameters();
             var sql = "SELECT " + string.Join(", ", nodes.SelectMany(n => n.Meta.Columns.Select(c => n.Alias + "." + c.Name)))
-                + " FROM " + from + Where(cvo, nodes[0], parameters, column, value);
+                + " FROM " + from + Where(cvo, nodes, parameters, column, value);
             string order = sortInfo == null ? null : sortInfo.ToSql();
-            sql += " ORDER BY " + (order == null ? "" : order + ", ") + nodes[0].Alias + "." + nodes[0].Meta.Key.Name;
+            sql += " ORDER BY " + (order == null ? "" : order + ", ") + string.Join(", ", nodes.Select(n => n.Alias + "." + n.Meta.Key.Name));
             if (maxRows.HasValue) sql += " LIMIT " + maxRows.Value;
             if (startRow > 0) sql += " OFFSET " + startRow;
             return Use(db =>
@@ -187,7 +190,7 @@ namespace Fenroto.Common.Data.Generator
             string from;
             var nodes = Nodes(rowType, dao, out from);
             var parameters = new Parameters();
-            string sql = "SELECT COUNT(*) FROM " + from + Where(cvo, nodes[0], parameters, null, null);
+            string sql = "SELECT COUNT(*) FROM " + from + Where(cvo, nodes, parameters, null, null);
             return Use(db => Convert.ToInt32(db.ExecuteScalar(sql, parameters)));
         }
 

@@ -59,8 +59,11 @@ namespace Fenroto.Common.Data.Generator
     [Serializable]
     public abstract class BaseCVO : BaseBag
     {
-        /// <summary>Adds to where the conditions that are set, columns as alias.column, related tables as EXISTS.</summary>
-        internal void AppendWhere(List<string> where, Parameters parameters, string alias, TableMeta meta)
+        /// <summary>
+        /// Adds to where the conditions that are set, columns as alias.column, related tables on the alias
+        /// joined gives them (the alias of a parent's property), else as EXISTS.
+        /// </summary>
+        internal void AppendWhere(List<string> where, Parameters parameters, string alias, TableMeta meta, Func<string, string, string> joined = null)
         {
             foreach (var entry in SetValues)
             {
@@ -73,6 +76,12 @@ namespace Fenroto.Common.Data.Generator
                 var nested = entry.Value as BaseCVO;
                 if (nested == null) continue;
                 var child = TableMeta.OfFamily(TableMeta.FamilyName(nested.GetType()));
+                string joinedAlias = joined == null ? null : joined(alias, entry.Key);
+                if (joinedAlias != null)
+                {
+                    nested.AppendWhere(where, parameters, joinedAlias, child, joined);
+                    continue;
+                }
                 string childAlias = "c" + parameters.Count + "_" + where.Count;
                 var sub = new List<string>();
                 nested.AppendWhere(sub, parameters, childAlias, child);
