@@ -162,3 +162,11 @@ INSERT INTO サブメニュー (サブメニューID, トップメニューID, �
 -- 得意先 (issue 4).
 INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m4-1', '得意先', '~/Client/得意先Search.aspx');
 INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m4-1', '2', '得意先', 'm4-1', 41);
+-- 商品 archive media (issue 8): 部課コード list, menu row of ItemGarsavo's search.
+INSERT INTO 名称種別 (名称種別コード, 名称種別名) VALUES ('部課コード', '部課コード');
+INSERT INTO 名称 (名称種別コード, 名称コード, 名称値1, 名称値2, 表示順, 初期表示, 表示) VALUES
+  ('部課コード', '01', '報道部', NULL, 1, '0', '1'),
+  ('部課コード', '02', '制作部', NULL, 2, '0', '1'),
+  ('部課コード', '03', '編成部', NULL, 3, '0', '1');
+INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m8-1', 'アーカイブ商品', '~/ItemGarsavo/商品Search.aspx');
+INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m8-1', '2', 'アーカイブ商品', 'm8-1', 80);

@@ -218,7 +218,8 @@ namespace Fenroto.Common.Data.Generator
             var user = new StringValue(LoginUser == null ? null : LoginUser.ユーザID);
             foreach (var c in meta.Columns)
             {
-                if (c.Name == "更新日" || (insert && c.Name == "登録日")) c.SetValue(row, now, null);
+                // A registration date already set (a 1:1 row saved again with its parent) is kept.
+                if (c.Name == "更新日" || (insert && c.Name == "登録日" && !((BaseValue)c.GetValue(row, null)).HasValue)) c.SetValue(row, now, null);
                 if (c.Name == "更新ユーザID" || (insert && c.Name == "登録ユーザID")) c.SetValue(row, user, null);
             }
             return null;

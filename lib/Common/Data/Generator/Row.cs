@@ -127,7 +127,8 @@ namespace Fenroto.Common.Data.Generator
             if (name.StartsWith("Base")) name = name.Substring(4);
             foreach (string suffix in new[] { "LVO", "CVO", "VO", "DAO", "Logic" })
             {
-                if (name.EndsWith(suffix)) return name.Substring(0, name.Length - suffix.Length);
+                // A family whose name ends in "C" (商品JASC) makes its VO end in "CVO" too.
+                if (name.EndsWith(suffix) && (suffix != "CVO" || typeof(BaseCVO).IsAssignableFrom(type))) return name.Substring(0, name.Length - suffix.Length);
             }
             return name;
         }
