@@ -162,6 +162,29 @@ INSERT INTO サブメニュー (サブメニューID, トップメニューID, �
 -- 得意先 (issue 4).
 INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m4-1', '得意先', '~/Client/得意先Search.aspx');
 INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m4-1', '2', '得意先', 'm4-1', 41);
+
+-- Products (issue 7): the product code setting, the products' code lists and the menu row.
+INSERT INTO システム設定 (システム設定コード, システム設定カテゴリ, システム設定名, 設定値1, 備考) VALUES
+  ('顧客商品コード管理', 'システム', '顧客商品コード管理', '1', '0: 商品コードを使わない (一覧・登録で隠す)');
+WITH k AS (
+  INSERT INTO 名称種別 (名称種別コード, 名称種別名)
+    SELECT k, k FROM unnest(ARRAY['割れ物', '在庫管理', 'ロット管理', '有効期限管理', '状態管理', 'シリアル管理', 'ラベル出力',
+      'ピッキングリスト印字', '納品書印字', '単価管理', '発注点管理', 'セット管理']) k
+    RETURNING 名称種別コード)
+INSERT INTO 名称 (名称種別コード, 名称コード, 名称値1, 表示順, 初期表示, 表示)
+  SELECT 名称種別コード, v, v, o, CASE WHEN (v = 'する') = (名称種別コード IN ('在庫管理', 'ピッキングリスト印字', '納品書印字')) THEN '1' ELSE '0' END, '1'
+  FROM k, (VALUES ('する', 1), ('しない', 2)) t(v, o);
+INSERT INTO 名称種別 (名称種別コード, 名称種別名) VALUES ('税区分', '税区分'), ('単位', '単位');
+INSERT INTO 名称 (名称種別コード, 名称コード, 名称値1, 表示順, 初期表示, 表示) VALUES
+  ('税区分', '外税', '外税', 1, '1', '1'),
+  ('税区分', '内税', '内税', 2, '0', '1'),
+  ('税区分', '非課税', '非課税', 3, '0', '1'),
+  ('単位', '個', '個', 1, '1', '1'),
+  ('単位', 'ケース', 'ケース', 2, '0', '1'),
+  ('単位', 'ボール', 'ボール', 3, '0', '1');
+INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m7-1', '商品', '~/Item/商品Search.aspx');
+INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m7-1', '2', '商品', 'm7-1', 71);
+
 -- 商品 archive media (issue 8): 部課コード list, menu row of ItemGarsavo's search.
 INSERT INTO 名称種別 (名称種別コード, 名称種別名) VALUES ('部課コード', '部課コード');
 INSERT INTO 名称 (名称種別コード, 名称コード, 名称値1, 名称値2, 表示順, 初期表示, 表示) VALUES
