@@ -16,7 +16,6 @@ using Fenroto.Logistics.Customer.Common.Constant;
 using Fenroto.Logistics.Customer.Common.File;
 using Fenroto.Logistics.Customer.Common.Logic;
 using Fenroto.Logistics.Customer.Common.Orm;
-using Fenroto.Common.Web.Util.Resource;
  
 
 namespace Fenroto.Logistics.Customer.Web.ItemGarsavo

@@ -62,8 +62,8 @@
         <tr><th>色</th><td><asp:TextBox ID="txt商品_色" runat="server" /></td></tr>
         <tr><th>サイズ</th><td><asp:TextBox ID="txt商品_サイズ" runat="server" /></td></tr>
         <tr><th>備考</th><td><ftb:MultiLineTextBox ID="txa商品_備考" runat="server" /></td></tr>
-        <tr><th>割れ物</th><td><fcode:CodeRadioButtonList ID="crl商品_割れ物" runat="server" 名称種別コード="する_しない" /></td></tr>
-        <tr><th>単価管理</th><td><fcode:CodeRadioButtonList ID="crl商品_単価管理" runat="server" 名称種別コード="する_しない" AutoPostBack="true" OnPreRender="crl商品_単価管理_PreRender" /></td></tr>
+        <tr><th>割れ物</th><td><fcode:CodeRadioButtonList ID="crl商品_割れ物" runat="server" 名称種別コード="割れ物" /></td></tr>
+        <tr><th>単価管理</th><td><fcode:CodeRadioButtonList ID="crl商品_単価管理" runat="server" 名称種別コード="単価管理" AutoPostBack="true" OnPreRender="crl商品_単価管理_PreRender" /></td></tr>
         <asp:PlaceHolder ID="plh商品_単価管理" runat="server">
         <tr><th>仕入単価</th><td><asp:TextBox ID="txt商品単価_仕入単価" runat="server" />
             <asp:RequiredFieldValidator ID="vreq商品単価_仕入単価" runat="server" ControlToValidate="txt商品単価_仕入単価" Text="仕入単価を入力してください。" Display="Dynamic" />
@@ -75,7 +75,7 @@
             <ajaxToolkit:ValidatorCalloutExtender ID="vcreq商品単価_販売単価" runat="server" TargetControlID="vreq商品単価_販売単価" />
             <asp:CompareValidator ID="vcmp商品単価_販売単価" runat="server" ControlToValidate="txt商品単価_販売単価" Operator="DataTypeCheck" Type="Integer" Text="販売単価は数値で入力してください。" Display="Dynamic" />
             <ajaxToolkit:ValidatorCalloutExtender ID="vccmp商品単価_販売単価" runat="server" TargetControlID="vcmp商品単価_販売単価" /></td></tr>
-        <tr><th>税区分</th><td><fcode:CodeDropDownList ID="cdl商品単価_税区分" runat="server" 名称種別コード="税区分" AppendBlank="true" /></td></tr>
+        <tr><th>税区分</th><td><fcode:CodeDropDownList ID="cdl商品単価_税区分" runat="server" 名称種別コード="税区分" /></td></tr>
         <tr><th>消費税</th><td><asp:TextBox ID="txt商品単価_消費税" runat="server" />
             <asp:RequiredFieldValidator ID="vreq商品単価_消費税" runat="server" ControlToValidate="txt商品単価_消費税" Text="消費税を入力してください。" Display="Dynamic" />
             <ajaxToolkit:ValidatorCalloutExtender ID="vcreq商品単価_消費税" runat="server" TargetControlID="vreq商品単価_消費税" />
@@ -85,29 +85,29 @@
     </table>
     <p><asp:Label ID="lbl商品管理情報メッセージ" runat="server" Text="在庫管理をしない商品は、ロット・有効期限・状態・シリアル・ラベル・発注点・セットの管理もしません。" /></p>
     <table>
-        <tr><th>在庫管理</th><td><fcode:CodeRadioButtonList ID="crl商品_在庫管理" runat="server" 名称種別コード="する_しない" AutoPostBack="true" OnSelectedIndexChanged="crl商品_在庫管理_SelectedIndexChanged" /></td></tr>
-        <tr><th>ロット管理</th><td><fcode:CodeRadioButtonList ID="crl商品_ロット管理" runat="server" 名称種別コード="する_しない" /></td></tr>
-        <tr><th>有効期限管理</th><td><fcode:CodeRadioButtonList ID="crl商品_有効期限管理" runat="server" 名称種別コード="する_しない" /></td></tr>
-        <tr><th>状態管理</th><td><fcode:CodeRadioButtonList ID="crl商品_状態管理" runat="server" 名称種別コード="する_しない" /></td></tr>
-        <tr><th>シリアル管理</th><td><fcode:CodeRadioButtonList ID="crl商品_シリアル管理" runat="server" 名称種別コード="する_しない" /></td></tr>
-        <tr><th>ラベル出力</th><td><fcode:CodeRadioButtonList ID="crl商品_ラベル出力" runat="server" 名称種別コード="する_しない" /></td></tr>
-        <tr><th>ピッキングリスト印字</th><td><fcode:CodeRadioButtonList ID="crl商品_ピッキングリスト印字" runat="server" 名称種別コード="する_しない" /></td></tr>
-        <tr><th>納品書印字</th><td><fcode:CodeRadioButtonList ID="crl商品_納品書印字" runat="server" 名称種別コード="する_しない" /></td></tr>
+        <tr><th>在庫管理</th><td><fcode:CodeRadioButtonList ID="crl商品_在庫管理" runat="server" 名称種別コード="在庫管理" AutoPostBack="true" OnSelectedIndexChanged="crl商品_在庫管理_SelectedIndexChanged" /></td></tr>
+        <tr><th>ロット管理</th><td><fcode:CodeRadioButtonList ID="crl商品_ロット管理" runat="server" 名称種別コード="ロット管理" /></td></tr>
+        <tr><th>有効期限管理</th><td><fcode:CodeRadioButtonList ID="crl商品_有効期限管理" runat="server" 名称種別コード="有効期限管理" /></td></tr>
+        <tr><th>状態管理</th><td><fcode:CodeRadioButtonList ID="crl商品_状態管理" runat="server" 名称種別コード="状態管理" /></td></tr>
+        <tr><th>シリアル管理</th><td><fcode:CodeRadioButtonList ID="crl商品_シリアル管理" runat="server" 名称種別コード="シリアル管理" /></td></tr>
+        <tr><th>ラベル出力</th><td><fcode:CodeRadioButtonList ID="crl商品_ラベル出力" runat="server" 名称種別コード="ラベル出力" /></td></tr>
+        <tr><th>ピッキングリスト印字</th><td><fcode:CodeRadioButtonList ID="crl商品_ピッキングリスト印字" runat="server" 名称種別コード="ピッキングリスト印字" /></td></tr>
+        <tr><th>納品書印字</th><td><fcode:CodeRadioButtonList ID="crl商品_納品書印字" runat="server" 名称種別コード="納品書印字" /></td></tr>
         <asp:PlaceHolder ID="plh簡易表示1" runat="server">
-        <tr><th>入庫単位</th><td><fcode:CodeDropDownList ID="cdl商品_入庫単位" runat="server" 名称種別コード="単位" AppendBlank="true" /></td></tr>
+        <tr><th>入庫単位</th><td><fcode:CodeDropDownList ID="cdl商品_入庫単位" runat="server" 名称種別コード="単位" /></td></tr>
         <tr><th>入数</th><td><asp:TextBox ID="txt商品_入数" runat="server" />
             <asp:RequiredFieldValidator ID="vreq商品_入数" runat="server" ControlToValidate="txt商品_入数" Text="入数を入力してください。" Display="Dynamic" />
             <ajaxToolkit:ValidatorCalloutExtender ID="vcreq商品_入数" runat="server" TargetControlID="vreq商品_入数" />
             <asp:CompareValidator ID="vcmp商品_入数" runat="server" ControlToValidate="txt商品_入数" Operator="DataTypeCheck" Type="Integer" Text="入数は数値で入力してください。" Display="Dynamic" />
             <ajaxToolkit:ValidatorCalloutExtender ID="vccmp商品_入数" runat="server" TargetControlID="vcmp商品_入数" /></td></tr>
-        <tr><th>出荷単位</th><td><fcode:CodeDropDownList ID="cdl商品_出荷単位" runat="server" 名称種別コード="単位" AppendBlank="true" /></td></tr>
+        <tr><th>出荷単位</th><td><fcode:CodeDropDownList ID="cdl商品_出荷単位" runat="server" 名称種別コード="単位" /></td></tr>
         <tr><th>出荷単位数</th><td><asp:TextBox ID="txt商品_出荷単位数" runat="server" />
             <asp:RequiredFieldValidator ID="vreq商品_出荷単位数" runat="server" ControlToValidate="txt商品_出荷単位数" Text="出荷単位数を入力してください。" Display="Dynamic" />
             <ajaxToolkit:ValidatorCalloutExtender ID="vcreq商品_出荷単位数" runat="server" TargetControlID="vreq商品_出荷単位数" />
             <asp:CompareValidator ID="vcmp商品_出荷単位数" runat="server" ControlToValidate="txt商品_出荷単位数" Operator="DataTypeCheck" Type="Integer" Text="出荷単位数は数値で入力してください。" Display="Dynamic" />
             <ajaxToolkit:ValidatorCalloutExtender ID="vccmp商品_出荷単位数" runat="server" TargetControlID="vcmp商品_出荷単位数" /></td></tr>
         </asp:PlaceHolder>
-        <tr><th>発注点管理</th><td><fcode:CodeRadioButtonList ID="crl商品_発注点管理" runat="server" 名称種別コード="する_しない" AutoPostBack="true" OnPreRender="crl商品_発注点管理_PreRender" /></td></tr>
+        <tr><th>発注点管理</th><td><fcode:CodeRadioButtonList ID="crl商品_発注点管理" runat="server" 名称種別コード="発注点管理" AutoPostBack="true" OnPreRender="crl商品_発注点管理_PreRender" /></td></tr>
         <asp:PlaceHolder ID="plh商品_商品発注点" runat="server">
         <tr><th>発注点</th><td><asp:TextBox ID="txt商品発注点_発注点" runat="server" />
             <asp:RequiredFieldValidator ID="vreq商品発注点_発注点" runat="server" ControlToValidate="txt商品発注点_発注点" Text="発注点を入力してください。" Display="Dynamic" />
@@ -124,10 +124,10 @@
             <ajaxToolkit:ValidatorCalloutExtender ID="vcreq商品発注点_発注ロット" runat="server" TargetControlID="vreq商品発注点_発注ロット" />
             <asp:CompareValidator ID="vcmp商品発注点_発注ロット" runat="server" ControlToValidate="txt商品発注点_発注ロット" Operator="DataTypeCheck" Type="Integer" Text="発注ロットは数値で入力してください。" Display="Dynamic" />
             <ajaxToolkit:ValidatorCalloutExtender ID="vccmp商品発注点_発注ロット" runat="server" TargetControlID="vcmp商品発注点_発注ロット" /></td></tr>
-        <tr><th>発注単位</th><td><fcode:CodeDropDownList ID="cdl商品発注点_発注単位" runat="server" 名称種別コード="単位" AppendBlank="true" /></td></tr>
+        <tr><th>発注単位</th><td><fcode:CodeDropDownList ID="cdl商品発注点_発注単位" runat="server" 名称種別コード="単位" /></td></tr>
         </asp:PlaceHolder>
         <asp:PlaceHolder ID="plh簡易表示2" runat="server">
-        <tr><th>セット管理</th><td><fcode:CodeRadioButtonList ID="crl商品_セット管理" runat="server" 名称種別コード="する_しない" AutoPostBack="true" OnPreRender="crl商品_セット管理_PreRender" /></td></tr>
+        <tr><th>セット管理</th><td><fcode:CodeRadioButtonList ID="crl商品_セット管理" runat="server" 名称種別コード="セット管理" AutoPostBack="true" OnPreRender="crl商品_セット管理_PreRender" /></td></tr>
         </asp:PlaceHolder>
         <tr><th>表示</th><td><fcode:CodeRadioButtonList ID="crl商品_表示" runat="server" 名称種別コード="表示" /></td></tr>
         <tr><th>更新日</th><td><asp:Label ID="lbl商品_更新日" runat="server" /></td></tr>

@@ -1037,7 +1037,7 @@ namespace Fenroto.Logistics.Customer.Web.ItemGarsavo
             商品CVO cvo = new 商品CVO();
             cvo.商品ID.NotEqual = Session商品ID;
             cvo.JANコード.Equal = 商品VO.JANコード;
-            if (new 商品Logic(BasePage.SessionLoginUser).Count(cvo) > 0)
+            if (商品VO.JANコード.HasValue && new 商品Logic(BasePage.SessionLoginUser).Count(cvo) > 0)
             {
                 throw new UserException("入力されたJANコードは既に登録されています。");
             }

@@ -13,13 +13,10 @@ using Fenroto.Common.Web;
 using Fenroto.Logistics.Common.Web;
 using Fenroto.Logistics.Customer.Common.Constant;
 using Fenroto.Logistics.Customer.Common.Orm;
-using Fenroto.Logistics.Customer.Common.Orm.Search;
 using Fenroto.Logistics.Customer.Common.Logic;
 using Fenroto.Common.Data.Generator;
 using Fenroto.Common.Data.Generator.Value;
 using Fenroto.Common.Web.UI.Code;
-using Fenroto.Common.Web.UI.Window;
-using Fenroto.Common.Security;
 
 namespace Fenroto.Logistics.Customer.Web.ItemGarsavo
 {
@@ -1002,7 +999,7 @@ namespace Fenroto.Logistics.Customer.Web.ItemGarsavo
 			int count = 商品Logic.Count(商品CVO);
 
 			// 件数による検索結果のチェック
-			if (count > 0)
+			if (商品VO.JANコード.HasValue && count > 0)
 			{
 				throw new UserException("入力されたJANコードは既に登録されています。");
 			}

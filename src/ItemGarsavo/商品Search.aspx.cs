@@ -5,12 +5,10 @@ using System.Web.UI.WebControls;
 using AjaxControlToolkit;
 using Fenroto.Logistics.Common.Web;
 using Fenroto.Common.Web.UI;
-using Fenroto.Common.Web.UI.Header;
 using Fenroto.Common.Web.UI.Misc;
 using Fenroto.Common.Web.UI.Code;
 using Fenroto.Common.Web.UI.Date;
 using Fenroto.Common.Web.Util;
-using Fenroto.Common.Web.UI.Footer;
 using Fenroto.Logistics.Customer.Common.Logic;
 using Fenroto.Logistics.Customer.Common.Orm;
 

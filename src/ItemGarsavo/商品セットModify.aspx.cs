@@ -9,7 +9,6 @@ using Fenroto.Logistics.Common.Web;
 using Fenroto.Logistics.Customer.Common.Logic;
 using Fenroto.Logistics.Customer.Common.Logic.Base;
 using Fenroto.Logistics.Customer.Common.Orm;
-using Fenroto.Logistics.Customer.Common.Orm.Util;
 
 namespace Fenroto.Logistics.Customer.Web.ItemGarsavo
 {

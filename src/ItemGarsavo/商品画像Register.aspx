@@ -1,4 +1,5 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/SiteMaster.Master" Inherits="Fenroto.Logistics.Customer.Web.ItemGarsavo.商品画像Register" Title="商品画像登録" %>
+<%@ Register TagPrefix="ffile" Namespace="Fenroto.Common.Web.UI.File" Assembly="Fenroto" %>
 <asp:Content ContentPlaceHolderID="cplhMasterHeader" runat="server"><h1>商品画像登録</h1></asp:Content>
 <asp:Content ContentPlaceHolderID="cplhMasterContent" runat="server">
     <p><asp:Label ID="lblMessage" runat="server" /></p>
