@@ -116,7 +116,7 @@ public class ItemGarsavoTests
     }
 
     [Fact]
-    public void ProductListSortsAndPages()
+    public void ProductListSortsPagesAndDownloads()
     {
         string id = Products();
         var page = Search("admin", new() { ["txt商品JASC_副題名"] = id });
@@ -125,6 +125,8 @@ public class ItemGarsavoTests
         Assert.True(page.Has(id + "_20") && !page.Has(id + "_00"));
         page = Click(page, "2");
         Assert.True(page.Has(id + "_00") && !page.Has(id + "_20"));
+        page = Click(page, "在庫数").Post("clbtnダウンロード");
+        Assert.True(page.Has(id + "_00") && page.Has(id + "_20"));
     }
 
     [Fact]

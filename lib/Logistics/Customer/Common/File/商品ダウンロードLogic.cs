@@ -32,7 +32,13 @@ namespace Fenroto.Logistics.Customer.Common.File
             bool hideCode = システム設定Factory.GetInstance().顧客商品コード管理.設定値1 == "0";
             var columns = TableMeta.Of(typeof(商品VO)).Columns.Where(c => !hideCode || c.Name != "商品コード").ToList();
             var csv = new StringBuilder(string.Join(",", columns.Select(c => c.Name)) + ",カテゴリ名\r\n");
-            foreach (var vo in new 商品Logic(loginUser).Get商品LVOList(商品CVO, SortInfo, null, 0, d => d.LeftOuterJoinカテゴリ()))
+            // The archive list (ItemGarsavo) sorts by 商品JASC and 在庫 columns too; 在庫 (rows per state) is joined only for its sort.
+            foreach (var vo in new 商品Logic(loginUser).Get商品LVOList(商品CVO, SortInfo, null, 0, d =>
+            {
+                d.LeftOuterJoinカテゴリ();
+                d.LeftOuterJoin商品JASC();
+                if (SortInfo != null && SortInfo.SortKey.StartsWith("在庫.")) d.LeftOuterJoin在庫();
+            }))
             {
                 var values = columns.Select(c => c.GetValue(vo, null)).Concat(new[] { vo.カテゴリ.カテゴリ名 });
                 csv.Append(string.Join(",", values.Select(v => "\"" + v.ToString().Replace("\"", "\"\"") + "\""))).Append("\r\n");
