@@ -111,7 +111,7 @@ public class ItemGarsavoTests
         Assert.True(page.Has(id + "_06") && !page.Has(id + "_03"));
         page = Search("admin", new() { ["txt商品JASC_副題名"] = id, ["ddl出荷状況"] = "なし", ["mdx商品JASC_登録日From"] = "2020/01/02", ["mdx商品JASC_登録日To"] = "2020/01/04" });
         Assert.Equal("2", page.Text("lbl商品AllCount")); // i = 1, 3
-        Assert.Matches($"{id}_01</a></td>.*<td>0</td>", page.Html.Replace("\n", ""));
+        Assert.Matches($"(?m){id}_01</a></td>.*<td>0</td>\r?$", page.Html); // its stock, the row's last cell
         Assert.Equal("1", Search("admin", new() { ["txt商品JASC_テープ番号"] = "T20", ["txt商品JASC_副題名"] = id }).Text("lbl商品AllCount"));
     }
 
