@@ -184,3 +184,12 @@ INSERT INTO 名称 (名称種別コード, 名称コード, 名称値1, 表示�
   ('単位', 'ボール', 'ボール', 3, '0', '1');
 INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m7-1', '商品', '~/Item/商品Search.aspx');
 INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m7-1', '2', '商品', 'm7-1', 71);
+
+-- 商品 archive media (issue 8): 部課コード list, menu row of ItemGarsavo's search.
+INSERT INTO 名称種別 (名称種別コード, 名称種別名) VALUES ('部課コード', '部課コード');
+INSERT INTO 名称 (名称種別コード, 名称コード, 名称値1, 名称値2, 表示順, 初期表示, 表示) VALUES
+  ('部課コード', '01', '報道部', NULL, 1, '0', '1'),
+  ('部課コード', '02', '制作部', NULL, 2, '0', '1'),
+  ('部課コード', '03', '編成部', NULL, 3, '0', '1');
+INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m8-1', 'アーカイブ商品', '~/ItemGarsavo/商品Search.aspx');
+INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m8-1', '2', 'アーカイブ商品', 'm8-1', 80);
