@@ -391,6 +391,50 @@ CREATE TABLE 在庫 (
   更新日 timestamp
 );
 
+-- 商品JASC (issue 8): the archive media data of a product, 1:1 by 商品ID.
+CREATE TABLE 商品JASC (
+  商品ID text PRIMARY KEY,
+  副題名 text,
+  ファイル区分 text,
+  部課コード text,
+  フィルム区分1 text,
+  フィルム区分2 text,
+  倉庫フィルム番号 text,
+  枝番 text,
+  お客様フィルム番号1 text,
+  お客様フィルム番号2 text,
+  スポンサー番号 text,
+  スポンサー名 text,
+  代理店番号 text,
+  代理店名 text,
+  種別 text,
+  メディア text,
+  形状タイプ text,
+  制作日日付型 timestamp,
+  制作日 text,
+  廃棄予定日日付型 timestamp,
+  廃棄予定日 text,
+  入庫日日付型 timestamp,
+  入庫日 text,
+  放送日 text,
+  担当者名1 text,
+  担当者名2 text,
+  担当者 text,
+  記入者 text,
+  再利用 text,
+  出所 text,
+  FLG1 text,
+  FLG2 text,
+  FLG3 text,
+  番号 text,
+  データ取込日 text,
+  更新FLG text,
+  取込FLG text,
+  内部用備考 text,
+  テープ番号 text,
+  登録日 timestamp
+);
+
 -- Receipts, binning, stock and movements (issue 12). 入庫予定/入庫予定明細: stubs with the columns the receipt
 -- pages read; the DueIn issue extends them in place.
 CREATE SEQUENCE 入庫予定ID;

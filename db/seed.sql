@@ -185,6 +185,15 @@ INSERT INTO 名称 (名称種別コード, 名称コード, 名称値1, 表示�
 INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m7-1', '商品', '~/Item/商品Search.aspx');
 INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m7-1', '2', '商品', 'm7-1', 71);
 
+-- 商品 archive media (issue 8): 部課コード list, menu row of ItemGarsavo's search.
+INSERT INTO 名称種別 (名称種別コード, 名称種別名) VALUES ('部課コード', '部課コード');
+INSERT INTO 名称 (名称種別コード, 名称コード, 名称値1, 名称値2, 表示順, 初期表示, 表示) VALUES
+  ('部課コード', '01', '報道部', NULL, 1, '0', '1'),
+  ('部課コード', '02', '制作部', NULL, 2, '0', '1'),
+  ('部課コード', '03', '編成部', NULL, 3, '0', '1');
+INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m8-1', 'アーカイブ商品', '~/ItemGarsavo/商品Search.aspx');
+INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m8-1', '2', 'アーカイブ商品', 'm8-1', 80);
+
 -- Receipts, binning, stock and movements (issue 12): their code lists and menu rows.
 INSERT INTO 名称種別 (名称種別コード, 名称種別名) VALUES ('入庫ステータス', '入庫ステータス'), ('イレギュラー区分', 'イレギュラー区分'),
   ('状態', '状態'), ('受払区分', '受払区分');
@@ -204,9 +213,11 @@ INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES
   ('m12-1', '入庫', '~/Warehousing/入庫Search.aspx'),
   ('m12-2', '入庫棚入', '~/Binning/入庫棚入Search.aspx'),
   ('m12-3', '在庫', '~/Stock/在庫Search.aspx'),
-  ('m12-4', '受払', '~/InOut/受払Search.aspx');
+  ('m12-4', '受払', '~/InOut/受払Search.aspx'),
+  ('m12-5', '受払(副題名)', '~/InOutGarsavo/受払Search.aspx');
 INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES
   ('m12-1', '4', '入庫', 'm12-1', 121),
   ('m12-2', '4', '入庫棚入', 'm12-2', 122),
   ('m12-3', '5', '在庫', 'm12-3', 123),
-  ('m12-4', '5', '受払', 'm12-4', 124);
+  ('m12-4', '5', '受払', 'm12-4', 124),
+  ('m12-5', '5', '受払(副題名)', 'm12-5', 125);

@@ -171,4 +171,23 @@ public class InboundStockTests
         Assert.Contains(Csv("Pa" + u, "Ka" + u, "Na" + u), file.Html);
         Assert.Contains(Csv("-2") + "\r\n", file.Html);
     }
+
+    [Fact]
+    public void MovementsAreSearchedBySubtitleListedAndDownloaded()
+    {
+        string u = U();
+        Masters(u);
+        Db.Exec($"INSERT INTO 商品JASC (商品ID, 副題名) VALUES ('a{u}', 'T{u}'), ('b{u}', 'X{u}');"
+            + $"INSERT INTO 受払 VALUES ('i{u}', '2024-04-10', '入庫', 'a{u}', '良品', 5), ('o{u}', '2024-04-11', '入庫', 'a{u}', '良品', 2), ('b{u}', '2024-04-10', '入庫', 'b{u}', '良品', 1);");
+
+        var list = Search("受払(副題名)", new() { ["cddl受払_受払区分$lst"] = "入庫", ["mdx受払_受払日From"] = "2024/04/10", ["mdx受払_受払日To"] = "2024/04/10",
+            ["txt受払_商品_商品コード"] = "Pa" + u, ["txt受払_商品_型番"] = "Ka" + u, ["txt受払_商品_商品名"] = "Na" + u, ["txt受払_商品_商品JASC_副題名"] = "T" + u });
+        Assert.Contains("/InOutGarsavo/受払List.aspx", list.Url);
+        Assert.Equal("1", list.Text("lbl受払AllCount"));
+        Assert.Equal($"2024/04/10|入庫|Pa{u}|Ka{u}|Na{u}|T{u}", Row(list, "Pa" + u));
+
+        var file = list.Post("clbtnダウンロード");
+        Assert.Contains(Csv("Pa" + u, "Ka" + u, "Na" + u, "T" + u) + "\r\n", file.Html);
+        Assert.Single(file.Html.Split("\r\n", StringSplitOptions.RemoveEmptyEntries));
+    }
 }
