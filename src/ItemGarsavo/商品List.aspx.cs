@@ -16,7 +16,6 @@ using Fenroto.Logistics.Customer.Common.Constant;
 using Fenroto.Logistics.Customer.Common.File;
 using Fenroto.Logistics.Customer.Common.Logic;
 using Fenroto.Logistics.Customer.Common.Orm;
-using Fenroto.Common.Web.Util.Resource;
  
 
 namespace Fenroto.Logistics.Customer.Web.ItemGarsavo
@@ -196,7 +195,7 @@ namespace Fenroto.Logistics.Customer.Web.ItemGarsavo
         {
             //顧客ユーザの場合
             if (
-                base.SessionLoginUser.ユーザ区分 == "顧客ユーザ"
+                SessionLoginUser.ユーザ区分 == "顧客ユーザ"
             )
             {
                 clbtn登録.Visible = false;
