@@ -195,7 +195,7 @@ namespace Fenroto.Logistics.Customer.Web.ItemGarsavo
         {
             //顧客ユーザの場合
             if (
-                base.SessionLoginUser.ユーザ区分 == "顧客ユーザ"
+                SessionLoginUser.ユーザ区分 == "顧客ユーザ"
             )
             {
                 clbtn登録.Visible = false;

@@ -82,7 +82,7 @@ namespace Fenroto.Common.Data.Generator
                     nested.AppendWhere(where, parameters, joinedAlias, child, joined);
                     continue;
                 }
-                string childAlias = "c" + parameters.Count + "_" + where.Count;
+                string childAlias = alias + "_" + where.Count;
                 var sub = new List<string>();
                 nested.AppendWhere(sub, parameters, childAlias, child);
                 if (sub.Count == 0) continue;
