@@ -556,3 +556,34 @@ CREATE TABLE 注文明細在庫 (
   数量 int,
   引当済数 int
 );
+
+-- Returns (issue 10), recorded by the warehouse side: the shipment a return is for (1:1) and its lines.
+CREATE TABLE 返品 (
+  返品ID text PRIMARY KEY,
+  返品名 text,
+  返品日 timestamp,
+  返品理由 text,
+  ステータス text,
+  備考 text
+);
+
+CREATE TABLE 返品対象出荷 (
+  返品ID text PRIMARY KEY,
+  出荷ID text NOT NULL,
+  伝票番号 text
+);
+
+CREATE TABLE 返品明細 (
+  返品明細ID text PRIMARY KEY,
+  返品ID text NOT NULL,
+  出荷明細ID text,
+  数量 int,
+  状態 text
+);
+
+-- The uploaded files (only what the unshipped orders read: when the order's file came in).
+CREATE TABLE ファイル (
+  ファイルID text PRIMARY KEY,
+  更新日 timestamp
+);
+ALTER TABLE 注文 ADD COLUMN ファイルID text;

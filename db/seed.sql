@@ -245,3 +245,22 @@ INSERT INTO システム設定 (システム設定コード, システム設定�
   ('注文修正画面キャンセルボタン表示', '表示', '注文修正画面のキャンセルボタン表示 (出荷作業中, ピッキング済み)', 'しない', NULL, NULL);
 INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m9-1', '注文', '~/Order/注文Search.aspx');
 INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m9-1', '3', '注文', 'm9-1', 91);
+
+-- Returns and the HA unshipped orders (issue 10): the returns' code lists (a return line's 状態 shows 名称値2) and
+-- the menu rows.
+INSERT INTO 名称種別 (名称種別コード, 名称種別名) VALUES ('返品理由', '返品理由'), ('返品ステータス', '返品ステータス');
+INSERT INTO 名称 (名称種別コード, 名称コード, 名称値1, 名称値2, 表示順, 初期表示, 表示) VALUES
+  ('返品理由', '顧客都合', '顧客都合', NULL, 1, '0', '1'),
+  ('返品理由', '商品不良', '商品不良', NULL, 2, '0', '1'),
+  ('返品理由', '受取拒否', '受取拒否', NULL, 3, '0', '1'),
+  ('返品理由', '宛先不明', '宛先不明', NULL, 4, '0', '1'),
+  ('返品ステータス', '返品受付', '返品受付', NULL, 1, '0', '1'),
+  ('返品ステータス', '検品済', '検品済', NULL, 2, '0', '1'),
+  ('返品ステータス', '返品完了', '返品完了', NULL, 3, '0', '1');
+UPDATE 名称 SET 名称値2 = CASE 名称コード WHEN '良品' THEN '再販可' ELSE '再販不可' END WHERE 名称種別コード = '状態';
+INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES
+  ('m10-1', '返品', '~/Return/返品Search.aspx'),
+  ('m10-2', '未発送', '~/Customize/HA/Unshipped/未発送SearchList.aspx');
+INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES
+  ('m10-1', '3', '返品', 'm10-1', 101),
+  ('m10-2', '3', '未発送', 'm10-2', 102);

@@ -15,6 +15,7 @@ public class WebForm
 
     public string Url { get; private set; } = "";
     public string Html { get; private set; } = "";
+    public byte[] Bytes { get; private set; }
 
     public WebForm Get(string path)
     {
@@ -51,6 +52,7 @@ public class WebForm
     {
         Url = response.RequestMessage!.RequestUri!.ToString();
         Html = response.Content.ReadAsStringAsync().Result;
+        Bytes = response.Content.ReadAsByteArrayAsync().Result;
         return this;
     }
 

@@ -11,7 +11,6 @@ using Fenroto.Common.Util;
 using Fenroto.Common.Web.UI.Code;
 using Fenroto.Common.Web.UI.Date;
 using Fenroto.Logistics.Common.Web;
-using Fenroto.Logistics.Customer.Common.Access;
 using Fenroto.Logistics.Customer.Common.Logic;
 using Fenroto.Logistics.Customer.Common.Logic.Base;
 using Fenroto.Logistics.Customer.Common.Orm;

@@ -9,5 +9,11 @@ namespace Fenroto.Common.Util
             text = text.Trim();
             return text.Length == 0 ? null : text;
         }
+
+        /// <summary>The text, or empty for the "&amp;nbsp;" of an empty grid cell.</summary>
+        public static string NBSPToEmpty(this string text)
+        {
+            return text == "&nbsp;" ? string.Empty : text;
+        }
     }
 }

@@ -10,16 +10,11 @@ using System.Web.UI.WebControls.WebParts;
 using System.IO;
 
 using Fenroto.Common.IO;
-using Fenroto.Common.Web.IO;
 using Fenroto.Common.Data;
 using Fenroto.Common.Data.Generator;
 using Fenroto.Common.Util;
 using Fenroto.Common.Web.Util;
-using Fenroto.Logistics.Common.Const;
-using Fenroto.Logistics.Common.Constant;
-using Fenroto.Logistics.Common.Orm;
 using Fenroto.Logistics.Common.Web;
-using Fenroto.Logistics.Common.Web.Util;
 
 using Fenroto.Common.Microsoft.Office.Excel;
 using Fenroto.Logistics.Customer.Common;
@@ -270,8 +265,8 @@ namespace Fenroto.Logistics.Customer.Web.Customize.HA.Unshipped {
                 // would let repeated rows through.
                 for (int i = 0; i < lvoList.Count; i++) {
                     // 前レコードと注文コードと講座番号が同じ場合は、重複行なのでスキップし、次レコード処理へ
-                    if ((Value.StringValue)previous注文コード == lvoList[i].注文コード
-                        && (Value.StringValue)previous講座番号 == lvoList[i].注文明細.汎用2) {
+                    if (previous注文コード == lvoList[i].注文コード
+                        && previous講座番号 == lvoList[i].注文明細.汎用2) {
 
                         continue;
                     }
@@ -358,8 +353,8 @@ namespace Fenroto.Logistics.Customer.Web.Customize.HA.Unshipped {
 
             // 検索条件の作成
             注文明細CVO CVO = new 注文明細CVO();
-            CVO.注文.注文ID = (CondValue.StringCondValue)this.hdn注文ID.Value;
-            CVO.汎用2 = (CondValue.StringCondValue)this.hdn講座番号.Value;
+            CVO.注文.注文ID = this.hdn注文ID.Value;
+            CVO.汎用2 = this.hdn講座番号.Value;
             List<注文明細LVO> lvoList = logic.Get注文明細LVOList(CVO, new SortInfo("注文明細.注文明細ID", SortOrderType.Ascending), null, 0, true,
                 delegate(注文明細DAO DAO) {
                     DAO.Join商品(false, "商品For注文明細");

@@ -30,6 +30,7 @@ namespace Fenroto.Common.Web.UI.Code
             List = CreateList();
             List.ID = "lst";
             List.AutoPostBack = AutoPostBack;
+            List.Enabled = Enabled;
             List.SelectedIndexChanged += (s, e) => { if (SelectedIndexChanged != null) SelectedIndexChanged(this, e); };
             if (AppendBlank) List.Items.Add(new ListItem("", ""));
             foreach (var row in NameCache.Get(名称種別コード, null).Where(r => (string)r["表示"] != "0"))
@@ -60,7 +61,8 @@ namespace Fenroto.Common.Web.UI.Code
         public override bool Enabled
         {
             get { return base.Enabled; }
-            set { EnsureChildControls(); base.Enabled = value; List.Enabled = value; }
+            // Markup may set it before 名称種別コード: the list takes it when it is made.
+            set { base.Enabled = value; if (List != null) List.Enabled = value; }
         }
 
         /// <summary>Chooses the initial row (初期表示 "1"), else the first choice.</summary>

@@ -1,5 +1,5 @@
 using System;
-using System.Globalization;
+using Fenroto.Common.Util;
 
 namespace Fenroto.Common.Web.UI.Date
 {
@@ -14,11 +14,7 @@ namespace Fenroto.Common.Web.UI.Date
 
         public DateTime? Value
         {
-            get
-            {
-                DateTime date;
-                return DateTime.TryParse(Text, CultureInfo.GetCultureInfo("ja-JP"), DateTimeStyles.None, out date) ? date.Date : (DateTime?)null;
-            }
+            get { return DateTimeUtil.GetDate(Text); }
             set { Text = value.HasValue ? value.Value.ToString("yyyy/MM/dd") : string.Empty; }
         }
 

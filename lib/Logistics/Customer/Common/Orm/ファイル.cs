@@ -1,0 +1,73 @@
+// Generated from the family spec: the table family ファイル (columns, joins, conditions, queries).
+using System;
+using System.Collections.Generic;
+using Fenroto.Common.Data;
+using Fenroto.Common.Data.Generator;
+using Fenroto.Common.Data.Generator.CondValue;
+using Fenroto.Common.Data.Generator.Value;
+using Fenroto.Logistics.Common;
+using Fenroto.Logistics.Customer.Common.Orm;
+
+namespace Fenroto.Logistics.Customer.Common.Orm.Base
+{
+    [Serializable]
+    public class BaseファイルVO : BaseRow
+    {
+        public StringValue ファイルID { get { return Get<StringValue>(); } set { Set(value); } }
+        public DateTimeValue 更新日 { get { return Get<DateTimeValue>(); } set { Set(value); } }
+    }
+}
+
+namespace Fenroto.Logistics.Customer.Common.Orm
+{
+    [Serializable]
+    public partial class ファイルVO : Base.BaseファイルVO
+    {
+    }
+
+    [Serializable]
+    public partial class ファイルLVO : ファイルVO
+    {
+    }
+
+    [Serializable]
+    public partial class ファイルCVO : BaseCVO
+    {
+        public StringCondValue ファイルID { get { return Get<StringCondValue>(); } set { Set(value); } }
+        public DateTimeCondValue 更新日 { get { return Get<DateTimeCondValue>(); } set { Set(value); } }
+    }
+
+    public partial class ファイルDAO : BaseDAO<ファイルLVO>
+    {
+    }
+}
+
+namespace Fenroto.Logistics.Customer.Common.Logic.Base
+{
+    public partial class BaseファイルLogic : BaseLogic<ファイルVO, ファイルLVO, ファイルCVO, ファイルDAO>
+    {
+        public BaseファイルLogic(LoginUser loginUser, DBUtil dbUtil) : base(loginUser, dbUtil)
+        {
+        }
+
+        public List<ファイルLVO> GetファイルLVOList(ファイルCVO cvo = null, SortInfo sortInfo = null, int? maxRows = null, int startRow = 0, bool isLazy = true, Join join = null)
+        {
+            return GetList(cvo, sortInfo, maxRows, startRow, join);
+        }
+
+        public ファイルLVO GetファイルLVO(string id, bool isLazy = true, Join join = null)
+        {
+            return GetByPK(id, join);
+        }
+    }
+}
+
+namespace Fenroto.Logistics.Customer.Common.Logic
+{
+    public partial class ファイルLogic : Base.BaseファイルLogic
+    {
+        public ファイルLogic(LoginUser loginUser, DBUtil dbUtil = null) : base(loginUser, dbUtil)
+        {
+        }
+    }
+}
