@@ -70,7 +70,7 @@ CONF
   nginx -c "$state/nginx.conf" >"$state/nginx.log" 2>&1 &
   echo $! > "$state/nginx.pid.main"
   for i in $(seq 1 60); do
-    curl -s -o /dev/null "http://127.0.0.1:$port/Login.aspx" && return 0
+    case $(curl -s -o /dev/null -w '%{http_code}' "http://127.0.0.1:$port/Login.aspx") in 000|502|504) ;; *) return 0 ;; esac
     sleep 1
   done
   echo "site on port $port did not answer" >&2
