@@ -587,3 +587,157 @@ CREATE TABLE ファイル (
   更新日 timestamp
 );
 ALTER TABLE 注文 ADD COLUMN ファイルID text;
+
+-- Uploads (issue 13): the uploaded files, the errors of a user's last upload, the upload types with their layouts,
+-- the work tables the Excel pages fill (one text column per sheet field, the IDs filled in by the procedures),
+-- the procedures, and the columns the uploads fill in orders and products.
+ALTER TABLE ファイル ADD COLUMN ファイル種別 text, ADD COLUMN ファイル名 text, ADD COLUMN サイズ int, ADD COLUMN データ件数 int,
+  ADD COLUMN ファイル bytea, ADD COLUMN 更新ユーザID text;
+CREATE SEQUENCE ファイルID;
+CREATE SEQUENCE ファイルエラーID;
+CREATE TABLE ファイルエラー (
+  ファイルエラーID text PRIMARY KEY,
+  行番号 int,
+  エラーメッセージ text,
+  更新ユーザID text,
+  更新日 timestamp
+);
+
+CREATE TABLE アップロードレイアウト (
+  アップロードレイアウトID text PRIMARY KEY,
+  レイアウト名 text NOT NULL
+);
+
+CREATE TABLE アップロードファイル種別 (
+  アップロードファイル種別ID text PRIMARY KEY,
+  アップロードファイル種別名 text NOT NULL,
+  単一ファイルレイアウトID text
+);
+
+ALTER TABLE 注文 ADD COLUMN 汎用1 text, ADD COLUMN 汎用2 text, ADD COLUMN 汎用3 text, ADD COLUMN 汎用4 text, ADD COLUMN 汎用5 text,
+  ADD COLUMN 汎用6 text, ADD COLUMN 汎用7 text, ADD COLUMN 汎用8 text, ADD COLUMN 汎用9 text, ADD COLUMN 汎用10 text;
+ALTER TABLE 注文明細 ADD COLUMN 状態 text, ADD COLUMN ロット text, ADD COLUMN 有効期限 timestamp, ADD COLUMN シリアル text,
+  ADD COLUMN 汎用4 text, ADD COLUMN 汎用5 text, ADD COLUMN 汎用6 text, ADD COLUMN 汎用7 text, ADD COLUMN 汎用8 text,
+  ADD COLUMN 汎用9 text, ADD COLUMN 汎用10 text;
+ALTER TABLE 商品 ADD COLUMN 最大注文数 int, ADD COLUMN サイズ縦 text, ADD COLUMN サイズ横 text, ADD COLUMN サイズ高 text,
+  ADD COLUMN 表示開始日 timestamp, ADD COLUMN 表示終了日 timestamp, ADD COLUMN 管理期限 timestamp,
+  ADD COLUMN 汎用1 text, ADD COLUMN 汎用2 text, ADD COLUMN 汎用3 text, ADD COLUMN 汎用4 text, ADD COLUMN 汎用5 text,
+  ADD COLUMN 汎用6 text, ADD COLUMN 汎用7 text, ADD COLUMN 汎用8 text, ADD COLUMN 汎用9 text, ADD COLUMN 汎用10 text;
+
+-- A new product without a JAN gets the next in-store code (12 digits starting with 2) and its check digit.
+CREATE SEQUENCE JANコード START 200000000000 MINVALUE 200000000000 MAXVALUE 299999999999;
+CREATE SEQUENCE 入庫予定コード;
+CREATE SEQUENCE 入庫予定明細コード;
+
+CREATE SEQUENCE ワーク注文アップロードID;
+CREATE TABLE ワーク注文アップロード (
+  ワーク注文アップロードID text PRIMARY KEY, 行番号 int, 注文_注文コード text, 注文_イレギュラー区分 text, 注文_注文区分 text, 注文_注文日 text,
+  注文_配達指定日 text, 注文_配達指定時間帯名 text, 注文_伝票種別名 text, 注文_運送事業者名 text, 注文_伝票品名 text, 注文_伝票備考 text, 注文_備考 text,
+  注文_イレギュラー理由 text, 注文_汎用1 text, 注文_汎用2 text, 注文_汎用3 text, 注文_汎用4 text, 注文_汎用5 text, 注文_汎用6 text, 注文_汎用7 text,
+  注文_汎用8 text, 注文_汎用9 text, 注文_汎用10 text, 注文依頼主_依頼者名 text, 注文依頼主_郵便番号1 text, 注文依頼主_郵便番号2 text, 注文依頼主_都道府県 text,
+  注文依頼主_住所1 text, 注文依頼主_住所2 text, 注文依頼主_住所3 text, 注文依頼主_電話番号 text, 注文依頼主_FAX番号 text, 注文依頼主_メールアドレス text,
+  注文荷届先_荷届先名 text, 注文荷届先_郵便番号1 text, 注文荷届先_郵便番号2 text, 注文荷届先_都道府県 text, 注文荷届先_住所1 text, 注文荷届先_住所2 text,
+  注文荷届先_住所3 text, 注文荷届先_電話番号 text, 注文荷届先_FAX番号 text, 注文荷届先_メールアドレス text, 注文明細_注文明細コード text, 注文明細_商品コード text,
+  注文明細_状態 text, 注文明細_数量 text, 注文明細_販売単価 text, 注文明細_税区分 text, 注文明細_消費税 text, 注文明細_販売価格 text, 注文明細_ロット text,
+  注文明細_有効期限 text, 注文明細_シリアル text, 注文明細_汎用1 text, 注文明細_汎用2 text, 注文明細_汎用3 text, 注文明細_汎用4 text, 注文明細_汎用5 text,
+  注文明細_汎用6 text, 注文明細_汎用7 text, 注文明細_汎用8 text, 注文明細_汎用9 text, 注文明細_汎用10 text, 注文金額_明細合計 text, 注文金額_送料 text,
+  注文金額_手数料 text, 注文金額_調整 text, 注文金額_消費税 text, 注文金額_合計 text, 運送事業者ID text, 伝票種別ID text, 配達指定時間帯ID text,
+  得意先ID text, 商品ID text, 更新ユーザID text, 更新日 timestamp
+);
+
+CREATE SEQUENCE ワーク商品アップロードID;
+CREATE TABLE ワーク商品アップロード (
+  ワーク商品アップロードID text PRIMARY KEY, 行番号 int, エラーフラグ text, 商品_商品コード text, 商品_商品名 text, 商品_商品名カナ text,
+  商品_仕入先コード text, 商品_型番 text, 商品_JANコード text, 商品_カテゴリコード text, 商品_在庫管理 text, 商品_ロット管理 text, 商品_有効期限管理 text,
+  商品_状態管理 text, 商品_シリアル管理 text, 商品_入庫単位 text, 商品_入数 text, 商品_出荷単位 text, 商品_出荷単位数 text, 商品_最大注文数 text,
+  商品_サイズ縦 text, 商品_サイズ横 text, 商品_サイズ高 text, 商品_色 text, 商品_サイズ text, 商品_割れ物 text, 商品_単価管理 text, 商品_発注点管理 text,
+  商品_セット管理 text, 商品_ラベル出力 text, 商品_ピッキングリスト印字 text, 商品_納品書印字 text, 商品_表示開始日 text, 商品_表示終了日 text, 商品_管理期限 text,
+  商品_備考 text, 商品_汎用1 text, 商品_汎用2 text, 商品_汎用3 text, 商品_汎用4 text, 商品_汎用5 text, 商品_汎用6 text, 商品_汎用7 text,
+  商品_汎用8 text, 商品_汎用9 text, 商品_汎用10 text, 商品単価_仕入単価 text, 商品単価_販売単価 text, 商品単価_税区分 text, 商品単価_消費税 text,
+  商品発注点_発注点 text, 商品発注点_発注数 text, 商品発注点_発注ロット text, 商品発注点_発注単位 text, 商品ID text, 仕入先ID text, カテゴリID text,
+  更新ユーザID text, 更新日 timestamp
+);
+
+CREATE SEQUENCE ワーク入庫予定アップロードID;
+CREATE TABLE ワーク入庫予定アップロード (
+  ワーク入庫予定アップロードID text PRIMARY KEY, 行番号 int, エラーフラグ text, 入庫予定_入庫予定コード text, 入庫予定_仕入先コード text, 入庫予定_発注日 text,
+  入庫予定_予定日 text, 入庫予定_備考 text, 入庫予定_汎用1 text, 入庫予定_汎用2 text, 入庫予定_汎用3 text, 入庫予定_汎用4 text, 入庫予定_汎用5 text,
+  入庫予定_汎用6 text, 入庫予定_汎用7 text, 入庫予定_汎用8 text, 入庫予定_汎用9 text, 入庫予定_汎用10 text, 入庫予定明細_入庫予定明細コード text,
+  入庫予定明細_商品コード text, 入庫予定明細_ロット text, 入庫予定明細_有効期限 text, 入庫予定明細_シリアル text, 入庫予定明細_予定数量 text, 入庫予定明細_汎用1 text,
+  入庫予定明細_汎用2 text, 入庫予定明細_汎用3 text, 入庫予定明細_汎用4 text, 入庫予定明細_汎用5 text, 入庫予定明細_汎用6 text, 入庫予定明細_汎用7 text,
+  入庫予定明細_汎用8 text, 入庫予定明細_汎用9 text, 入庫予定明細_汎用10 text, 仕入先ID text, 商品ID text, 更新ユーザID text, 更新日 timestamp
+);
+
+-- The upload procedures (called with ユーザID, 更新日, ファイル種別ID; 0 = ran). アップデート fills in the IDs of the
+-- user's work rows from their codes and names; チェック writes a ファイルエラー row for each problem of a row.
+CREATE FUNCTION pr注文アップロードアップデート(ユーザID text, 更新日 timestamp, ファイル種別ID text) RETURNS int AS $$
+BEGIN
+  -- The sheet may name a carrier short (ヤマト for ヤマト運輸); the delivery customer is found by name and phone.
+  UPDATE ワーク注文アップロード w SET
+    商品ID = (SELECT s.商品ID FROM 商品 s WHERE s.商品コード = w.注文明細_商品コード LIMIT 1),
+    運送事業者ID = (SELECT u.運送事業者ID FROM 運送事業者 u WHERE u.運送事業者名 LIKE w.注文_運送事業者名 || '%' ORDER BY u.表示順 LIMIT 1),
+    得意先ID = (SELECT t.得意先ID FROM 得意先 t WHERE t.得意先名 = w.注文荷届先_荷届先名 AND t.電話番号 = w.注文荷届先_電話番号 LIMIT 1)
+  WHERE w.更新ユーザID = $1;
+  UPDATE ワーク注文アップロード w SET 伝票種別ID = (SELECT d.伝票種別ID FROM 伝票種別 d
+    WHERE d.運送事業者ID = w.運送事業者ID AND d.伝票種別名 = w.注文_伝票種別名 LIMIT 1) WHERE w.更新ユーザID = $1;
+  UPDATE ワーク注文アップロード w SET 配達指定時間帯ID = (SELECT h.配達指定時間帯ID FROM 配達指定時間帯 h
+    WHERE h.伝票種別ID = w.伝票種別ID AND h.配達指定時間帯名 = w.注文_配達指定時間帯名 LIMIT 1) WHERE w.更新ユーザID = $1;
+  RETURN 0;
+END $$ LANGUAGE plpgsql;
+
+CREATE FUNCTION pr注文アップロードチェック(ユーザID text, 更新日 timestamp, ファイル種別ID text) RETURNS int AS $$
+BEGIN
+  INSERT INTO ファイルエラー (ファイルエラーID, 行番号, エラーメッセージ, 更新ユーザID, 更新日)
+  SELECT nextval('ファイルエラーID')::text, w.行番号, e.m, $1, $2 FROM ワーク注文アップロード w CROSS JOIN LATERAL (VALUES
+    (w.商品ID IS NULL, '商品コード「' || w.注文明細_商品コード || '」は登録されていません。'),
+    (coalesce(w.注文明細_数量, '') !~ '^[0-9]+$', '数量が正しくありません。'),
+    (w.運送事業者ID IS NULL, '運送事業者「' || coalesce(w.注文_運送事業者名, '') || '」は登録されていません。'),
+    (w.伝票種別ID IS NULL, '伝票種別「' || coalesce(w.注文_伝票種別名, '') || '」は登録されていません。'),
+    (w.配達指定時間帯ID IS NULL AND coalesce(w.注文_配達指定時間帯名, '') <> '', '配達指定時間帯「' || w.注文_配達指定時間帯名 || '」は指定できません。'),
+    ('' IN (coalesce(w.注文荷届先_荷届先名, ''), coalesce(w.注文荷届先_住所1, ''), coalesce(w.注文荷届先_電話番号, '')), '荷届先の名前、住所、電話番号は必須です。'),
+    ('' IN (coalesce(w.注文依頼主_依頼者名, ''), coalesce(w.注文依頼主_住所1, ''), coalesce(w.注文依頼主_電話番号, '')), '依頼主の名前、住所、電話番号は必須です。')
+  ) AS e(error, m) WHERE w.更新ユーザID = $1 AND e.error;
+  RETURN 0;
+END $$ LANGUAGE plpgsql;
+
+-- A product's category code is its カテゴリID.
+CREATE FUNCTION pr商品アップロードアップデート(ユーザID text, 更新日 timestamp, ファイル種別ID text) RETURNS int AS $$
+BEGIN
+  UPDATE ワーク商品アップロード w SET
+    商品ID = (SELECT s.商品ID FROM 商品 s WHERE s.商品コード = w.商品_商品コード LIMIT 1),
+    仕入先ID = (SELECT s.仕入先ID FROM 仕入先 s WHERE s.仕入先コード = w.商品_仕入先コード LIMIT 1),
+    カテゴリID = (SELECT c.カテゴリID FROM カテゴリ c WHERE c.カテゴリID = w.商品_カテゴリコード)
+  WHERE w.更新ユーザID = $1;
+  RETURN 0;
+END $$ LANGUAGE plpgsql;
+
+CREATE FUNCTION pr商品アップロードチェック(ユーザID text, 更新日 timestamp, ファイル種別ID text) RETURNS int AS $$
+BEGIN
+  INSERT INTO ファイルエラー (ファイルエラーID, 行番号, エラーメッセージ, 更新ユーザID, 更新日)
+  SELECT nextval('ファイルエラーID')::text, w.行番号, e.m, $1, $2 FROM ワーク商品アップロード w CROSS JOIN LATERAL (VALUES
+    (coalesce(w.商品_商品名, '') = '', '商品名は必須です。'),
+    (w.仕入先ID IS NULL, '仕入先コード「' || coalesce(w.商品_仕入先コード, '') || '」は登録されていません。'),
+    (w.カテゴリID IS NULL AND coalesce(w.商品_カテゴリコード, '') <> '', 'カテゴリコード「' || w.商品_カテゴリコード || '」は登録されていません。')
+  ) AS e(error, m) WHERE w.更新ユーザID = $1 AND e.error;
+  RETURN 0;
+END $$ LANGUAGE plpgsql;
+
+CREATE FUNCTION pr入庫予定アップロードアップデート(ユーザID text, 更新日 timestamp, ファイル種別ID text) RETURNS int AS $$
+BEGIN
+  UPDATE ワーク入庫予定アップロード w SET
+    商品ID = (SELECT s.商品ID FROM 商品 s WHERE s.商品コード = w.入庫予定明細_商品コード LIMIT 1),
+    仕入先ID = (SELECT s.仕入先ID FROM 仕入先 s WHERE s.仕入先コード = w.入庫予定_仕入先コード LIMIT 1)
+  WHERE w.更新ユーザID = $1;
+  RETURN 0;
+END $$ LANGUAGE plpgsql;
+
+CREATE FUNCTION pr入庫予定アップロードチェック(ユーザID text, 更新日 timestamp, ファイル種別ID text) RETURNS int AS $$
+BEGIN
+  INSERT INTO ファイルエラー (ファイルエラーID, 行番号, エラーメッセージ, 更新ユーザID, 更新日)
+  SELECT nextval('ファイルエラーID')::text, w.行番号, e.m, $1, $2 FROM ワーク入庫予定アップロード w CROSS JOIN LATERAL (VALUES
+    (w.商品ID IS NULL, '商品コード「' || w.入庫予定明細_商品コード || '」は登録されていません。'),
+    (coalesce(w.入庫予定明細_予定数量, '') !~ '^[0-9]+$', '予定数量が正しくありません。'),
+    (w.仕入先ID IS NULL, '仕入先コード「' || coalesce(w.入庫予定_仕入先コード, '') || '」は登録されていません。')
+  ) AS e(error, m) WHERE w.更新ユーザID = $1 AND e.error;
+  RETURN 0;
+END $$ LANGUAGE plpgsql;

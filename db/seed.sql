@@ -264,3 +264,23 @@ INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES
 INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES
   ('m10-1', '3', '返品', 'm10-1', 101),
   ('m10-2', '3', '未発送', 'm10-2', 102);
+
+-- Uploads (issue 13): the Excel upload types with their layouts, the supplier and the Yamato slip type the fixed
+-- sheets name (仕入先コード ウィニング, 伝票種別 発払い), and the menu rows that open the pages with their type.
+INSERT INTO アップロードレイアウト (アップロードレイアウトID, レイアウト名) VALUES
+  ('13-1', '注文書 (Excel)'), ('13-2', '商品一覧 (Excel)'), ('13-3', '入庫予定 (Excel)');
+INSERT INTO アップロードファイル種別 (アップロードファイル種別ID, アップロードファイル種別名, 単一ファイルレイアウトID) VALUES
+  ('13-1', '注文アップロード', '13-1'), ('13-2', '商品アップロード', '13-2'), ('13-3', '入庫予定アップロード', '13-3');
+INSERT INTO 仕入先 (仕入先ID, 仕入先コード, 仕入先名) VALUES ('13-1', 'ウィニング', 'ウィニング');
+INSERT INTO 伝票種別 (伝票種別ID, 運送事業者ID, 伝票種別名, 配達指定時間帯設定, 表示順) VALUES ('Y4', 'ヤマト運輸', '発払い', '可', 4);
+INSERT INTO 配達指定時間帯 (配達指定時間帯ID, 伝票種別ID, 配達指定時間帯名, 表示順)
+  SELECT 'Y4' || substr(配達指定時間帯ID, 3), 'Y4', 配達指定時間帯名, 表示順 FROM 配達指定時間帯 WHERE 伝票種別ID = 'Y1';
+INSERT INTO 利用伝票種別 (伝票種別ID, 表示, 顧客伝票種別名, 表示順) VALUES ('Y4', '1', '発払い', 3);
+INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES
+  ('m13-1', '注文アップロード', '~/FileUpload/アップロードExcel.aspx?UploadFileTypeID=13-1'),
+  ('m13-2', '商品アップロード', '~/FileUpload/商品アップロードExcel.aspx?UploadFileTypeID=13-2'),
+  ('m13-3', '入庫予定アップロード', '~/FileUpload/入庫予定アップロードExcel.aspx?UploadFileTypeID=13-3');
+INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES
+  ('m13-1', '6', '注文アップロード', 'm13-1', 131),
+  ('m13-2', '6', '商品アップロード', 'm13-2', 132),
+  ('m13-3', '6', '入庫予定アップロード', 'm13-3', 133);

@@ -1,5 +1,7 @@
 using System.Diagnostics;
 using System.Net;
+using System.Net.Http.Headers;
+using System.Text;
 using System.Text.RegularExpressions;
 
 namespace Tests;
@@ -22,8 +24,12 @@ public class WebForm
         return Read(client.GetAsync(new Uri(new Uri(Site), path)).Result);
     }
 
-    /// <summary>Posts the form (to its action): its fields, the changes (by the end of the field's name), and the button (by the end of its name).</summary>
-    public WebForm Post(string button = null, Dictionary<string, string> changes = null, string eventTarget = null, string eventArgument = "")
+    /// <summary>
+    /// Posts the form (to its action): its fields, the changes (by the end of the field's name), and the button (by the end of its name);
+    /// with a file (the file input's ID, a file name, the bytes) as multipart/form-data.
+    /// </summary>
+    public WebForm Post(string button = null, Dictionary<string, string> changes = null, string eventTarget = null, string eventArgument = "",
+        (string Input, string Name, byte[] Data)? file = null)
     {
         var fields = Fields();
         foreach (var change in changes ?? new())
@@ -44,8 +50,23 @@ public class WebForm
             fields["__EVENTTARGET"] = eventTarget;
             fields["__EVENTARGUMENT"] = eventArgument;
         }
+        HttpContent content = new FormUrlEncodedContent(fields);
+        if (file is var (input, fileName, data))
+        {
+            // Written by hand, as a browser sends it: the names as UTF-8 text.
+            string boundary = Guid.NewGuid().ToString("N");
+            var body = new MemoryStream();
+            void Write(string text) => body.Write(Encoding.UTF8.GetBytes(text));
+            foreach (var field in fields) Write($"--{boundary}\r\nContent-Disposition: form-data; name=\"{field.Key}\"\r\n\r\n{field.Value}\r\n");
+            string name = WebUtility.HtmlDecode(Regex.Match(Html, $"type=\"file\" name=\"([^\"]*\\${Regex.Escape(input)})\"").Groups[1].Value);
+            Write($"--{boundary}\r\nContent-Disposition: form-data; name=\"{name}\"; filename=\"{fileName}\"\r\nContent-Type: application/octet-stream\r\n\r\n");
+            body.Write(data);
+            Write($"\r\n--{boundary}--\r\n");
+            content = new ByteArrayContent(body.ToArray());
+            content.Headers.ContentType = MediaTypeHeaderValue.Parse("multipart/form-data; boundary=" + boundary);
+        }
         var action = Regex.Match(Html, "<form[^>]*action=\"([^\"]*)\"");
-        return Read(client.PostAsync(action.Success ? new Uri(new Uri(Url), WebUtility.HtmlDecode(action.Groups[1].Value)) : new Uri(Url), new FormUrlEncodedContent(fields)).Result);
+        return Read(client.PostAsync(action.Success ? new Uri(new Uri(Url), WebUtility.HtmlDecode(action.Groups[1].Value)) : new Uri(Url), content).Result);
     }
 
     private WebForm Read(HttpResponseMessage response)

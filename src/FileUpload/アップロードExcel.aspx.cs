@@ -9,25 +9,16 @@ using Fenroto.Common.Data;
 using Fenroto.Common.Data.Generator;
 using Fenroto.Common.Data.Generator.Value;
 using Fenroto.Common.Data.Sequence;
-using Fenroto.Common.Data.Sequence.Direction;
 using Fenroto.Common.IO.Util;
-using Fenroto.Common.Reflection.Util;
 using Fenroto.Common.Util;
-using Fenroto.Common.Util.Converter;
 using Fenroto.Common.Microsoft.Office.Excel;
 using Fenroto.Common.Web.Util;
 using Fenroto.Logistics.Common;
-using Fenroto.Logistics.Common.Logic;
-using Fenroto.Logistics.Common.Logic.Base;
-using Fenroto.Logistics.Common.Orm;
-using Fenroto.Logistics.Common.Orm.Base;
 using Fenroto.Logistics.Common.Web;
-using Fenroto.Logistics.Common.Web.Excel;
 using Fenroto.Logistics.Customer.Common.Logic;
 using Fenroto.Logistics.Customer.Common.Logic.Base;
 using Fenroto.Logistics.Customer.Common.Orm;
 using Fenroto.Logistics.Customer.Common.Orm.Base;
-using Fenroto.Logistics.Customer.Common.Orm.Print;
 
 namespace Fenroto.Logistics.Customer.Web.FileUpload
 {
@@ -591,5 +582,10 @@ namespace Fenroto.Logistics.Customer.Web.FileUpload
 
         #endregion
 
+        /// <summary>Shows the latest upload of the page's layout.</summary>
+        private void SetUpPage_最新アップロード情報()
+        {
+            最新アップロード情報.SetUp(Sessionアップロードファイル種別LVO.単一ファイルレイアウト.アップロードレイアウトID, lblファイル_更新日, lblファイル_更新者, lblファイル_ファイル名, lblファイル_データ件数, lblファイル_ファイルサイズ);
+        }
     }
 }

@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
@@ -9,13 +12,14 @@ using Fenroto.Common.Data.Generator;
 using Fenroto.Common.Web;
 using Fenroto.Common.Web.Util;
 using Fenroto.Logistics.Customer.Common;
-using Fenroto.Logistics.Customer.Common.Generator.Logic;
 using Fenroto.Logistics.Customer.Common.Logic;
 using Fenroto.Logistics.Customer.Common.Logic.Base;
 using Fenroto.Logistics.Customer.Common.Orm;
 using Fenroto.Logistics.Customer.Web.Common;
 using Fenroto.Logistics.Common.Web;
 using Fenroto.Common.Util.Exception;
+using Fenroto.Common.Util;
+using Fenroto.Common.IO.FileIO;
 
 namespace Fenroto.Logistics.Customer.Web.FileUpload
 {
@@ -177,6 +181,42 @@ namespace Fenroto.Logistics.Customer.Web.FileUpload
             PageUtil.SetDataGridSelectedCssClass(e, dgdファイルエラー, SessionSortInfo);
         }
 
+        /// <summary>The error list of the user's last upload as a CSV file (Shift_JIS), in the grid's order.</summary>
+        protected void clbtnダウンロード_Click(object sender, EventArgs e)
+        {
+            var rows = new List<string[]> { new[] { "行番号", "エラーメッセージ" } };
+            foreach (var lvo in new ファイルエラーLogic(SessionLoginUser).GetファイルエラーLVOListBy更新ユーザID(SessionLoginUser.ユーザID, SessionSortInfo))
+            {
+                string[] line = new string[EnumUtil.Count(typeof(FileColumns))];
+                line[(int)FileColumns.ファイルエラー_行番号] = lvo.行番号.ToString();
+                line[(int)FileColumns.ファイルエラー_エラーメッセージ] = lvo.エラーメッセージ;
+                rows.Add(line);
+            }
+            using (var stream = new MemoryStream())
+            {
+                new DelimitedTextWriter(stream) { Encoding = Encoding.GetEncoding("Shift_JIS") }.Output(rows);
+                PageUtil.OutputFile("ファイルエラー" + DateTime.Now.ToString("yyyyMMddHHmm") + ".csv", stream.ToArray());
+            }
+        }
         #endregion
+
+        /// <summary>Binds the current user's error rows, sorted and paged.</summary>
+        private void Createファイルエラー()
+        {
+            var logic = new ファイルエラーLogic(SessionLoginUser);
+            int count = logic.CountBy更新ユーザID(SessionLoginUser.ユーザID);
+            lblファイルエラーAllCount.Text = count.ToString();
+            var list = new List<ファイルエラーData>();
+            foreach (var lvo in logic.GetファイルエラーLVOList(new ファイルエラーCVO { 更新ユーザID = SessionLoginUser.ユーザID }, SessionSortInfo,
+                SessionPageInfo.PageSize, SessionPageInfo.PageIndex * SessionPageInfo.PageSize))
+            {
+                list.Add(new ファイルエラーData { ファイルエラー_行番号 = lvo.行番号.ToString(), ファイルエラー_エラーメッセージ = lvo.エラーメッセージ });
+            }
+            dgdファイルエラー.CurrentPageIndex = SessionPageInfo.PageIndex;
+            dgdファイルエラー.PageSize = SessionPageInfo.PageSize;
+            dgdファイルエラー.VirtualItemCount = count;
+            dgdファイルエラー.DataSource = list;
+            dgdファイルエラー.DataBind();
+        }
     }
 }

@@ -58,7 +58,7 @@ namespace Fenroto.Logistics.Customer.Web.FileUpload
 
                     var logic = new アップロードファイル種別Logic(SessionLoginUser);
                     var アップロードファイル種別LVO = logic.Getアップロードファイル種別LVO(uploadFileTypeID, true,
-                        new Common.Logic.Base.Baseアップロードファイル種別Logic.Join(
+                        new Customer.Common.Logic.Base.Baseアップロードファイル種別Logic.Join(
                             dao => dao.Join単一ファイルレイアウト()));
                     // An unknown ID is handled the same way, and nothing is stored in the session,
                     // so the next visit looks it up again.
@@ -406,6 +406,12 @@ namespace Fenroto.Logistics.Customer.Web.FileUpload
 
             // This is the ID assigned by Register, not one set on the object built above.
             return ファイル.ファイルID;
+        }
+
+        /// <summary>Shows the latest upload of the page's layout.</summary>
+        private void SetUpPage_最新アップロード情報()
+        {
+            最新アップロード情報.SetUp(Sessionアップロードファイル種別LVO.単一ファイルレイアウト.アップロードレイアウトID, lblファイル_更新日, lblファイル_更新者, lblファイル_ファイル名, lblファイル_データ件数, lblファイル_ファイルサイズ);
         }
     }
 }

@@ -13,7 +13,6 @@ using Fenroto.Logistics.Common.Web;
 using Fenroto.Logistics.Customer.Common.Logic;
 using Fenroto.Logistics.Customer.Common.Logic.Base;
 using Fenroto.Logistics.Customer.Common.Orm;
-using Fenroto.Logistics.Customer.Common.Orm.Util;
 
 namespace Fenroto.Logistics.Customer.Web.FileUpload
 {
@@ -136,6 +135,26 @@ namespace Fenroto.Logistics.Customer.Web.FileUpload
         private void SetUpPage()
         {
             
+        }
+
+        /// <summary>The condition of the form: the files of the upload page's layout, updated in the date range.</summary>
+        private ファイルCVO CreateCVO()
+        {
+            var cvo = new ファイルCVO();
+            cvo.ファイル種別.Equal = アップロードExcel.Sessionアップロードファイル種別LVO.単一ファイルレイアウト.アップロードレイアウトID;
+            cvo.更新日.GreaterEqual = mdxファイル_更新日From.Value;
+            if (mdxファイル_更新日To.HasValue) {
+                // The To date is included: the bound is the start of the next day.
+                cvo.更新日.Less = mdxファイル_更新日To.Value.Value.AddDays(1);
+            }
+            return cvo;
+        }
+
+        /// <summary>Puts a saved condition back into the form.</summary>
+        private void SetUpData(ファイルCVO cvo)
+        {
+            mdxファイル_更新日From.Value = cvo.更新日.GreaterEqual;
+            mdxファイル_更新日To.Value = cvo.更新日.Less?.AddDays(-1);
         }
 
         protected void clbtnダウンロード_Click(object sender, EventArgs e)

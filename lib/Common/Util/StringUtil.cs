@@ -15,5 +15,13 @@ namespace Fenroto.Common.Util
         {
             return text == "&nbsp;" ? string.Empty : text;
         }
+
+        /// <summary>The code with its JAN (EAN) check digit appended: the digits weighted 3, 1, 3, ... from the right.</summary>
+        public static string AddJANCheckDigit(string code)
+        {
+            int sum = 0;
+            for (int i = 0; i < code.Length; i++) sum += (code[code.Length - 1 - i] - '0') * (i % 2 == 0 ? 3 : 1);
+            return code + (10 - sum % 10) % 10;
+        }
     }
 }

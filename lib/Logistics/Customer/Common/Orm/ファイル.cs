@@ -15,6 +15,12 @@ namespace Fenroto.Logistics.Customer.Common.Orm.Base
     {
         public StringValue ファイルID { get { return Get<StringValue>(); } set { Set(value); } }
         public DateTimeValue 更新日 { get { return Get<DateTimeValue>(); } set { Set(value); } }
+        public StringValue ファイル種別 { get { return Get<StringValue>(); } set { Set(value); } }
+        public StringValue ファイル名 { get { return Get<StringValue>(); } set { Set(value); } }
+        public IntValue サイズ { get { return Get<IntValue>(); } set { Set(value); } }
+        public IntValue データ件数 { get { return Get<IntValue>(); } set { Set(value); } }
+        public BytesValue ファイル { get { return Get<BytesValue>(); } set { Set(value); } }
+        public StringValue 更新ユーザID { get { return Get<StringValue>(); } set { Set(value); } }
     }
 }
 
@@ -28,6 +34,8 @@ namespace Fenroto.Logistics.Customer.Common.Orm
     [Serializable]
     public partial class ファイルLVO : ファイルVO
     {
+        public ユーザLVO 更新ユーザ { get { return Get<ユーザLVO>(); } set { Set(value); } }
+        public bool Has更新ユーザ { get { return Has("更新ユーザ"); } }
     }
 
     [Serializable]
@@ -35,10 +43,19 @@ namespace Fenroto.Logistics.Customer.Common.Orm
     {
         public StringCondValue ファイルID { get { return Get<StringCondValue>(); } set { Set(value); } }
         public DateTimeCondValue 更新日 { get { return Get<DateTimeCondValue>(); } set { Set(value); } }
+        public StringCondValue ファイル種別 { get { return Get<StringCondValue>(); } set { Set(value); } }
+        public StringCondValue ファイル名 { get { return Get<StringCondValue>(); } set { Set(value); } }
+        public IntCondValue サイズ { get { return Get<IntCondValue>(); } set { Set(value); } }
+        public IntCondValue データ件数 { get { return Get<IntCondValue>(); } set { Set(value); } }
+        public StringCondValue 更新ユーザID { get { return Get<StringCondValue>(); } set { Set(value); } }
+        public ユーザCVO 更新ユーザ { get { return Get<ユーザCVO>(); } set { Set(value); } }
     }
 
     public partial class ファイルDAO : BaseDAO<ファイルLVO>
     {
+        public ユーザDAO Join更新ユーザ(bool useLeftJoin = false, string alias = null) { return Join<ユーザDAO>(useLeftJoin, alias); }
+        public ユーザDAO LeftOuterJoin更新ユーザ(bool withName = false, string alias = null) { return Join<ユーザDAO>(true, alias); }
+        public ユーザDAO LeftOuterJoin更新ユーザ(string alias) { return Join<ユーザDAO>(true, alias); }
     }
 }
 
