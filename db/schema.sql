@@ -379,3 +379,26 @@ CREATE TABLE 在庫 (
   注残数 int,
   更新日 timestamp
 );
+
+-- Expected receipts and their lines (issue 11).
+CREATE SEQUENCE 入庫予定ID;
+CREATE TABLE 入庫予定 (
+  入庫予定ID text PRIMARY KEY,
+  入庫予定コード text NOT NULL,
+  仕入先ID text,
+  発注日 date,
+  予定日 date,
+  備考 text,
+  ステータス text,
+  更新日 timestamp
+);
+
+CREATE SEQUENCE 入庫予定明細ID;
+CREATE TABLE 入庫予定明細 (
+  入庫予定明細ID text PRIMARY KEY,
+  入庫予定ID text NOT NULL,
+  商品ID text NOT NULL,
+  予定数量 int,
+  実績数量 int,
+  ステータス text
+);

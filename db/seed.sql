@@ -184,3 +184,13 @@ INSERT INTO 名称 (名称種別コード, 名称コード, 名称値1, 表示�
   ('単位', 'ボール', 'ボール', 3, '0', '1');
 INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m7-1', '商品', '~/Item/商品Search.aspx');
 INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m7-1', '2', '商品', 'm7-1', 71);
+
+-- Expected receipts (issue 11): the receipt and line status lists and the menu row.
+WITH k AS (
+  INSERT INTO 名称種別 (名称種別コード, 名称種別名) VALUES ('入庫予定ステータス', '入庫予定ステータス'), ('入庫予定明細ステータス', '入庫予定明細ステータス')
+    RETURNING 名称種別コード)
+INSERT INTO 名称 (名称種別コード, 名称コード, 名称値1, 表示順, 初期表示, 表示)
+  SELECT 名称種別コード, v, v, o, '0', '1'
+  FROM k, (VALUES ('未入庫', 1), ('一部入庫', 2), ('全部入庫', 3), ('在庫計上済', 4), ('キャンセル', 5)) t(v, o);
+INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m11-1', '入庫予定', '~/DueIn/入庫予定Search.aspx');
+INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m11-1', '4', '入庫予定', 'm11-1', 111);

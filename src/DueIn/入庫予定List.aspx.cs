@@ -7,7 +7,6 @@ using Fenroto.Common.Web.UI.Misc;
 using Fenroto.Common.Web.Util;
 using Fenroto.Logistics.Common.Web;
 using Fenroto.Logistics.Customer.Common;
-using Fenroto.Logistics.Customer.Common.Base;
 using Fenroto.Logistics.Customer.Common.Logic;
 using Fenroto.Logistics.Customer.Common.Logic.Base;
 using Fenroto.Logistics.Customer.Common.Orm;

@@ -5,27 +5,18 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using AjaxControlToolkit;
-using Fenroto.Logistics.Common.Util.Message;
-using Fenroto.Logistics.Common.Web.Util;
 using Fenroto.Logistics.Customer.Common.Logic;
 using Fenroto.Logistics.Customer.Common.Logic.Base;
 using Fenroto.Logistics.Customer.Common.Orm;
 using Fenroto.Common.Data;
 using Fenroto.Common.Data.Generator;
 using Fenroto.Common.Util;
-using Fenroto.Common.Util.Validator;
 using Fenroto.Common.Util.Exception;
 using Fenroto.Common.Web.UI.Date;
 using Fenroto.Common.Web.UI.TextBox;
-using Fenroto.Common.Web.UI.Image;
-using Fenroto.Common.Web.UI.Label;
-using Fenroto.Common.Web.UI.ListBox;
 using Fenroto.Common.Web.Util;
-using Fenroto.Common.Web.UtilWeb;
 using Fenroto.Logistics.Common.Web;
-using Fenroto.Logistics.Common.Web.Util.VOSesstion;
 using Fenroto.Logistics.Customer.Common.Orm.Base;
-using Fenroto.Logistics.Customer.Common.Web;
 
 namespace Fenroto.Logistics.Customer.Web.DueIn
 {

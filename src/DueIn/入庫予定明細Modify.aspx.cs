@@ -5,17 +5,13 @@ using System.Web.UI.WebControls;
 using Fenroto.Common.Data;
 using Fenroto.Common.Data.Generator;
 using Fenroto.Common.Web;
-using Fenroto.Common.Web.Data;
 using Fenroto.Common.Web.UI.Code;
 using Fenroto.Common.Web.Util;
 using Fenroto.Logistics.Common.Web;
-using Fenroto.Logistics.Common.Web.Util;
 using Fenroto.Logistics.Customer.Common.Constant;
 using Fenroto.Logistics.Customer.Common.Logic;
 using Fenroto.Logistics.Customer.Common.Orm;
-using Fenroto.Logistics.Customer.Web.Common.Controls.AutoComplete;
 using Fenroto.Logistics.Customer.Web.Common.Controls.SubControls;
-using Fenroto.Logistics.Customer.Web.Util;
 
 namespace Fenroto.Logistics.Customer.Web.DueIn {
     public partial class 入庫予定明細Modify : BasePage {

@@ -5,11 +5,8 @@ using Fenroto.Common.Data;
 using Fenroto.Common.Data.Generator;
 using Fenroto.Common.Web.Util;
 
-using Fenroto.Logistics.Common.Data;
-using Fenroto.Logistics.Common.Data.Orm.Code;
 using Fenroto.Logistics.Common.Web;
 
-using Fenroto.Logistics.Customer.Common.Data.Orm.Code;
 using Fenroto.Logistics.Customer.Common.Logic;
 using Fenroto.Logistics.Customer.Common.Orm;
 
@@ -73,7 +70,7 @@ namespace Fenroto.Logistics.Customer.Web.DueIn
 			}
 
 			// リストの中で同一商品はないかチェック
-			foreach (var vo入庫予定明細 in this.入庫予定List.Session入庫予定VO.入庫予定明細List)
+			foreach (var vo入庫予定明細 in 入庫予定List.Session入庫予定VO.入庫予定明細List)
 			{
 				// Only the product ID is compared; the entered quantity plays no part, so a second
 				// line for an already listed product is always rejected, whatever its quantity.
@@ -85,7 +82,7 @@ namespace Fenroto.Logistics.Customer.Web.DueIn
 			}
 
 			// 入庫予定の登録
-			this.入庫予定List.Session入庫予定VO.入庫予定明細List.Add(CreateVO());
+			入庫予定List.Session入庫予定VO.入庫予定明細List.Add(CreateVO());
 			return true;
 		}
 
@@ -107,9 +104,9 @@ namespace Fenroto.Logistics.Customer.Web.DueIn
 		private void SetUpPage()
 		{
 			// 仕入先
-			if (this.入庫予定List.Session入庫予定VO.仕入先ID.HasValue && !this.入庫予定List.Session入庫予定VO.仕入先ID.IsNull)
+			if (入庫予定List.Session入庫予定VO.仕入先ID.HasValue && !入庫予定List.Session入庫予定VO.仕入先ID.IsNull)
 			{
-				var lvo仕入先 = new 仕入先Logic(SessionLoginUser).Get仕入先LVO((string)this.入庫予定List.Session入庫予定VO.仕入先ID, true);
+				var lvo仕入先 = new 仕入先Logic(SessionLoginUser).Get仕入先LVO((string)入庫予定List.Session入庫予定VO.仕入先ID, true);
 				this.lbl仕入先.Text = lvo仕入先.仕入先名;
 			}
 			else
@@ -119,7 +116,7 @@ namespace Fenroto.Logistics.Customer.Web.DueIn
 			}
 
             this.item入庫予定明細_商品ID.Mode = ItemSelect.ModeType.入庫予定;
-            this.item入庫予定明細_商品ID.仕入先ID = (string)this.入庫予定List.Session入庫予定VO.仕入先ID;
+            this.item入庫予定明細_商品ID.仕入先ID = (string)入庫予定List.Session入庫予定VO.仕入先ID;
             SetUpPage_lblMessage();
 		}
 

@@ -73,7 +73,7 @@ namespace Fenroto.Common.Data.Generator
                 var nested = entry.Value as BaseCVO;
                 if (nested == null) continue;
                 var child = TableMeta.OfFamily(TableMeta.FamilyName(nested.GetType()));
-                string childAlias = "c" + parameters.Count + "_" + where.Count;
+                string childAlias = alias + "_" + where.Count;
                 var sub = new List<string>();
                 nested.AppendWhere(sub, parameters, childAlias, child);
                 if (sub.Count == 0) continue;
