@@ -15,13 +15,14 @@ public class WebForm
 
     public string Url { get; private set; } = "";
     public string Html { get; private set; } = "";
+    public byte[] Bytes { get; private set; }
 
     public WebForm Get(string path)
     {
         return Read(client.GetAsync(new Uri(new Uri(Site), path)).Result);
     }
 
-    /// <summary>Posts the form back: its fields, the changes (by the end of the field's name), and the button (by the end of its name).</summary>
+    /// <summary>Posts the form (to its action): its fields, the changes (by the end of the field's name), and the button (by the end of its name).</summary>
     public WebForm Post(string button = null, Dictionary<string, string> changes = null, string eventTarget = null, string eventArgument = "")
     {
         var fields = Fields();
@@ -43,13 +44,15 @@ public class WebForm
             fields["__EVENTTARGET"] = eventTarget;
             fields["__EVENTARGUMENT"] = eventArgument;
         }
-        return Read(client.PostAsync(Url, new FormUrlEncodedContent(fields)).Result);
+        var action = Regex.Match(Html, "<form[^>]*action=\"([^\"]*)\"");
+        return Read(client.PostAsync(action.Success ? new Uri(new Uri(Url), WebUtility.HtmlDecode(action.Groups[1].Value)) : new Uri(Url), new FormUrlEncodedContent(fields)).Result);
     }
 
     private WebForm Read(HttpResponseMessage response)
     {
         Url = response.RequestMessage!.RequestUri!.ToString();
         Html = response.Content.ReadAsStringAsync().Result;
+        Bytes = response.Content.ReadAsByteArrayAsync().Result;
         return this;
     }
 
