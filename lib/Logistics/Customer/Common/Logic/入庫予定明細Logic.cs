@@ -1,5 +1,3 @@
-using Fenroto.Common.Data.Generator;
-
 namespace Fenroto.Logistics.Customer.Common.Orm
 {
     public partial class 入庫予定明細VO
