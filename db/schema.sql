@@ -461,21 +461,27 @@ CREATE TABLE 商品JASC (
   登録日 timestamp
 );
 
--- Receipts, binning, stock and movements (issue 12). 入庫予定/入庫予定明細: stubs with the columns the receipt
--- pages read; the DueIn issue extends them in place.
+-- Receipts, binning, stock and movements (issue 12); expected receipts 入庫予定/入庫予定明細 (issue 11).
 CREATE SEQUENCE 入庫予定ID;
 CREATE TABLE 入庫予定 (
   入庫予定ID text PRIMARY KEY,
-  入庫予定コード text,
-  仕入先ID text
+  入庫予定コード text NOT NULL,
+  仕入先ID text,
+  発注日 date,
+  予定日 date,
+  備考 text,
+  ステータス text,
+  更新日 timestamp
 );
 
 CREATE SEQUENCE 入庫予定明細ID;
 CREATE TABLE 入庫予定明細 (
   入庫予定明細ID text PRIMARY KEY,
   入庫予定ID text NOT NULL,
-  商品ID text,
-  予定数量 int
+  商品ID text NOT NULL,
+  予定数量 int,
+  実績数量 int,
+  ステータス text
 );
 
 -- The binned receipt lines summed per binning day, receipt, product and state (key: the group's first line).
