@@ -16,6 +16,13 @@ namespace Fenroto.Logistics.Customer.Common.Orm.Base
         public StringValue 入庫予定ID { get { return Get<StringValue>(); } set { Set(value); } }
         public StringValue 入庫予定コード { get { return Get<StringValue>(); } set { Set(value); } }
         public StringValue 仕入先ID { get { return Get<StringValue>(); } set { Set(value); } }
+        public DateTimeValue 発注日 { get { return Get<DateTimeValue>(); } set { Set(value); } }
+        public DateTimeValue 予定日 { get { return Get<DateTimeValue>(); } set { Set(value); } }
+        public StringValue 備考 { get { return Get<StringValue>(); } set { Set(value); } }
+        public StringValue ステータス { get { return Get<StringValue>(); } set { Set(value); } }
+        public DateTimeValue 更新日 { get { return Get<DateTimeValue>(); } set { Set(value); } }
+        public List<入庫予定明細VO> 入庫予定明細List { get { return Get<List<入庫予定明細VO>>(); } set { Set(value); } }
+        public bool Has入庫予定明細List { get { return Has("入庫予定明細List"); } }
     }
 }
 
@@ -31,6 +38,7 @@ namespace Fenroto.Logistics.Customer.Common.Orm
     {
         public 仕入先LVO 仕入先 { get { return Get<仕入先LVO>(); } set { Set(value); } }
         public bool Has仕入先 { get { return Has("仕入先"); } }
+        [Code("入庫予定ステータス")] public 名称VO ステータスName { get { return Get<名称VO>(); } set { Set(value); } }
     }
 
     [Serializable]
@@ -39,7 +47,13 @@ namespace Fenroto.Logistics.Customer.Common.Orm
         public StringCondValue 入庫予定ID { get { return Get<StringCondValue>(); } set { Set(value); } }
         public StringCondValue 入庫予定コード { get { return Get<StringCondValue>(); } set { Set(value); } }
         public StringCondValue 仕入先ID { get { return Get<StringCondValue>(); } set { Set(value); } }
+        public DateTimeCondValue 発注日 { get { return Get<DateTimeCondValue>(); } set { Set(value); } }
+        public DateTimeCondValue 予定日 { get { return Get<DateTimeCondValue>(); } set { Set(value); } }
+        public StringCondValue 備考 { get { return Get<StringCondValue>(); } set { Set(value); } }
+        public StringCondValue ステータス { get { return Get<StringCondValue>(); } set { Set(value); } }
+        public DateTimeCondValue 更新日 { get { return Get<DateTimeCondValue>(); } set { Set(value); } }
         public 仕入先CVO 仕入先 { get { return Get<仕入先CVO>(); } set { Set(value); } }
+        public 入庫予定明細CVO 入庫予定明細 { get { return Get<入庫予定明細CVO>(); } set { Set(value); } }
     }
 
     public partial class 入庫予定DAO : BaseDAO<入庫予定LVO>

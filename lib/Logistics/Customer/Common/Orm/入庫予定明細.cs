@@ -17,6 +17,8 @@ namespace Fenroto.Logistics.Customer.Common.Orm.Base
         public StringValue 入庫予定ID { get { return Get<StringValue>(); } set { Set(value); } }
         public StringValue 商品ID { get { return Get<StringValue>(); } set { Set(value); } }
         public IntValue 予定数量 { get { return Get<IntValue>(); } set { Set(value); } }
+        public IntValue 実績数量 { get { return Get<IntValue>(); } set { Set(value); } }
+        public StringValue ステータス { get { return Get<StringValue>(); } set { Set(value); } }
     }
 }
 
@@ -25,6 +27,7 @@ namespace Fenroto.Logistics.Customer.Common.Orm
     [Serializable]
     public partial class 入庫予定明細VO : Base.Base入庫予定明細VO
     {
+        [Code("入庫予定明細ステータス")] public 名称VO ステータスName { get { return Get<名称VO>(); } set { Set(value); } }
     }
 
     [Serializable]
@@ -39,6 +42,8 @@ namespace Fenroto.Logistics.Customer.Common.Orm
         public StringCondValue 入庫予定ID { get { return Get<StringCondValue>(); } set { Set(value); } }
         public StringCondValue 商品ID { get { return Get<StringCondValue>(); } set { Set(value); } }
         public IntCondValue 予定数量 { get { return Get<IntCondValue>(); } set { Set(value); } }
+        public IntCondValue 実績数量 { get { return Get<IntCondValue>(); } set { Set(value); } }
+        public StringCondValue ステータス { get { return Get<StringCondValue>(); } set { Set(value); } }
     }
 
     public partial class 入庫予定明細DAO : BaseDAO<入庫予定明細LVO>
@@ -62,6 +67,11 @@ namespace Fenroto.Logistics.Customer.Common.Logic.Base
         public 入庫予定明細LVO Get入庫予定明細LVO(string id, bool isLazy = true, Join join = null)
         {
             return GetByPK(id, join);
+        }
+
+        public LVOList<入庫予定明細LVO, 入庫予定明細VO> Get入庫予定明細LVOListBy入庫予定ID(string value, SortInfo sortInfo = null, bool isLazy = true, Join join = null)
+        {
+            return GetListBy("入庫予定ID", value, sortInfo, join);
         }
     }
 }
