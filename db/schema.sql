@@ -596,7 +596,7 @@ ALTER TABLE 注文 ADD COLUMN ファイルID text;
 
 -- Uploads (issue 13): the uploaded files, the errors of a user's last upload, the upload types with their layouts,
 -- the work tables the Excel pages fill (one text column per sheet field, the IDs filled in by the procedures),
--- the procedures, and the columns the uploads fill in orders and products.
+-- the procedures, and the columns the uploads fill in orders, products and expected receipts.
 ALTER TABLE ファイル ADD COLUMN ファイル種別 text, ADD COLUMN ファイル名 text, ADD COLUMN サイズ int, ADD COLUMN データ件数 int,
   ADD COLUMN ファイル bytea, ADD COLUMN 更新ユーザID text;
 CREATE SEQUENCE ファイルID;
@@ -627,6 +627,11 @@ ALTER TABLE 注文明細 ADD COLUMN 状態 text, ADD COLUMN ロット text, ADD 
   ADD COLUMN 汎用9 text, ADD COLUMN 汎用10 text;
 ALTER TABLE 商品 ADD COLUMN 最大注文数 int, ADD COLUMN サイズ縦 text, ADD COLUMN サイズ横 text, ADD COLUMN サイズ高 text,
   ADD COLUMN 表示開始日 timestamp, ADD COLUMN 表示終了日 timestamp, ADD COLUMN 管理期限 timestamp,
+  ADD COLUMN 汎用1 text, ADD COLUMN 汎用2 text, ADD COLUMN 汎用3 text, ADD COLUMN 汎用4 text, ADD COLUMN 汎用5 text,
+  ADD COLUMN 汎用6 text, ADD COLUMN 汎用7 text, ADD COLUMN 汎用8 text, ADD COLUMN 汎用9 text, ADD COLUMN 汎用10 text;
+ALTER TABLE 入庫予定 ADD COLUMN ファイルID text, ADD COLUMN 汎用1 text, ADD COLUMN 汎用2 text, ADD COLUMN 汎用3 text, ADD COLUMN 汎用4 text, ADD COLUMN 汎用5 text,
+  ADD COLUMN 汎用6 text, ADD COLUMN 汎用7 text, ADD COLUMN 汎用8 text, ADD COLUMN 汎用9 text, ADD COLUMN 汎用10 text;
+ALTER TABLE 入庫予定明細 ADD COLUMN 入庫予定明細コード text, ADD COLUMN ロット text, ADD COLUMN 有効期限 timestamp, ADD COLUMN シリアル text,
   ADD COLUMN 汎用1 text, ADD COLUMN 汎用2 text, ADD COLUMN 汎用3 text, ADD COLUMN 汎用4 text, ADD COLUMN 汎用5 text,
   ADD COLUMN 汎用6 text, ADD COLUMN 汎用7 text, ADD COLUMN 汎用8 text, ADD COLUMN 汎用9 text, ADD COLUMN 汎用10 text;
 

@@ -84,6 +84,20 @@ public class FileUploadTests
     }
 
     [Fact]
+    public void ExpectedReceiptSheetIsRegisteredAsOneReceiptWithItsLines()
+    {
+        string u = "荷" + U();
+        Product(u + "1");
+        Product(u + "2");
+        var page = Upload(Page("入庫予定アップロードExcel", "13-3"), "duein.xls", Sheet(false, ("B2", "便A"), ("B4", new DateTime(2030, 4, 1)), ("G4", "倉庫1"),
+            ("A7", u + "1"), ("B7", "色1"), ("F7", 5), ("H7", "備1"), ("A8", u + "2"), ("F8", 7)));
+        Assert.True(page.Has("アップロードしました。"), page.Html);
+        Assert.Equal($"2030/04/01|13-1|倉庫1|便A|duein.xls|未入庫:{u}1|5|色1|備1,{u}2|7||", Db.Exec("SELECT to_char(y.予定日, 'YYYY/MM/DD') || '|' || y.仕入先ID || '|' || y.汎用1 || '|' || y.汎用2"
+            + " || '|' || f.ファイル名 || '|' || y.ステータス || ':' || string_agg(m.商品ID || '|' || m.予定数量 || '|' || coalesce(m.汎用7, '') || '|' || coalesce(m.汎用9, ''), ',' ORDER BY m.商品ID)"
+            + $" FROM 入庫予定 y JOIN 入庫予定明細 m ON m.入庫予定ID = y.入庫予定ID JOIN ファイル f ON f.ファイルID = y.ファイルID WHERE m.商品ID LIKE '{u}%' GROUP BY y.入庫予定ID, f.ファイル名"));
+    }
+
+    [Fact]
     public void SheetWithAnUnknownProductRegistersNothingAndListsTheErrorForDownload()
     {
         string u = "荷" + U();
