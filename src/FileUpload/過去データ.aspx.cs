@@ -137,7 +137,7 @@ namespace Fenroto.Logistics.Customer.Web.FileUpload
             
         }
 
-        /// <summary>The condition of the form: the files of the upload page's layout, updated in the date range.</summary>
+        /// <summary>The condition of the form: the files of the upload page's layout (the pages' shared session slot), updated in the date range.</summary>
         private ファイルCVO CreateCVO()
         {
             var cvo = new ファイルCVO();
