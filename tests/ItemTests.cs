@@ -54,7 +54,8 @@ public class ItemTests
         Assert.True(page.Has("K2" + u) && page.Has("a.png"));
         Assert.Equal("0", Db.Exec($"SELECT count(*) FROM 関連商品キーワード WHERE 商品キーワードID = 'k1{u}'"));
         page.Post("clbtn登録");
-        Assert.True(page.Has("登録しました。") && page.Has("R" + u));
+        Assert.True(page.Has("登録しました。"));
+        Assert.True(Search(new() { ["txt商品_商品コード"] = "R" + u }).Has("R" + u));
         Assert.Equal("10|10|2|2|" + Convert.FromBase64String(Png).Length, Db.Exec("SELECT concat_ws('|', 仕入単価, 発注ロット, (SELECT count(*) FROM 関連商品キーワード k WHERE k.商品ID = p.商品ID),"
             + " (SELECT 数量 FROM 商品セット s WHERE s.商品ID = p.商品ID), (SELECT octet_length(ファイル大) FROM 商品画像 i WHERE i.商品ID = p.商品ID))"
             + $" FROM 商品 p JOIN 商品単価 USING (商品ID) JOIN 商品発注点 USING (商品ID) WHERE JANコード = 'J{u}'"));
