@@ -752,3 +752,21 @@ BEGIN
   ) AS e(error, m) WHERE w.更新ユーザID = $1 AND e.error;
   RETURN 0;
 END $$ LANGUAGE plpgsql;
+
+-- Downloads (issue 14): the download types with their layouts; the files offered are ファイル rows whose ファイル種別 is
+-- the layout's ID, recorded by the warehouse side.
+CREATE TABLE ダウンロードファイルレイアウト (
+  ダウンロードファイルレイアウトID text PRIMARY KEY,
+  レイアウト名 text NOT NULL
+);
+
+CREATE TABLE ダウンロードファイル種別 (
+  ダウンロードファイル種別ID text PRIMARY KEY,
+  ダウンロードファイル種別名 text NOT NULL,
+  ダウンロードファイルレイアウトID text
+);
+
+-- The upload types (issue 13) name the class that reads their files (its assembly file in bin, its full name) and the
+-- header and detail layouts of the combined kind.
+ALTER TABLE アップロードファイル種別 ADD COLUMN アセンブリ名 text, ADD COLUMN クラス名 text, ADD COLUMN 複合ヘッダレイアウトID text,
+  ADD COLUMN 複合明細レイアウトID text;

@@ -294,3 +294,27 @@ INSERT INTO サブメニュー (サブメニューID, トップメニューID, �
   ('m13-1', '6', '注文アップロード', 'm13-1', 131),
   ('m13-2', '6', '商品アップロード', 'm13-2', 132),
   ('m13-3', '6', '入庫予定アップロード', 'm13-3', 133);
+
+-- Downloads (issue 14): a download type with its layout and the menu row that opens the page with it.
+INSERT INTO ダウンロードファイルレイアウト (ダウンロードファイルレイアウトID, レイアウト名) VALUES ('D14-1', '出荷実績 (CSV)');
+INSERT INTO ダウンロードファイル種別 (ダウンロードファイル種別ID, ダウンロードファイル種別名, ダウンロードファイルレイアウトID) VALUES ('14-1', '出荷実績', 'D14-1');
+INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m14-5', '出荷実績ダウンロード', '~/FileDownload/ダウンロード.aspx?DownloadFileTypeID=14-1');
+INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m14-5', '6', '出荷実績ダウンロード', 'm14-5', 145);
+-- Uploads by a configured class (issue 14): a type per page with its layouts and the menu rows.
+INSERT INTO アップロードレイアウト (アップロードレイアウトID, レイアウト名) VALUES
+  ('14-1', '汎用 (Excel)'), ('14-2', '汎用 (テキスト)'), ('14-3', 'ヘッダ (テキスト)'), ('14-4', '明細 (テキスト)'), ('14-5', '汎用ファイル');
+INSERT INTO アップロードファイル種別 (アップロードファイル種別ID, アップロードファイル種別名, 単一ファイルレイアウトID, 複合ヘッダレイアウトID, 複合明細レイアウトID, アセンブリ名, クラス名) VALUES
+  ('14-1', 'Excelアップロード', '14-1', NULL, NULL, 'Fenroto.dll', 'Fenroto.Logistics.Customer.Common.File.汎用ExcelアップロードLogic'),
+  ('14-2', 'テキストアップロード', '14-2', NULL, NULL, 'Fenroto.dll', 'Fenroto.Logistics.Customer.Common.File.汎用アップロードLogic'),
+  ('14-3', 'ヘッダ明細アップロード', NULL, '14-3', '14-4', 'Fenroto.dll', 'Fenroto.Logistics.Customer.Common.File.汎用複合アップロードLogic'),
+  ('14-4', '汎用アップロード', '14-5', NULL, NULL, NULL, NULL);
+INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES
+  ('m14-1', 'Excelアップロード', '~/FileUpload/アップロードXLS.aspx?UploadFileTypeID=14-1'),
+  ('m14-2', 'テキストアップロード', '~/FileUpload/アップロード単一.aspx?UploadFileTypeID=14-2'),
+  ('m14-3', 'ヘッダ明細アップロード', '~/FileUpload/アップロード複合.aspx?UploadFileTypeID=14-3'),
+  ('m14-4', '汎用アップロード', '~/FileUpload/アップロード汎用.aspx?UploadFileTypeID=14-4');
+INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES
+  ('m14-1', '6', 'Excelアップロード', 'm14-1', 141),
+  ('m14-2', '6', 'テキストアップロード', 'm14-2', 142),
+  ('m14-3', '6', 'ヘッダ明細アップロード', 'm14-3', 143),
+  ('m14-4', '6', '汎用アップロード', 'm14-4', 144);

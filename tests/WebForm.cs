@@ -26,10 +26,10 @@ public class WebForm
 
     /// <summary>
     /// Posts the form (to its action): its fields, the changes (by the end of the field's name), and the button (by the end of its name);
-    /// with a file (the file input's ID, a file name, the bytes) as multipart/form-data.
+    /// with a file (the file input's ID, a file name, the bytes), or two, as multipart/form-data.
     /// </summary>
     public WebForm Post(string button = null, Dictionary<string, string> changes = null, string eventTarget = null, string eventArgument = "",
-        (string Input, string Name, byte[] Data)? file = null)
+        (string Input, string Name, byte[] Data)? file = null, (string Input, string Name, byte[] Data)? file2 = null)
     {
         var fields = Fields();
         foreach (var change in changes ?? new())
@@ -51,17 +51,21 @@ public class WebForm
             fields["__EVENTARGUMENT"] = eventArgument;
         }
         HttpContent content = new FormUrlEncodedContent(fields);
-        if (file is var (input, fileName, data))
+        if (file != null)
         {
             // Written by hand, as a browser sends it: the names as UTF-8 text.
             string boundary = Guid.NewGuid().ToString("N");
             var body = new MemoryStream();
             void Write(string text) => body.Write(Encoding.UTF8.GetBytes(text));
             foreach (var field in fields) Write($"--{boundary}\r\nContent-Disposition: form-data; name=\"{field.Key}\"\r\n\r\n{field.Value}\r\n");
-            string name = WebUtility.HtmlDecode(Regex.Match(Html, $"type=\"file\" name=\"([^\"]*\\${Regex.Escape(input)})\"").Groups[1].Value);
-            Write($"--{boundary}\r\nContent-Disposition: form-data; name=\"{name}\"; filename=\"{fileName}\"\r\nContent-Type: application/octet-stream\r\n\r\n");
-            body.Write(data);
-            Write($"\r\n--{boundary}--\r\n");
+            foreach (var (input, fileName, data) in new[] { file, file2 }.OfType<(string, string, byte[])>())
+            {
+                string name = WebUtility.HtmlDecode(Regex.Match(Html, $"type=\"file\" name=\"([^\"]*\\${Regex.Escape(input)})\"").Groups[1].Value);
+                Write($"--{boundary}\r\nContent-Disposition: form-data; name=\"{name}\"; filename=\"{fileName}\"\r\nContent-Type: application/octet-stream\r\n\r\n");
+                body.Write(data);
+                Write("\r\n");
+            }
+            Write($"--{boundary}--\r\n");
             content = new ByteArrayContent(body.ToArray());
             content.Headers.ContentType = MediaTypeHeaderValue.Parse("multipart/form-data; boundary=" + boundary);
         }

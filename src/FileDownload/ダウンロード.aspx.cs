@@ -9,10 +9,7 @@ using Fenroto.Common.Web.UI.CustomControl;
 using Fenroto.Common.Web.UI.Misc;
 using Fenroto.Common.Web.Util;
 
-using Fenroto.Common.Data.Generator.Expression;
 
-using Fenroto.Logistics.Common.Data;
-using Fenroto.Logistics.Common.Data.Orm.Code;
 using Fenroto.Logistics.Common.Web;
 
 using Fenroto.Logistics.Customer.Common.Logic;
@@ -149,6 +146,24 @@ namespace Fenroto.Logistics.Customer.Web.FileDownload
 		private void SetUpPage()
 		{
 			this.lblレイアウト_レイアウト名.Text = Sessionダウンロードファイル種別LVO.ダウンロードファイルレイアウト.レイアウト名;
+		}
+
+		/// <summary>The condition of the form: the files of the download type's layout, updated in the date range.</summary>
+		private ファイルCVO CreateCVO()
+		{
+			var cvo = new ファイルCVO();
+			cvo.ファイル種別.Equal = Sessionダウンロードファイル種別LVO.ダウンロードファイルレイアウトID;
+			cvo.更新日.GreaterEqual = mdxファイル_更新日From.Value;
+			// The To date is included: the bound is the start of the next day.
+			cvo.更新日.Less = mdxファイル_更新日To.Value?.AddDays(1);
+			return cvo;
+		}
+
+		/// <summary>Puts a saved condition back into the form.</summary>
+		private void SetUpData(ファイルCVO cvo)
+		{
+			mdxファイル_更新日From.Value = cvo.更新日.GreaterEqual;
+			mdxファイル_更新日To.Value = cvo.更新日.Less?.AddDays(-1);
 		}
 
 		protected void clbtnダウンロード_Click(object sender, EventArgs e)

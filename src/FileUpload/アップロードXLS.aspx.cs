@@ -8,7 +8,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using Fenroto.Common.Util.Exception;
 using Fenroto.Common.Web.Util;
-using Fenroto.Logistics.Common.Orm.Base;
 using Fenroto.Logistics.Customer.Common.File;
 using Fenroto.Logistics.Customer.Common.Logic;
 using Fenroto.Logistics.Customer.Common.Logic.Base;
@@ -96,6 +95,12 @@ namespace Fenroto.Logistics.Customer.Web.FileUpload
             this.lblレイアウト_レイアウト名.Text = Sessionアップロードファイル種別LVO.単一ファイルレイアウト.レイアウト名;
 
             SetUpPage_最新アップロード情報();
+        }
+
+        /// <summary>Shows the latest upload of the page's layout.</summary>
+        private void SetUpPage_最新アップロード情報()
+        {
+            最新アップロード情報.SetUp(Sessionアップロードファイル種別LVO.単一ファイルレイアウトID, lblファイル_更新日, lblファイル_更新者, lblファイル_ファイル名, lblファイル_データ件数, lblファイル_ファイルサイズ);
         }
 
         #region アップロードボタン

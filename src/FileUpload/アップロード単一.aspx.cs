@@ -131,6 +131,12 @@ namespace Fenroto.Logistics.Customer.Web.FileUpload
 			SetUpPage_最新アップロード情報();
 		}
 
+		/// <summary>Shows the latest upload of the page's layout.</summary>
+		private void SetUpPage_最新アップロード情報()
+		{
+			最新アップロード情報.SetUp(Sessionアップロードファイル種別LVO.単一ファイルレイアウトID, lblファイル_更新日, lblファイル_更新者, lblファイル_ファイル名, lblファイル_データ件数, lblファイル_ファイルサイズ);
+		}
+
 		/// <summary>
 		/// アップロードボタンが押下された時
 		/// </summary>

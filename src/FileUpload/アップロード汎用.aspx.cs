@@ -11,13 +11,11 @@ using Fenroto.Common.Web;
 using Fenroto.Common.Web.UI.Code;
 using Fenroto.Common.Web.Util;
 using Fenroto.Logistics.Customer.Common;
-using Fenroto.Logistics.Customer.Common.Generator.Logic;
 using Fenroto.Logistics.Customer.Common.Logic;
 using Fenroto.Logistics.Customer.Common.Logic.Base;
 using Fenroto.Logistics.Customer.Common.Orm;
 using Fenroto.Logistics.Customer.Web.Common;
 using Fenroto.Logistics.Common.Web;
-using Fenroto.Common.Util.IO;
 using Fenroto.Logistics.Customer.Common.File;
 using Fenroto.Common.Util.Exception;
 
@@ -136,6 +134,12 @@ namespace Fenroto.Logistics.Customer.Web.FileUpload
 
             //最新のアップロードファイルを表示する
             SetUpPage_最新アップロード情報();
+        }
+
+        /// <summary>Shows the latest upload of the page's layout (it shows no data count).</summary>
+        private void SetUpPage_最新アップロード情報()
+        {
+            最新アップロード情報.SetUp(Sessionアップロードファイル種別LVO.単一ファイルレイアウトID, lblファイル_更新日, lblファイル_更新者, lblファイル_ファイル名, new Label(), lblファイル_ファイルサイズ);
         }
 
         /// <summary>

@@ -11,13 +11,11 @@ using Fenroto.Common.Web;
 using Fenroto.Common.Web.UI.Code;
 using Fenroto.Common.Web.Util;
 using Fenroto.Logistics.Customer.Common;
-using Fenroto.Logistics.Customer.Common.Generator.Logic;
 using Fenroto.Logistics.Customer.Common.Logic;
 using Fenroto.Logistics.Customer.Common.Logic.Base;
 using Fenroto.Logistics.Customer.Common.Orm;
 using Fenroto.Logistics.Customer.Web.Common;
 using Fenroto.Logistics.Common.Web;
-using Fenroto.Common.Util.IO;
 using Fenroto.Logistics.Customer.Common.File;
 using Fenroto.Common.Util.Exception;
 using Fenroto.Common.Reflection;
@@ -153,6 +151,18 @@ namespace Fenroto.Logistics.Customer.Web.FileUpload
             //最新のアップロードファイルを表示する
             SetUpPage_最新アップロード情報ヘッダ();
             SetUpPage_最新アップロード情報明細();
+        }
+
+        /// <summary>Shows the latest upload of the header layout.</summary>
+        private void SetUpPage_最新アップロード情報ヘッダ()
+        {
+            最新アップロード情報.SetUp(Sessionアップロードファイル種別LVO.複合ヘッダレイアウトID, lblファイルヘッダ_更新日, lblファイルヘッダ_更新者, lblファイルヘッダ_ファイル名, lblファイルヘッダ_データ件数, lblファイルヘッダ_ファイルサイズ);
+        }
+
+        /// <summary>Shows the latest upload of the detail layout.</summary>
+        private void SetUpPage_最新アップロード情報明細()
+        {
+            最新アップロード情報.SetUp(Sessionアップロードファイル種別LVO.複合明細レイアウトID, lblファイル明細_更新日, lblファイル明細_更新者, lblファイル明細_ファイル名, lblファイル明細_データ件数, lblファイル明細_ファイルサイズ);
         }
 
         /// <summary>
