@@ -215,7 +215,7 @@ namespace Fenroto.Common.Data.Generator
             }
         }
 
-        private object Stamp(BaseRow row, TableMeta meta, bool insert)
+        private void Stamp(BaseRow row, TableMeta meta, bool insert)
         {
             var now = new DateTimeValue(DateTime.Now);
             var user = new StringValue(LoginUser == null ? null : LoginUser.ユーザID);
@@ -225,7 +225,6 @@ namespace Fenroto.Common.Data.Generator
                 if (c.Name == "更新日" || (insert && c.Name == "登録日" && !((BaseValue)c.GetValue(row, null)).HasValue)) c.SetValue(row, now, null);
                 if (c.Name == "更新ユーザID" || (insert && c.Name == "登録ユーザID")) c.SetValue(row, user, null);
             }
-            return null;
         }
 
         /// <summary>INSERT of a row (its key from the sequence named table + "ID" when empty), and of its children.</summary>
