@@ -141,6 +141,7 @@ public class InboundStockTests
         Assert.Contains(Csv("Pa" + u, "Na" + u, "Ka" + u), file.Html);
         Assert.Contains(Csv("10", "2", "8", "1", "50", "2024/04/10", ""), file.Html);
         Assert.Equal(2, file.Html.Split("\r\n", StringSplitOptions.RemoveEmptyEntries).Length);
+        Assert.Equal(new byte[] { 0x22, 0x8F, 0xA4, 0x95, 0x69 }, file.Bytes[..5]); // "商品 in Shift_JIS
     }
 
     [Fact]

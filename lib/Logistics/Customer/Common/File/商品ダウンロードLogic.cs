@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Text;
 using Fenroto.Common.Data;
 using Fenroto.Common.Data.Generator;
+using Fenroto.Common.IO.FileIO;
 using Fenroto.Logistics.Common;
 using Fenroto.Logistics.Customer.Common.Constant;
 using Fenroto.Logistics.Customer.Common.Logic;
@@ -31,7 +34,7 @@ namespace Fenroto.Logistics.Customer.Common.File
         {
             bool hideCode = システム設定Factory.GetInstance().顧客商品コード管理.設定値1 == "0";
             var columns = TableMeta.Of(typeof(商品VO)).Columns.Where(c => !hideCode || c.Name != "商品コード").ToList();
-            var csv = new StringBuilder(string.Join(",", columns.Select(c => c.Name)) + ",カテゴリ名\r\n");
+            var rows = new List<string[]> { columns.Select(c => c.Name).Concat(new[] { "カテゴリ名" }).ToArray() };
             // The archive list (ItemGarsavo) sorts by 商品JASC and 在庫 columns too; 在庫 (rows per state) is joined only for its sort.
             foreach (var vo in new 商品Logic(loginUser).Get商品LVOList(商品CVO, SortInfo, null, 0, d =>
             {
@@ -40,11 +43,14 @@ namespace Fenroto.Logistics.Customer.Common.File
                 if (SortInfo != null && SortInfo.SortKey.StartsWith("在庫.")) d.LeftOuterJoin在庫();
             }))
             {
-                var values = columns.Select(c => c.GetValue(vo, null)).Concat(new[] { vo.カテゴリ.カテゴリ名 });
-                csv.Append(string.Join(",", values.Select(v => "\"" + v.ToString().Replace("\"", "\"\"") + "\""))).Append("\r\n");
+                rows.Add(columns.Select(c => c.GetValue(vo, null).ToString()).Concat(new[] { (string)vo.カテゴリ.カテゴリ名 }).ToArray());
             }
             FileName = name + DateTime.Now.ToString("_yyyyMMddHHmmss") + ".csv";
-            return Encoding.GetEncoding("Shift_JIS").GetBytes(csv.ToString());
+            using (var stream = new MemoryStream())
+            {
+                new DelimitedTextWriter(stream) { Encoding = Encoding.GetEncoding("Shift_JIS") }.Output(rows);
+                return stream.ToArray();
+            }
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Text;
 using Fenroto.Common.Data;
 using Fenroto.Common.IO.FileIO;
 using Fenroto.Logistics.Common;
@@ -38,7 +39,7 @@ namespace Fenroto.Logistics.Customer.Common.File
             FileName = name + DateTime.Now.ToString("_yyyyMMddHHmmss") + ".csv";
             using (var stream = new MemoryStream())
             {
-                new DelimitedTextWriter(stream).Output(rows);
+                new DelimitedTextWriter(stream) { Encoding = Encoding.GetEncoding("Shift_JIS") }.Output(rows);
                 return stream.ToArray();
             }
         }
