@@ -16,6 +16,7 @@ rm -rf "$SITE" && mkdir -p "$SITE"
 (cd "$ROOT/src" && tar --exclude=./obj -cf - .) | (cd "$SITE" && tar -xf -)
 sed -i "s/Database=logistics;/Database=$TEST_DB;/" "$SITE/Web.config"
 trap 'stop_serving $PORT' EXIT
+trap 'exit 130' INT TERM
 serve "$SITE" "$PORT"
 set +e
 dotnet test "$ROOT/tests/Tests.csproj" -nologo --logger "console;verbosity=normal"

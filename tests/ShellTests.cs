@@ -84,10 +84,7 @@ public class ShellTests
         string id = Guid.NewGuid().ToString("N")[..8];
         Db.Exec($"INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('{id}', '{id}', '~/Top.aspx?menu={id}');"
             + $"INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('{id}', '1', 'テスト{id}', '{id}', 99)");
-        var page = WebForm.LogIn("admin", "admin");
-        var link = System.Text.RegularExpressions.Regex.Match(page.Html, $"__doPostBack\\(&#39;([^&]*)&#39;,&#39;([^&]*)&#39;\\)\">テスト{id}<");
-        Assert.True(link.Success);
-        page.Post(eventTarget: link.Groups[1].Value, eventArgument: link.Groups[2].Value);
+        var page = WebForm.LogIn("admin", "admin").Click("テスト" + id);
         Assert.EndsWith($"/Top.aspx?menu={id}", page.Url);
     }
 

@@ -123,6 +123,14 @@ public class WebForm
 
     public bool Has(string text) => WebUtility.HtmlDecode(Html).Contains(text);
 
+    /// <summary>Follows the script link (menu item, grid row, sort header, pager, tree node) with the text, as a click on it does.</summary>
+    public WebForm Click(string text)
+    {
+        var m = Regex.Match(WebUtility.HtmlDecode(Html), $"__doPostBack\\('([^']*)','([^']*)'\\)\"[^>]*>{Regex.Escape(text)}</a>");
+        if (!m.Success) throw new ArgumentException($"No link {text} in {Url}");
+        return Post(eventTarget: m.Groups[1].Value, eventArgument: m.Groups[2].Value.Replace(@"\\", @"\"));
+    }
+
     /// <summary>Logs in through Login.aspx.</summary>
     public static WebForm LogIn(string loginId, string password)
     {
