@@ -6,13 +6,7 @@ namespace Tests;
 
 public class CustomerClientTests
 {
-    /// <summary>Selects the tree node with the caption, as a click on it does.</summary>
-    private static WebForm Select(WebForm page, string caption)
-    {
-        var m = Regex.Match(WebUtility.HtmlDecode(page.Html), @"__doPostBack\('([^']*)','([^']*)'\)""[^>]*>" + Regex.Escape(caption) + "</a>");
-        Assert.True(m.Success, caption);
-        return page.Post(null, null, m.Groups[1].Value, m.Groups[2].Value.Replace(@"\\", @"\"));
-    }
+    private static WebForm Select(WebForm page, string caption) => page.Click(caption);
 
     /// <summary>Adds a unit under the node with the caption, filling the form or copying the selected unit.</summary>
     private static WebForm Add(WebForm page, string parent, string name, bool copy = false)

@@ -7,13 +7,7 @@ public class DueInTests
 {
     static string U() => Guid.NewGuid().ToString("N")[..10];
 
-    /// <summary>Clicks the menu, grid or pager link whose text is given.</summary>
-    static WebForm Click(WebForm page, string text)
-    {
-        var m = Regex.Match(page.Html, $"__doPostBack\\(&#39;([^&]*)&#39;,&#39;([^&]*)&#39;\\)\"[^>]*>{Regex.Escape(text)}<");
-        Assert.True(m.Success, $"No link {text} in {page.Url}");
-        return page.Post(eventTarget: m.Groups[1].Value, eventArgument: m.Groups[2].Value);
-    }
+    static WebForm Click(WebForm page, string text) => page.Click(text);
 
     /// <summary>The test's category, supplier, two stock-managed products of that supplier and one of none.</summary>
     static void Masters(string u) => Db.Exec($"INSERT INTO カテゴリ VALUES ('c{u}', 'C{u}', 1); INSERT INTO 仕入先 (仕入先ID, 仕入先コード, 仕入先名) VALUES ('s{u}', 's{u}', 'S{u}');"

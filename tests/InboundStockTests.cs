@@ -9,13 +9,7 @@ public class InboundStockTests
 {
     static string U() => Guid.NewGuid().ToString("N")[..10];
 
-    /// <summary>Clicks the menu, grid or pager link whose text is given.</summary>
-    static WebForm Click(WebForm page, string text)
-    {
-        var m = Regex.Match(page.Html, $"__doPostBack\\(&#39;([^&]*)&#39;,&#39;([^&]*)&#39;\\)\"[^>]*>{Regex.Escape(text)}<");
-        Assert.True(m.Success, $"No link {text} in {page.Url}");
-        return page.Post(eventTarget: m.Groups[1].Value, eventArgument: m.Groups[2].Value);
-    }
+    static WebForm Click(WebForm page, string text) => page.Click(text);
 
     static string Csv(params string[] values) => string.Join(",", values.Select(v => $"\"{v}\""));
 

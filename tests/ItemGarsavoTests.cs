@@ -17,13 +17,7 @@ public class ItemGarsavoTests
             + "INSERT INTO 商品キーワード (商品キーワードID, 商品キーワード名, 表示順) VALUES ('g8a', 'g8アーカイブ', 800), ('g8b', 'g8フィルム', 801) ON CONFLICT DO NOTHING");
     }
 
-    /// <summary>Clicks the script link (grid row, sort header, pager) with the text.</summary>
-    static WebForm Click(WebForm page, string text)
-    {
-        var m = Regex.Match(WebUtility.HtmlDecode(page.Html), $"__doPostBack\\('([^']*)','([^']*)'\\)\"[^>]*>{Regex.Escape(text)}</a>");
-        Assert.True(m.Success, "no link " + text);
-        return page.Post(eventTarget: m.Groups[1].Value, eventArgument: m.Groups[2].Value);
-    }
+    static WebForm Click(WebForm page, string text) => page.Click(text);
 
     static WebForm Search(string user, Dictionary<string, string> fields) =>
         Click(WebForm.LogIn(user, user), "アーカイブ商品").Post("clbtn検索", fields);

@@ -11,11 +11,7 @@ public class ItemTests
     static string U() => Guid.NewGuid().ToString("N")[..10];
 
     /// <summary>Clicks the menu, grid or pager link whose text is given.</summary>
-    internal static WebForm Click(WebForm page, string text)
-    {
-        var m = Regex.Match(page.Html, $"__doPostBack\\(&#39;([^&]*)&#39;,&#39;([^&]*)&#39;\\)\"[^>]*>{text}<");
-        return page.Post(eventTarget: m.Groups[1].Value, eventArgument: m.Groups[2].Value);
-    }
+    internal static WebForm Click(WebForm page, string text) => page.Click(text);
 
     static WebForm SearchPage() => Click(WebForm.LogIn("admin", "admin"), "商品");
 
