@@ -13,7 +13,7 @@ start_postgres
 create_db "$TEST_DB" fresh
 SITE="$SITE_DIR"
 rm -rf "$SITE" && mkdir -p "$SITE"
-(cd "$ROOT/src" && tar --exclude=./obj -cf - .) | (cd "$SITE" && tar -xf -)
+(cd "$ROOT/src" && tar --exclude=./obj --exclude=./App_Data -cf - .) | (cd "$SITE" && tar -xf -)
 sed -i "s/Database=logistics;/Database=$TEST_DB;/" "$SITE/Web.config"
 trap 'stop_serving $PORT' EXIT
 trap 'exit 130' INT TERM

@@ -56,6 +56,9 @@ http {
   server {
     listen 127.0.0.1:$port;
     root $site;
+    location ~* \.(css|js|svg|png|gif|jpg|ico)$ {
+      try_files \$uri =404;
+    }
     location / {
       fastcgi_pass 127.0.0.1:$((port + 1000));
       include /etc/nginx/fastcgi_params;

@@ -13,7 +13,7 @@
         <asp:UpdatePanel ID="upnlログイン" runat="server">
             <ContentTemplate>
                 <asp:Panel ID="pnlLogin" runat="server" CssClass="login">
-                    <asp:Image ID="imgログイン" runat="server" ImageUrl="~/Common/Images/logo.png" AlternateText="ログイン" />
+                    <asp:Image ID="imgログイン" runat="server" ImageUrl="~/Common/Images/logo.svg" AlternateText="ログイン" />
                     <table>
                         <tr>
                             <th><asp:Label ID="lblログインID" runat="server" Text="ログインID" AssociatedControlID="txtログインID" /></th>

@@ -7,11 +7,13 @@ using System.Web;
 namespace Fenroto.Logistics.Customer.Web
 {
     /// <summary>
-    /// Mono reads the field names of a multipart form (a page with a file upload) as Latin-1; this module
-    /// decodes them again as UTF-8 before the page reads the form, so that inputs with Japanese IDs keep
-    /// their values.
+    /// Mends two ways in which Mono misreads a posted form before the page reads it: the field names of a
+    /// multipart form (a page with a file upload), read as Latin-1, are decoded again as UTF-8; and the
+    /// __PREVIOUSPAGE field a browser posts back, which names this very page URL-encoded, is dropped, since
+    /// Mono compares it undecoded with the page's path and takes a postback to a Japanese-named page for a
+    /// post from another page.
     /// </summary>
-    public class MultipartFormModule : IHttpModule
+    public class MonoFormModule : IHttpModule
     {
         private const BindingFlags Protected = BindingFlags.Instance | BindingFlags.NonPublic;
 
@@ -20,9 +22,15 @@ namespace Fenroto.Logistics.Customer.Web
             application.BeginRequest += (sender, e) =>
             {
                 var request = application.Context.Request;
+                if (request.HttpMethod != "POST") return;
+                string previousPage = request.Form["__PREVIOUSPAGE"];
+                if (previousPage != null && HttpUtility.UrlDecode(previousPage) == request.FilePath)
+                {
+                    Rekey(request.Form, name => name == "__PREVIOUSPAGE" ? null : name);
+                }
                 if (request.ContentType == null || !request.ContentType.StartsWith("multipart/form-data")) return;
-                Rekey(request.Form);
-                Rekey(request.Files);
+                Rekey(request.Form, Utf8);
+                Rekey(request.Files, Utf8);
             };
         }
 
@@ -35,7 +43,8 @@ namespace Fenroto.Logistics.Customer.Web
             return Encoding.UTF8.GetString(Encoding.GetEncoding(28591).GetBytes(name));
         }
 
-        private static void Rekey(NameObjectCollectionBase collection)
+        /// <summary>Writes the collection anew under the names rename gives (null drops the entry).</summary>
+        private static void Rekey(NameObjectCollectionBase collection, Func<string, string> rename)
         {
             Type type = typeof(NameObjectCollectionBase);
             var keys = (string[])type.GetMethod("BaseGetAllKeys", Protected).Invoke(collection, null);
@@ -50,13 +59,15 @@ namespace Fenroto.Logistics.Customer.Web
                 form.Clear();
                 for (int i = 0; i < keys.Length; i++)
                 {
-                    foreach (string value in all[i]) form.Add(keys[i] == null ? null : Utf8(keys[i]), value);
+                    string name = keys[i] == null ? null : rename(keys[i]);
+                    if (keys[i] != null && name == null) continue;
+                    foreach (string value in all[i]) form.Add(name, value);
                 }
             }
             else
             {
                 type.GetMethod("BaseClear", Protected).Invoke(collection, null);
-                for (int i = 0; i < keys.Length; i++) type.GetMethod("BaseAdd", Protected).Invoke(collection, new[] { keys[i] == null ? null : Utf8(keys[i]), values[i] });
+                for (int i = 0; i < keys.Length; i++) type.GetMethod("BaseAdd", Protected).Invoke(collection, new[] { keys[i] == null ? null : rename(keys[i]), values[i] });
             }
             readOnly.SetValue(collection, true, null);
         }
