@@ -7,13 +7,7 @@ public class SupplierTests
 {
     private static string NewCode() => "S" + Guid.NewGuid().ToString("N")[..10];
 
-    /// <summary>Clicks the grid or pager link whose text is given.</summary>
-    private static WebForm Click(WebForm page, string text)
-    {
-        var m = Regex.Match(page.Html, $"__doPostBack\\(&#39;([^&]*)&#39;,&#39;([^&]*)&#39;\\)\"[^>]*>{Regex.Escape(text)}<");
-        Assert.True(m.Success, $"No link {text} in {page.Url}");
-        return page.Post(eventTarget: m.Groups[1].Value, eventArgument: m.Groups[2].Value);
-    }
+    private static WebForm Click(WebForm page, string text) => page.Click(text);
 
     private static void Insert(string code, string name, string show = "1", string contacts = "")
     {

@@ -13,7 +13,11 @@ namespace Tests;
 public class WebForm
 {
     public static readonly string Site = Environment.GetEnvironmentVariable("SITE_URL") ?? "http://127.0.0.1:8090/";
-    private readonly HttpClient client = new(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = true });
+    private readonly HttpClient client = new(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = true })
+    {
+        // A current browser's name, so that the site renders and reads its forms as it does for one.
+        DefaultRequestHeaders = { { "User-Agent", "Mozilla/5.0 (X11; Linux x86_64) AppleWebKit/537.36 (KHTML, like Gecko) Chrome/120.0 Safari/537.36" } },
+    };
 
     public string Url { get; private set; } = "";
     public string Html { get; private set; } = "";
@@ -126,9 +130,11 @@ public class WebForm
     /// <summary>Follows the script link (menu item, grid row, sort header, pager, tree node) with the text, as a click on it does.</summary>
     public WebForm Click(string text)
     {
-        var m = Regex.Match(WebUtility.HtmlDecode(Html), $"__doPostBack\\('([^']*)','([^']*)'\\)\"[^>]*>{Regex.Escape(text)}</a>");
+        var m = Regex.Match(WebUtility.HtmlDecode(Html),
+            $"(?:__doPostBack\\('([^']*)','([^']*)'\\)|WebForm_DoPostback\\(\"([^\"]*)\",\"([^\"]*)\"[^)]*\\))\"[^>]*>{Regex.Escape(text)}</a>");
         if (!m.Success) throw new ArgumentException($"No link {text} in {Url}");
-        return Post(eventTarget: m.Groups[1].Value, eventArgument: m.Groups[2].Value.Replace(@"\\", @"\"));
+        int g = m.Groups[1].Success ? 1 : 3;
+        return Post(eventTarget: m.Groups[g].Value, eventArgument: m.Groups[g + 1].Value.Replace(@"\\", @"\"));
     }
 
     /// <summary>Logs in through Login.aspx.</summary>
