@@ -1,4 +1,4 @@
-// Generated from the family spec: the table family 仕入先担当者 (columns, joins, conditions, queries).
+// The table family 仕入先担当者: its row (VO), joined row (LVO), conditions (CVO), joins (DAO) and queries (Logic).
 using System;
 using System.Collections.Generic;
 using Fenroto.Common.Data;

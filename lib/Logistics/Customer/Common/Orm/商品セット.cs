@@ -1,4 +1,4 @@
-// Generated from the family spec: the table family 商品セット (columns, joins, conditions, queries).
+// The table family 商品セット: its row (VO), joined row (LVO), conditions (CVO), joins (DAO) and queries (Logic).
 using System;
 using System.Collections.Generic;
 using Fenroto.Common.Data;
