@@ -3,6 +3,7 @@ using System.Collections.Specialized;
 using System.Reflection;
 using System.Text;
 using System.Web;
+using System.Web.UI;
 
 namespace Fenroto.Logistics.Customer.Web
 {
@@ -11,7 +12,8 @@ namespace Fenroto.Logistics.Customer.Web
     /// multipart form (a page with a file upload), read as Latin-1, are decoded again as UTF-8; and the
     /// __PREVIOUSPAGE field a browser posts back, which names this very page URL-encoded, is dropped, since
     /// Mono compares it undecoded with the page's path and takes a postback to a Japanese-named page for a
-    /// post from another page.
+    /// post from another page. And a partial postback from inside a nested UpdatePanel updates the panels
+    /// around it too, since Mono writes a nested panel's content into its parent's, which is otherwise not sent.
     /// </summary>
     public class MonoFormModule : IHttpModule
     {
@@ -31,6 +33,21 @@ namespace Fenroto.Logistics.Customer.Web
                 if (request.ContentType == null || !request.ContentType.StartsWith("multipart/form-data")) return;
                 Rekey(request.Form, Utf8);
                 Rekey(request.Files, Utf8);
+            };
+            application.PreRequestHandlerExecute += (sender, e) =>
+            {
+                var page = application.Context.CurrentHandler as Page;
+                if (page == null) return;
+                page.PreRenderComplete += (s, a) =>
+                {
+                    var manager = ScriptManager.GetCurrent(page);
+                    if (manager == null || !manager.IsInAsyncPostBack) return;
+                    for (Control control = page.FindControl(manager.AsyncPostBackSourceElementID); control != null; control = control.Parent)
+                    {
+                        var panel = control as UpdatePanel;
+                        if (panel != null && panel.UpdateMode == UpdatePanelUpdateMode.Conditional) panel.Update();
+                    }
+                };
             };
         }
 

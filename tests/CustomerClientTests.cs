@@ -8,10 +8,14 @@ public class CustomerClientTests
 {
     private static WebForm Select(WebForm page, string caption) => page.Click(caption);
 
+    /// <summary>Whether the popup panel renders as a browser shows it (without display:none).</summary>
+    private static bool Shown(WebForm page) => !Regex.Match(page.Html, "<div[^>]*id=\"[^\"]*pnl顧客組織\"[^>]*>").Value.Contains("display:none");
+
     /// <summary>Adds a unit under the node with the caption, filling the form or copying the selected unit.</summary>
     private static WebForm Add(WebForm page, string parent, string name, bool copy = false)
     {
         Select(page, parent).Post("clbtn登録ポップアップ");
+        Assert.True(Shown(page));
         if (copy) page.Post("clbtnコピー");
         var fields = new Dictionary<string, string> { ["txt顧客組織_組織コード"] = name, ["txt顧客組織_組織名"] = name };
         if (!copy) { fields["txt顧客組織_住所1"] = "東京都千代田区"; fields["txt顧客組織_電話番号"] = "03-0000-0000"; }
@@ -40,6 +44,8 @@ public class CustomerClientTests
         Add(page, a, b, copy: true);
         Assert.Equal($"{Row(a, "顧客組織ID")}|2|1|東京都千代田区|03-0000-0000", Row(b, "親組織ID, 階層, 表示順, 住所1, 電話番号"));
         Assert.Contains(b + "</a>", page.Html);
+        Select(page, b).Post("clbtn登録ポップアップ").Post("btn閉じる", partial: "upnl顧客組織");
+        Assert.False(Shown(page));
     }
 
     [Fact]

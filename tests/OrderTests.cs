@@ -84,6 +84,15 @@ public class OrderTests
             + $"(SELECT string_agg(商品ID || ':' || 数量 || ':' || ステータス, ',' ORDER BY 注文明細コード) FROM 注文明細 m WHERE m.注文ID = o.注文ID)) FROM 注文 o JOIN 注文依頼主 r USING (注文ID) JOIN 注文荷届先 d USING (注文ID) JOIN 注文金額 a USING (注文ID) WHERE 注文コード = 'O{u}'"));
     }
 
+    [Fact]
+    public void CustomerPickerListsTheFoundCustomersInAPartialPostback()
+    {
+        string u = U();
+        Db.Exec($"INSERT INTO 得意先 (得意先ID, 得意先コード, 得意先名, 住所1, 電話番号, 表示) VALUES ('c{u}', 'C{u}', '得意先{u}', '大阪市', '06-1', '1')");
+        var page = SearchPage().Post("clbtn登録").Post("clbtn得意先検索");
+        Assert.True(page.Post("clbtn検索", new() { ["txt得意先_得意先コード"] = "C" + u }, partial: "upnl郵便番号").Has("得意先" + u));
+    }
+
     /// <summary>The warehouse ships the order in two shipments (slips Ts1…, Ts2…).</summary>
     static void Ship(string u) => Db.Exec($"UPDATE 注文 SET ステータス = '出荷済' WHERE 注文コード = 'O{u}';"
         + $"INSERT INTO 出荷 (出荷ID, 注文ID, 出荷日) SELECT 's' || n || '{u}', 注文ID, '2024-05-01' FROM 注文, generate_series(1, 2) n WHERE 注文コード = 'O{u}';"

@@ -30,10 +30,11 @@ public class WebForm
 
     /// <summary>
     /// Posts the form (to its action): its fields, the changes (by the end of the field's name), and the button (by the end of its name);
-    /// with a file (the file input's ID, a file name, the bytes), or two, as multipart/form-data.
+    /// with a file (the file input's ID, a file name, the bytes), or two, as multipart/form-data;
+    /// or as the browser's script posts a button inside an UpdatePanel (the end of the panel's ID), reading the partial answer.
     /// </summary>
     public WebForm Post(string button = null, Dictionary<string, string> changes = null, string eventTarget = null, string eventArgument = "",
-        (string Input, string Name, byte[] Data)? file = null, (string Input, string Name, byte[] Data)? file2 = null)
+        (string Input, string Name, byte[] Data)? file = null, (string Input, string Name, byte[] Data)? file2 = null, string partial = null)
     {
         var fields = Fields();
         foreach (var change in changes ?? new())
@@ -48,6 +49,12 @@ public class WebForm
             var m = Regex.Match(Html, $"<input[^>]*type=\"submit\"[^>]*name=\"([^\"]*\\$?{Regex.Escape(button)})\"[^>]*value=\"([^\"]*)\"");
             if (!m.Success) throw new ArgumentException($"No button {button} in {Url}");
             fields[WebUtility.HtmlDecode(m.Groups[1].Value)] = WebUtility.HtmlDecode(m.Groups[2].Value);
+            if (partial != null)
+            {
+                string manager = Regex.Match(Html, @"PageRequestManager\._initialize\('([^']*)'").Groups[1].Value;
+                fields[manager] = Regex.Match(Html, $@"'t([^']*\${Regex.Escape(partial)})'").Groups[1].Value + "|" + WebUtility.HtmlDecode(m.Groups[1].Value);
+                fields["__ASYNCPOST"] = "true";
+            }
         }
         if (eventTarget != null)
         {
@@ -74,7 +81,9 @@ public class WebForm
             content.Headers.ContentType = MediaTypeHeaderValue.Parse("multipart/form-data; boundary=" + boundary);
         }
         var action = Regex.Match(Html, "<form[^>]*action=\"([^\"]*)\"");
-        return Read(client.PostAsync(action.Success ? new Uri(new Uri(Url), WebUtility.HtmlDecode(action.Groups[1].Value)) : new Uri(Url), content).Result);
+        var request = new HttpRequestMessage(HttpMethod.Post, action.Success ? new Uri(new Uri(Url), WebUtility.HtmlDecode(action.Groups[1].Value)) : new Uri(Url)) { Content = content };
+        if (partial != null) request.Headers.Add("X-MicrosoftAjax", "Delta=true");
+        return Read(client.SendAsync(request).Result);
     }
 
     private WebForm Read(HttpResponseMessage response)

@@ -95,7 +95,8 @@ namespace AjaxControlToolkit
             if (popup == null) return;
             if (Shown && Enabled)
             {
-                popup.Style.Remove("display");
+                // Set, not removed: Mono's Style.Remove leaves the kept style attribute (display:none) as it was.
+                popup.Style["display"] = "block";
                 popup.Style["position"] = "fixed";
                 popup.Style["top"] = "10%";
                 popup.Style["left"] = "10%";
