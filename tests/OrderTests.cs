@@ -82,6 +82,7 @@ public class OrderTests
         Assert.True(page.Has("登録しました。"));
         Assert.Equal($"注文受付|依頼{u}|得意先{u}|大阪府|440|注A{u}:2:注文受付,注B{u}:3:注文受付", Db.Exec("SELECT concat_ws('|', o.ステータス, r.依頼者名, d.荷届先名, d.都道府県, a.合計, "
             + $"(SELECT string_agg(商品ID || ':' || 数量 || ':' || ステータス, ',' ORDER BY 注文明細コード) FROM 注文明細 m WHERE m.注文ID = o.注文ID)) FROM 注文 o JOIN 注文依頼主 r USING (注文ID) JOIN 注文荷届先 d USING (注文ID) JOIN 注文金額 a USING (注文ID) WHERE 注文コード = 'O{u}'"));
+        Assert.Equal("1", SearchPage().Post("clbtn検索", new() { ["ddl注文荷届先_得意先ID"] = "c" + u }).Text("lbl注文AllCount"));
     }
 
     [Fact]

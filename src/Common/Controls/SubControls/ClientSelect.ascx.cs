@@ -398,7 +398,7 @@ namespace Fenroto.Logistics.Customer.Web.Common.Controls.SubControls
             ModalPopupExtender.Hide();
 
             // コマンド引数から得意先IDを取得
-            string 得意先ID = (string)e.CommandArgument;
+            得意先ID = (string)e.CommandArgument;
 
             // LVOを設定
             得意先LVO = new 得意先Logic(BasePage.SessionLoginUser).Get得意先LVO(得意先ID, true);
