@@ -67,7 +67,7 @@ public class FileTypeTests
     }
 
     [Fact]
-    public void CombinedUploadStoresHeaderAndDetailAndRefusesAnEmptyOne()
+    public void CombinedUploadStoresHeaderAndDetailListsOnlyTheseInPastDataAndRefusesAnEmptyOne()
     {
         string h = U() + "h.csv", d = U() + "d.csv";
         var page = Page("アップロード複合", "14-3");
@@ -79,8 +79,10 @@ public class FileTypeTests
         Assert.Equal("2", page.Text("lblファイル明細_データ件数"));
         Assert.StartsWith("14-3|3|1|", Stored(h));
         Assert.StartsWith("14-4|8|2|", Stored(d));
+        string other = U() + ".xls";
+        Db.Exec($"INSERT INTO ファイル (ファイルID, ファイル種別, ファイル名, 更新ユーザID, 更新日) SELECT '{other}', '14-1', '{other}', 更新ユーザID, now() FROM ファイル WHERE ファイル名 = '{h}'");
         page.Post("clbtn過去データ");
-        Assert.True(page.Has(h) && page.Has(d));
+        Assert.True(page.Has(h) && page.Has(d) && !page.Has(other));
     }
 
     [Fact]

@@ -137,11 +137,14 @@ namespace Fenroto.Logistics.Customer.Web.FileUpload
             
         }
 
-        /// <summary>The condition of the form: the files of the upload page's layout (the pages' shared session slot), updated in the date range.</summary>
+        /// <summary>The condition of the form: the files of the upload page's layout or layouts (the pages' shared session slot), updated in the date range.</summary>
         private ファイルCVO CreateCVO()
         {
             var cvo = new ファイルCVO();
-            cvo.ファイル種別.Equal = アップロードExcel.Sessionアップロードファイル種別LVO.単一ファイルレイアウト.アップロードレイアウトID;
+            var 種別 = アップロードExcel.Sessionアップロードファイル種別LVO;
+            cvo.ファイル種別.Equal = 種別.単一ファイルレイアウト.アップロードレイアウトID;
+            // A combined kind has no single-file layout: its files are those of its header and detail layouts.
+            if (cvo.ファイル種別.Equal == null) cvo.ファイル種別.In = new string[] { 種別.複合ヘッダレイアウトID, 種別.複合明細レイアウトID };
             cvo.更新日.GreaterEqual = mdxファイル_更新日From.Value;
             if (mdxファイル_更新日To.HasValue) {
                 // The To date is included: the bound is the start of the next day.
