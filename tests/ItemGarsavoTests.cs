@@ -75,6 +75,17 @@ public class ItemGarsavoTests
     }
 
     [Fact]
+    public void ProductSavedFromThePlainProductPagesKeepsItsJascData()
+    {
+        string id = "g" + Uid();
+        Register(id);
+        var page = Click(Click(WebForm.LogIn("admin", "admin"), "商品").Post("clbtn検索", new() { ["txt商品_商品コード"] = id }), id);
+        Assert.True(page.Post("clbtn修正").Has("修正しました。"), page.Html);
+        page = Click(Search("admin", new() { ["txt商品JASC_副題名"] = id }), id);
+        Assert.Equal("副" + id, page.Fields().First(f => f.Key.EndsWith("txt商品_商品JASC_副題名")).Value);
+    }
+
+    [Fact]
     public void ProductIsDeletedAsHidden()
     {
         string id = "g" + Uid();

@@ -271,14 +271,17 @@ namespace Fenroto.Common.Data.Generator
         }
 
         /// <summary>
-        /// Makes the child lists (YList) and 1:1 rows the VO declares the rows of their tables that carry the
-        /// parent's key: the old rows are removed and the VO's rows written.
+        /// Makes the child lists (YList) and 1:1 rows the VO holds the rows of their tables that carry the
+        /// parent's key: the old rows are removed and the VO's rows written. A child the VO never held (a page
+        /// that does not edit it) is left as it is; a delete removes every child.
         /// </summary>
         private void SaveChildren(DBUtil db, BaseRow row, TableMeta meta, string key, bool deleteOnly = false)
         {
+            var held = row.SetValues.Select(v => v.Key).ToList();
             foreach (var property in row.GetType().GetProperties())
             {
                 if (property.DeclaringType.Name.EndsWith("LVO") || property.Name.EndsWith("Name") || !property.CanWrite) continue;
+                if (!deleteOnly && !held.Contains(property.Name)) continue;
                 Type type = property.PropertyType;
                 bool isList = type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>) && typeof(BaseRow).IsAssignableFrom(type.GetGenericArguments()[0]);
                 if (!isList && !typeof(BaseRow).IsAssignableFrom(type)) continue;
