@@ -43,6 +43,10 @@ namespace Fenroto.Logistics.Customer.Web
         /// </summary>
         private void Application_Start(object sender, EventArgs e)
         {
+            // Mono runs a start that threw again on each request; the first failure stands, so that the
+            // requests go on to Application_OnBeginRequest as they do under .NET.
+            if (System.Web.HttpContext.Current.Application[ApplicationKey_Running] != null) return;
+
             try
             {
                 システム設定Factory.Load(システム設定Factory.ApplicationModeType.None);
@@ -54,9 +58,11 @@ namespace Fenroto.Logistics.Customer.Web
                 // before this line leaves it false.
                 Running = true;
             }
-            catch (Exception)
+            catch (Exception exception)
             {
                 Running = false;
+                // Logged as Application_Error logs, which a failed start does not reach.
+                if (log.IsFatalEnabled) log.Fatal("Exception", exception);
                 // Rethrown so the startup failure still surfaces; Running stays false, so later
                 // page requests are sent to the error page.
                 throw;

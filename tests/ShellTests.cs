@@ -107,4 +107,20 @@ public class ShellTests
         string log = Path.Combine(Environment.GetEnvironmentVariable("SITE_DIR") ?? "", "App_Data/log/error.log");
         Assert.Contains("FATAL", File.ReadAllText(log));
     }
+
+    [Fact]
+    public void AFailedStartShowsTheSystemErrorPageToLaterRequestsAndIsLogged()
+    {
+        // A copy of the site against a database that does not exist, served on the next port (its first request fails with the start).
+        string site = Environment.GetEnvironmentVariable("SITE_DIR")!, copy = site + "-failed", root = Path.GetFullPath(Path.Combine(site, "../.."));
+        int port = new Uri(WebForm.Site).Port + 1;
+        var psi = new System.Diagnostics.ProcessStartInfo("bash", ["-c", $". '{root}/scripts/common.sh'; rm -rf '{copy}'; cp -r '{site}' '{copy}'; rm -rf '{copy}/App_Data';"
+            + $" sed -i 's/Database=[a-z_]*;/Database=logistics_none;/' '{copy}/Web.config'; serve '{copy}' {port} && curl -s http://127.0.0.1:{port}/Login.aspx; stop_serving {port}"])
+        { RedirectStandardOutput = true };
+        using var bash = System.Diagnostics.Process.Start(psi)!;
+        string page = bash.StandardOutput.ReadToEnd();
+        bash.WaitForExit();
+        Assert.Contains("システムを開始できませんでした", page);
+        Assert.Contains("logistics_none", File.ReadAllText(Path.Combine(copy, "App_Data/log/error.log")));
+    }
 }
