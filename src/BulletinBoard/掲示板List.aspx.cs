@@ -136,6 +136,11 @@ namespace Fenroto.Logistics.Customer.Web.BulletinBoard {
             // 件数
             lbl掲示板AllCount.Text = count.ToString();
 
+            // 件数が減った場合は最終ページに合わせる
+            if (SessionPageInfo.PageIndex * SessionPageInfo.PageSize >= count) {
+                SessionPageInfo.PageIndex = (int)((count - 1) / SessionPageInfo.PageSize);
+            }
+
             // The row offset is the page index times the page size. Example: index 2 with size 20
             // skips 40 rows and reads 20.
             var LVOList = logic.Get掲示板LVOList(null, SessionSortInfo, SessionPageInfo.PageSize,
