@@ -90,11 +90,11 @@ namespace Fenroto.Logistics.Customer.Web.CustomerUser
             cdl顧客ユーザ_顧客権限.Clear();
             txt顧客ユーザ_パスワード.Text = string.Empty;
             txa顧客ユーザ_備考.Text = string.Empty;
-            // Index 0 is the blank item inserted at setup, so this returns to "nothing chosen". It
-            // assumes the list was bound; when no rows were found, the list is hidden and holds no
-            // items.
-            ddl顧客ユーザ_顧客組織ID.SelectedIndex = 0;
-            ddl顧客ユーザ_メニューグループID.SelectedIndex = 0;
+            // Index 0 is the blank item inserted at setup, so this returns to "nothing chosen". A
+            // list is reset only when it was bound; when no rows were found, the list is hidden and
+            // holds no items.
+            if (ddl顧客ユーザ_顧客組織ID.Items.Count > 0) ddl顧客ユーザ_顧客組織ID.SelectedIndex = 0;
+            if (ddl顧客ユーザ_メニューグループID.Items.Count > 0) ddl顧客ユーザ_メニューグループID.SelectedIndex = 0;
         }
 
         protected void clbtn戻る_Click(object sender, EventArgs e)
