@@ -128,6 +128,7 @@ namespace Fenroto.Logistics.Customer.Web.FileDownload
 
 			// Sessionのキャッシュ管理：第3段階
 			SessionCVO = CreateCVO();
+			SessionPageInfo.PageIndex = 0;
 			CreateファイルList();
 		}
 
