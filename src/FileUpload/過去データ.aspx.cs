@@ -113,6 +113,7 @@ namespace Fenroto.Logistics.Customer.Web.FileUpload
             // The condition is saved before the list is built because CreateファイルList reads it from
             // the session.
             SessionCVO = CreateCVO();
+            SessionPageInfo.PageIndex = 0;
             CreateファイルList();
         }
 
