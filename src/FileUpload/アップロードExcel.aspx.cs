@@ -147,9 +147,17 @@ namespace Fenroto.Logistics.Customer.Web.FileUpload
 
             List<ワーク注文アップロードVO> ワーク注文アップロードVOList = new List<ワーク注文アップロードVO>();
 
+            bool is郵便番号不正 = false;
+
             using (ExcelUtil excel = new ExcelUtil())
             {
                 excel.Open(tempFileName);
+
+                // 郵便番号C5・C15 が分割できる形式でない場合は、明細を読まずにエラーとする。
+                if (!Is郵便番号形式(excel.GetString("C5")) || !Is郵便番号形式(excel.GetString("C15")))
+                {
+                    is郵便番号不正 = true;
+                }
 
                 // Item rows start at sheet row 30. The header cells read below (B1, C5 to C26) are
                 // the same for every row, so every work record repeats them.
@@ -176,7 +184,7 @@ namespace Fenroto.Logistics.Customer.Web.FileUpload
 
                 int j = 0;
 
-                while (true)
+                while (!is郵便番号不正)
                 {
                     // Item rows are read downward until the first row whose column 1 is empty.
                     // RowCount is the number of rows read: with items in rows 30 to 34 and row 35
@@ -285,6 +293,12 @@ namespace Fenroto.Logistics.Customer.Web.FileUpload
             // The temp file is deleted only after the using block has disposed ExcelUtil.
             File.Delete(tempFileName);
 
+            if (is郵便番号不正)
+            {
+                MessageAjax.SetError("郵便番号（C5・C15）は「314-2211」のような形式で入力してください。");
+                return;
+            }
+
             // 整合性チェック
             using (DBUtil = new DBUtil())
             {
@@ -358,6 +372,9 @@ namespace Fenroto.Logistics.Customer.Web.FileUpload
 
         /// <summary>エラーの有無を取得する。</summary>
         public bool HasError() => ファイルエラーLogic.CountBy更新ユーザID(SessionLoginUser.ユーザID, true) > 0;
+
+        /// <summary>郵便番号を 3 桁と 4 桁に分割できる長さかを判定する。</summary>
+        private static bool Is郵便番号形式(string value) => value != null && value.Length >= 8;
 
         #endregion
 
