@@ -52,10 +52,11 @@ namespace Fenroto.Logistics.Customer.Web.FileUpload
             // FileUpload control posts nothing over a partial update.
             PostBackControlIDList.Add(this.clbtnアップロード.ID);
 
-            // A type already in session is reused and the query string is ignored.
-            if (Sessionアップロードファイル種別LVO == null)
+            // A type already in session is reused unless the query string names a different one.
+            string _アップロードファイル種別ID = Request.QueryString[QueryStringKey_アップロードファイル種別ID];
+            if (Sessionアップロードファイル種別LVO == null
+                || (!string.IsNullOrEmpty(_アップロードファイル種別ID) && _アップロードファイル種別ID != Sessionアップロードファイル種別LVO.アップロードファイル種別ID.Value.ToString()))
             {
-                string _アップロードファイル種別ID = Request.QueryString[QueryStringKey_アップロードファイル種別ID];
                 if (string.IsNullOrEmpty(_アップロードファイル種別ID))
                 {
                     MessageAjax.SetError("アップロードファイル種別IDが指定されていません。管理者に連絡してください。");
