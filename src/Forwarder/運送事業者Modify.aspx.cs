@@ -340,8 +340,7 @@ namespace Fenroto.Logistics.Customer.Web.Forwarder
         /// </summary>
         protected void vcst伝票種別List_ServerValidate(object source, ServerValidateEventArgs args)
         {
-            if ((Session運送事業者VO.Has利用運送事業者 == false)
-                || (Session運送事業者VO.利用運送事業者.表示 == "0")) { return; }
+            if (crl利用運送事業者_表示.SelectedValue != "1") { return; }
 
             for (int i = 0; i < Session運送事業者VO.伝票種別List.Count; i++)
             {
