@@ -187,6 +187,9 @@ namespace Fenroto.Logistics.Customer.Web.Item
             this.txt商品_型番.Text = string.Empty;
             this.txt商品_JANコード.Text = string.Empty;
             this.ddl商品_カテゴリID.SelectedValue = string.Empty;
+            this.txt商品_色.Text = string.Empty;
+            this.txt商品_サイズ.Text = string.Empty;
+            this.crl商品_割れ物.Clear();
             this.crl商品_在庫管理.Clear();
             this.crl商品_ロット管理.Clear();
             this.crl商品_有効期限管理.Clear();
