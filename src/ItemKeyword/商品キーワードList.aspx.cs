@@ -106,6 +106,13 @@ namespace Fenroto.Logistics.Customer.Web.ItemKeyword
 
             this.lbl商品キーワードAllCount.Text = count.ToString();
 
+            // A stored page index past the last page (e.g. after rows were deleted) moves to the last page.
+            var lastPageIndex = (int)((count - 1) / SessionPageInfo.PageSize);
+            if (SessionPageInfo.PageIndex > lastPageIndex)
+            {
+                SessionPageInfo.PageIndex = lastPageIndex;
+            }
+
             //VOと画面外の項目の結合
             var vo = logic.Get商品キーワードLVOList(
                 null, 
