@@ -227,7 +227,10 @@ namespace Fenroto.Logistics.Customer.Web.Order
 		protected void clbtnダウンロード_Click(object sender, EventArgs e)
 		{
 			// Downloads every matching row with no page limit, in the current session sort.
+			var order = SessionSortInfo.SortOrder;
+			SetupSortInfoForModel(SessionSortInfo);
 			var list = new 注文Logic(SessionLoginUser).Get注文LVOList(SessionCVO, SessionSortInfo, null, 0, true);
+			SessionSortInfo.SortOrder = order;
 			if (list.Count == 0)
 			{
 				MessageAjax.SetWarning("データがありません");
@@ -329,6 +332,11 @@ namespace Fenroto.Logistics.Customer.Web.Order
 				new PageTransfer("注文Search.aspx").Redirect();
 			}
 			lbl注文AllCount.Text = allCount.ToString();
+			int maxPageIndex = (int)Math.Ceiling(allCount / (double)SessionPageInfo.PageSize) - 1;
+			if (SessionPageInfo.PageIndex > maxPageIndex)
+			{
+				SessionPageInfo.PageIndex = Math.Max(0, maxPageIndex);
+			}
 
 			var order = SessionSortInfo.SortOrder;
 			SetupSortInfoForModel(SessionSortInfo);
