@@ -127,7 +127,7 @@ namespace Fenroto.Logistics.Customer.Web.Return
                     // the order. The other joins hang off that order.
                     var 注文DAO = 返品DAO.Join返品対象出荷().Join出荷().Join注文();
                     注文DAO.Join注文依頼主();
-                    注文DAO.Join注文荷届先();
+                    注文DAO.Join注文荷届先().LeftOuterJoin得意先();
                     注文DAO.Join注文金額();
                     注文DAO.Join利用運送事業者();
                     注文DAO.Join利用伝票種別();
