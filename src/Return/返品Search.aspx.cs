@@ -112,8 +112,15 @@ using Fenroto.Logistics.Customer.Common.Orm;
         {
             // Only the on-screen fields are cleared. The condition saved in session is replaced
             // only when the user searches again.
+            cdl返品_返品理由.Clear();
+            cdl返品_ステータス.Clear();
+            txt返品_備考.Text = string.Empty;
+            mdx返品_返品日From.Value = null;
+            mdx返品_返品日To.Value = null;
             txt注文_注文コード.Text = string.Empty;
             txt注文_出荷_出荷伝票_伝票番号.Text = string.Empty;
+            txt注文_注文ユーザ_姓.Text = string.Empty;
+            txt注文_注文ユーザ_名.Text = string.Empty;
             cdl注文_注文区分.Clear();
             mdx注文_注文日From.Value = null;
             mdx注文_注文日To.Value = null;
