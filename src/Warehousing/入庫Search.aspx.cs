@@ -67,7 +67,9 @@ namespace Fenroto.Logistics.Customer.Web.Warehousing {
         /// <param name="e">e</param>
         protected void clbtnリセット_Click(object sender, System.EventArgs e) {
             mdx入庫_入庫日From.Value = null;
+            ddl商品_カテゴリID.ClearSelection();
             mdx入庫_入庫日To.Value = null;
+            ddl入庫_入庫予定_仕入先ID.ClearSelection();
             txt入庫_納品番号.Text = string.Empty;
             cddl入庫_ステータス.Clear();
             txt入庫_入庫予定_入庫予定コード.Text = string.Empty;
