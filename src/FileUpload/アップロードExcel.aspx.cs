@@ -64,13 +64,12 @@ namespace Fenroto.Logistics.Customer.Web.FileUpload
 
             PostBackControlIDList.Add(clbtnアップロード.ID);
 
-            // Once the upload type is in the session, later loads reuse it and ignore the query
-            // string.
-            if (Sessionアップロードファイル種別LVO is null)
+            // Once the upload type is in the session, later loads reuse it unless the query string
+            // names another type.
+            // 設定データを取得する。
+            string アップロードファイル種別ID = Request.QueryString[QueryStringKey_アップロードファイル種別ID];
+            if (Sessionアップロードファイル種別LVO is null || (!string.IsNullOrEmpty(アップロードファイル種別ID) && アップロードファイル種別ID != Sessionアップロードファイル種別LVO.アップロードファイル種別ID))
             {
-                // 設定データを取得する。
-                string アップロードファイル種別ID = Request.QueryString[QueryStringKey_アップロードファイル種別ID];
-
                 // Without a type ID the page cannot read a layout, so both buttons are hidden to
                 // block uploading.
                 if (string.IsNullOrEmpty(アップロードファイル種別ID))

@@ -85,11 +85,11 @@ namespace Fenroto.Logistics.Customer.Web.FileUpload
 			// [アップロードボタン]クリック時にＰＯＳＴされることを事前に登録
 			PostBackControlIDList.Add(this.clbtnアップロード.ID);
 
-			// The file type settings are cached in the session, so on later visits the query
-			// string is ignored once a value is stored.
-			if (Sessionアップロードファイル種別LVO == null)
+			// The file type settings are cached in the session, so later visits reuse the
+			// stored value unless the query string names another type.
+			string uploadFileTypeID = Request.QueryString[QueryStringKey_アップロードファイル種別ID];
+			if (Sessionアップロードファイル種別LVO == null || (!string.IsNullOrEmpty(uploadFileTypeID) && uploadFileTypeID != Sessionアップロードファイル種別LVO.アップロードファイル種別ID))
 			{
-				string uploadFileTypeID = Request.QueryString[QueryStringKey_アップロードファイル種別ID];
 				if(string.IsNullOrEmpty(uploadFileTypeID))
 				{
 					// With no type ID there is no handler to run, so both buttons are hidden and

@@ -66,8 +66,8 @@ namespace Fenroto.Logistics.Customer.Web.FileUpload
 
         #region Event handlers
         /// <summary>
-        /// The type settings are read from the query string only while the session slot is empty;
-        /// after that the cached LVO is used, even if another ID is passed.
+        /// The type settings are read from the query string while the session slot is empty or holds
+        /// another type; after that the cached LVO is used.
         /// </summary>
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -80,9 +80,9 @@ namespace Fenroto.Logistics.Customer.Web.FileUpload
                 PostBackControlIDList.Add(clbtnアップロード.ID);
 
                 //アップロードファイル種別IDの取得
-                if (Sessionアップロードファイル種別LVO == null)
+                String アップロードファイル種別ID = Request.QueryString[QueryStringKey_アップロードファイル種別ID];
+                if (Sessionアップロードファイル種別LVO == null || (!string.IsNullOrEmpty(アップロードファイル種別ID) && アップロードファイル種別ID != Sessionアップロードファイル種別LVO.アップロードファイル種別ID))
                 {
-                    String アップロードファイル種別ID = Request.QueryString[QueryStringKey_アップロードファイル種別ID];
                     // With no ID, or with no settings for it below, both buttons are hidden and
                     // the page is left uninitialised.
                     if (string.IsNullOrEmpty(アップロードファイル種別ID))

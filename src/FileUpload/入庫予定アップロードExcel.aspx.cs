@@ -40,12 +40,11 @@ namespace Fenroto.Logistics.Customer.Web.FileUpload
                 // input is not sent through a partial update.
                 this.PostBackControlIDList.Add(clbtnアップロード.ID);
 
-                // The file type is cached in the session, so the query string is read only when
-                // nothing is cached yet.
-                if (Sessionアップロードファイル種別LVO == null)
+                // The file type is cached in the session, so the settings are read only when
+                // nothing is cached yet or the query string names another type.
+                var uploadFileTypeID = Request.QueryString[QueryStringKey_アップロードファイル種別ID];
+                if (Sessionアップロードファイル種別LVO == null || (!string.IsNullOrEmpty(uploadFileTypeID) && uploadFileTypeID != Sessionアップロードファイル種別LVO.アップロードファイル種別ID))
                 {
-                    var uploadFileTypeID = Request.QueryString[QueryStringKey_アップロードファイル種別ID];
-
                     // With no type ID the upload and history buttons are hidden, so no upload can
                     // run without a layout.
                     if (string.IsNullOrEmpty(uploadFileTypeID))

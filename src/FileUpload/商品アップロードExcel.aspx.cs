@@ -41,10 +41,11 @@ namespace Fenroto.Logistics.Customer.Web.FileUpload
 				PostBackControlIDList.Add(clbtnアップロード.ID);
 				
 				// The file type is loaded once per session and reused on later visits, so the
-				// query string is only read when the session holds nothing.
-				if (Sessionアップロードファイル種別LVO == null)
+				// settings are only read when the session holds nothing or the query string names
+				// another type.
+				string upLoadFileTypeID = Request.QueryString[QueryStringKey_アップロードファイル種別ID];
+				if (Sessionアップロードファイル種別LVO == null || (!string.IsNullOrEmpty(upLoadFileTypeID) && upLoadFileTypeID != Sessionアップロードファイル種別LVO.アップロードファイル種別ID))
 				{
-					string upLoadFileTypeID = Request.QueryString[QueryStringKey_アップロードファイル種別ID];
 					if (string.IsNullOrEmpty(upLoadFileTypeID))
 					{
 						// Without a file type ID the buttons are hidden and SetUpPage is skipped,
