@@ -95,8 +95,6 @@ namespace Fenroto.Logistics.Customer.Web.Binning
         /// <param name="e">イベントハンドラ</param>
         protected void clbtnリセット_Click(object sender, EventArgs e)
         {
-           // The category and status drop-downs are left out here, so their selections survive a
-           // reset.
            mdx棚入日別状態別入庫集計_棚入日From.Value = null;
             mdx棚入日別状態別入庫集計_棚入日To.Value = null;       
         　　txt棚入日別状態別入庫集計_商品_商品コード.Text = string.Empty;
@@ -104,6 +102,8 @@ namespace Fenroto.Logistics.Customer.Web.Binning
             txt棚入日別状態別入庫集計_商品_型番.Text = string.Empty; 
 　　　　　　txt棚入日別状態別入庫集計_商品_JANコード.Text = string.Empty;  
             cdl棚入日別状態別入庫集計_入庫_イレギュラー区分.Clear();
+            ddl棚入日別状態別入庫集計_商品_カテゴリID.ClearSelection();
+            cdl棚入日別状態別入庫集計_状態.Clear();
           
             
         }

@@ -247,6 +247,11 @@ namespace Fenroto.Logistics.Customer.Web.ItemGarsavo
 			this.ddl商品_カテゴリID.SelectedValue = string.Empty;
 
 			// クリア＋編集可
+			this.txt商品_色.Text = string.Empty;
+			this.txt商品_サイズ.Text = string.Empty;
+			this.crl商品_割れ物.Clear();
+
+			// クリア＋編集可
 			this.crl商品_在庫管理.Clear();
 			this.crl商品_ロット管理.Clear();
 			this.crl商品_有効期限管理.Clear();

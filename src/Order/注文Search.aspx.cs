@@ -96,6 +96,8 @@ namespace Fenroto.Logistics.Customer.Web.Order
     {
       this.txt注文_注文コード.Text                         = string.Empty;
       this.txt注文_出荷_出荷伝票_伝票番号.Text                 = string.Empty;
+      this.txt注文_注文ユーザ_姓.Text                       = string.Empty;
+      this.txt注文_注文ユーザ_名.Text                       = string.Empty;
       this.cdl注文_注文区分.Clear();
       this.mdx注文_注文日From.Value                       = null;
       this.mdx注文_注文日To.Value                         = null;

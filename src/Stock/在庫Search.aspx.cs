@@ -66,6 +66,7 @@ namespace Fenroto.Logistics.Customer.Web.Stock {
         protected void clbtnリセット_Click(object sender, System.EventArgs e) {
             // Index 0 is the blank "no filter" item inserted after binding.
             this.ddl商品_カテゴリID.SelectedIndex = 0;
+            this.ddl商品_仕入先ID.ClearSelection();
             txt商品_商品コード.Text = string.Empty;
             txt商品_商品名.Text = string.Empty;
             txt商品_型番.Text = string.Empty;
