@@ -171,6 +171,11 @@ namespace Fenroto.Logistics.Customer.Web.CustomerUser
 				new PageTransfer("顧客ユーザSearch.aspx").Redirect();
 			}
 			lbl顧客ユーザAllCount.Text = allCount.ToString();
+			// A saved page past the last one, after rows were removed, moves to the last page.
+			if (SessionPageInfo.PageIndex * SessionPageInfo.PageSize >= allCount)
+			{
+				SessionPageInfo.PageIndex = (allCount - 1) / SessionPageInfo.PageSize;
+			}
 
 			Base顧客ユーザLogic.Join join = new Base顧客ユーザLogic.Join((顧客ユーザDAO 顧客ユーザDAO) =>
 			{
