@@ -70,7 +70,8 @@ public class FileTypeTests
     public void CombinedUploadStoresHeaderAndDetailListsOnlyTheseInPastDataAndRefusesAnEmptyOne()
     {
         string h = U() + "h.csv", d = U() + "d.csv";
-        var page = Page("アップロード複合", "14-3");
+        // The single-file page, opened first, leaves its type in the session slot the pages share.
+        var page = Page("アップロード単一", "14-2").Get("FileUpload/アップロード複合.aspx?UploadFileTypeID=14-3");
         page.Post("clbtnアップロード", file: ("fileファイルヘッダ_ファイル", h, Text("h")), file2: ("fileファイル明細_ファイル", d, new byte[0]));
         Assert.True(page.Has("空のファイルはアップロードできません。"));
         page.Post("clbtnアップロード", file: ("fileファイルヘッダ_ファイル", h, Text("h")), file2: ("fileファイル明細_ファイル", d, Text("d1", "d2")));

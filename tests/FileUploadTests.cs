@@ -98,6 +98,13 @@ public class FileUploadTests
     }
 
     [Fact]
+    public void SheetWithAPostalCodeWithoutItsHyphenIsRefusedWithAMessage()
+    {
+        var page = Upload(Page("アップロードExcel", "13-1"), U() + ".xlsx", Sheet(true, ("C5", "1000001"), ("C15", "530-0001"), ("A30", "X"), ("B30", 1)));
+        Assert.True(page.Has("郵便番号（C5・C15）は「314-2211」のような形式で入力してください。"), page.Html);
+    }
+
+    [Fact]
     public void SheetWithAnUnknownProductRegistersNothingAndListsTheErrorForDownload()
     {
         string u = "荷" + U();

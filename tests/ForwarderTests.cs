@@ -37,6 +37,8 @@ public class ForwarderTests
         var page = Open(id);
         page.Post(null, new() { ["crl利用運送事業者_表示$lst"] = "1" });
         Assert.Equal(id + "便", page.Fields().First(f => f.Key.EndsWith("txt利用運送事業者_顧客運送事業者名")).Value);
+        // A carrier switched to used is not saved until one of its slip types is shown.
+        Assert.True(page.Post("clbtn修正", new() { ["txt利用運送事業者_表示順"] = "7" }).Has("エラーがあります"));
         Row(page, id + "-1", new() { ["txt利用運送事業者_顧客運送事業者名"] = "マイ便", ["txt利用運送事業者_表示順"] = "7" });
         Assert.EndsWith("/伝票種別Modify.aspx", page.Url);
         Assert.True(page.Has("午前中") && page.Has("夜間"));

@@ -61,6 +61,9 @@ public class ReturnTests
         foreach (var v in new[] { "O" + u, "H" + u, "I" + u, "D" + u, "1080" }) Assert.True(page.Has($"value=\"{v}\""), v);
         Assert.Equal("1", page.Text("lbl返品明細AllCount"));
         Assert.True(page.Has($"<td>G{u}</td><td>返{u}</td><td>N{u}</td><td>5</td><td>1</td><td>再販不可</td>"));
+        // A recipient picked from the customers shows the customer's name.
+        Db.Exec($"INSERT INTO 得意先 (得意先ID, 得意先コード, 得意先名, 住所1, 電話番号) VALUES ('c{u}', 'C{u}', 'K{u}', '北区', '06'); UPDATE 注文荷届先 SET 得意先ID = 'c{u}' WHERE 注文ID = 'o{u}'");
+        Assert.True(page.Get(page.Url).Has($"value=\"K{u}\""));
         Assert.True(page.Post("clbtn戻る").Has($"R{u}01"));
     }
 

@@ -55,6 +55,15 @@ public class SupplierTests
     }
 
     [Fact]
+    public void DeletingTheOnlySupplierOnTheLastPageShowsThePageBefore()
+    {
+        string code = NewCode();
+        for (int i = 10; i < 31; i++) Insert($"{code}{i}", $"名{i}");
+        var list = Click(Click(Search(code), "2"), $"{code}30").Post("clbtn削除");
+        Assert.True(list.Has("削除しました。") && list.Has($"{code}29"));
+    }
+
+    [Fact]
     public void RegisterSupplierWithTwoContacts()
     {
         string code = NewCode();
