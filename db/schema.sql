@@ -417,7 +417,7 @@ CREATE TABLE 在庫 (
   更新日 timestamp
 );
 
--- 商品JASC (issue 8): the archive media data of a product, 1:1 by 商品ID.
+-- 商品JASC: the archive media data of a product, 1:1 by 商品ID.
 CREATE TABLE 商品JASC (
   商品ID text PRIMARY KEY,
   副題名 text,
@@ -461,7 +461,7 @@ CREATE TABLE 商品JASC (
   登録日 timestamp
 );
 
--- Receipts, binning, stock and movements (issue 12); expected receipts 入庫予定/入庫予定明細 (issue 11).
+-- Receipts, binning, stock and movements; expected receipts 入庫予定/入庫予定明細.
 CREATE SEQUENCE 入庫予定ID;
 CREATE TABLE 入庫予定 (
   入庫予定ID text PRIMARY KEY,
@@ -506,7 +506,7 @@ CREATE VIEW 在庫Ex AS
     (SELECT max(s.出荷日)::date FROM 出荷 s JOIN 出荷明細 d ON d.出荷ID = s.出荷ID JOIN 注文明細 o ON o.注文明細ID = d.注文明細ID
       WHERE o.商品ID = z.商品ID) AS 最終出荷日
   FROM 在庫 z LEFT JOIN 商品発注点 h ON h.商品ID = z.商品ID;
--- Orders (issue 9): the order's requester, recipient and amounts (1:1 by 注文ID), shipment slips, and the
+-- Orders: the order's requester, recipient and amounts (1:1 by 注文ID), shipment slips, and the
 -- stock allocated to order lines.
 CREATE TABLE 注文依頼主 (
   注文ID text PRIMARY KEY,
@@ -563,7 +563,7 @@ CREATE TABLE 注文明細在庫 (
   引当済数 int
 );
 
--- Returns (issue 10), recorded by the warehouse side: the shipment a return is for (1:1) and its lines.
+-- Returns, recorded by the warehouse side: the shipment a return is for (1:1) and its lines.
 CREATE TABLE 返品 (
   返品ID text PRIMARY KEY,
   返品名 text,
@@ -594,7 +594,7 @@ CREATE TABLE ファイル (
 );
 ALTER TABLE 注文 ADD COLUMN ファイルID text;
 
--- Uploads (issue 13): the uploaded files, the errors of a user's last upload, the upload types with their layouts,
+-- Uploads: the uploaded files, the errors of a user's last upload, the upload types with their layouts,
 -- the work tables the Excel pages fill (one text column per sheet field, the IDs filled in by the procedures),
 -- the procedures, and the columns the uploads fill in orders, products and expected receipts.
 ALTER TABLE ファイル ADD COLUMN ファイル種別 text, ADD COLUMN ファイル名 text, ADD COLUMN サイズ int, ADD COLUMN データ件数 int,
@@ -753,7 +753,7 @@ BEGIN
   RETURN 0;
 END $$ LANGUAGE plpgsql;
 
--- Downloads (issue 14): the download types with their layouts; the files offered are ファイル rows whose ファイル種別 is
+-- Downloads: the download types with their layouts; the files offered are ファイル rows whose ファイル種別 is
 -- the layout's ID, recorded by the warehouse side.
 CREATE TABLE ダウンロードファイルレイアウト (
   ダウンロードファイルレイアウトID text PRIMARY KEY,
@@ -766,7 +766,7 @@ CREATE TABLE ダウンロードファイル種別 (
   ダウンロードファイルレイアウトID text
 );
 
--- The upload types (issue 13) name the class that reads their files (its assembly file in bin, its full name) and the
+-- The upload types name the class that reads their files (its assembly file in bin, its full name) and the
 -- header and detail layouts of the combined kind.
 ALTER TABLE アップロードファイル種別 ADD COLUMN アセンブリ名 text, ADD COLUMN クラス名 text, ADD COLUMN 複合ヘッダレイアウトID text,
   ADD COLUMN 複合明細レイアウトID text;

@@ -91,7 +91,7 @@ INSERT INTO 名称 (名称種別コード, 名称コード, 名称値1, 名称�
   ('都道府県', '鹿児島県', '鹿児島県', NULL, 46, '0', '1'),
   ('都道府県', '沖縄県', '沖縄県', NULL, 47, '0', '1');
 
--- Menus: each module's issue adds the rows of its pages (メニュー and サブメニュー) under these groups.
+-- Menus: each module adds the rows of its pages (メニュー and サブメニュー) under these groups.
 INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('1', 'トップ', '~/Top.aspx');
 INSERT INTO トップメニュー (トップメニューID, トップメニュー名, メニューID, 表示順) VALUES ('1', 'ホーム', '1', 1);
 INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('1', '1', 'トップページ', '1', 1);
@@ -102,10 +102,10 @@ INSERT INTO トップメニュー (トップメニューID, トップメニュ�
   ('5', '在庫', NULL, 5),
   ('6', 'ファイル', NULL, 6);
 
--- Suppliers (issue 3)
+-- Suppliers
 INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m3-1', '仕入先', '~/Supplier/仕入先Search.aspx');
 INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m3-1', '2', '仕入先', 'm3-1', 10);
--- Issue 5: bulletin board, product keywords and system settings in the マスタ menu.
+-- Bulletin board, product keywords and system settings in the マスタ menu.
 INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES
   ('m5-1', '掲示板', '~/BulletinBoard/掲示板List.aspx'),
   ('m5-2', '商品キーワード', '~/ItemKeyword/商品キーワードList.aspx'),
@@ -116,7 +116,7 @@ INSERT INTO サブメニュー (サブメニューID, トップメニューID, �
   ('m5-3', '2', 'システム設定', 'm5-3', 53);
 INSERT INTO 名称 (名称種別コード, 名称コード, 名称値1, 名称値2, 表示順, 初期表示, 表示) VALUES
   ('システム設定カテゴリ', 'システム', 'システム', NULL, 2, '0', '1');
--- Customer users, organisations and carriers (issue 6).
+-- Customer users, organisations and carriers.
 INSERT INTO 名称種別 (名称種別コード, 名称種別名) VALUES ('ロック', 'ロック'), ('配達指定時間帯設定', '配達指定時間帯設定');
 INSERT INTO 名称 (名称種別コード, 名称コード, 名称値1, 名称値2, 表示順, 初期表示, 表示) VALUES
   ('ロック', '0', 'なし', NULL, 1, '1', '1'),
@@ -143,14 +143,14 @@ INSERT INTO サブメニュー (サブメニューID, トップメニューID, �
   ('m6-1', '2', '顧客ユーザ', 'm6-1', 61), ('m6-2', '2', '顧客組織', 'm6-2', 62), ('m6-3', '2', '運送事業者', 'm6-3', 63);
 SELECT setval('顧客組織ID', 100);
 
--- Masters (issue 4): カテゴリ.
+-- Masters: カテゴリ.
 INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m4-2', 'カテゴリ', '~/Category/カテゴリList.aspx');
 INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m4-2', '2', 'カテゴリ', 'm4-2', 42);
--- メニュー (issue 4); registered menus take IDs from the sequence, above the seeded ones.
+-- メニュー; registered menus take IDs from the sequence, above the seeded ones.
 INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m4-3', 'メニュー', '~/Menu/メニューList.aspx');
 INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m4-3', '2', 'メニュー', 'm4-3', 43);
 SELECT setval('メニューID', 100);
--- 名称種別/名称 (issue 4): the code lists the pages use, and the menu row.
+-- 名称種別/名称: the code lists the pages use, and the menu row.
 INSERT INTO 名称種別 (名称種別コード, 名称種別名) VALUES ('初期表示', '初期表示'), ('個人法人', '個人/法人');
 INSERT INTO 名称 (名称種別コード, 名称コード, 名称値1, 名称値2, 表示順, 初期表示, 表示) VALUES
   ('初期表示', '1', 'する', NULL, 1, '0', '1'),
@@ -159,11 +159,11 @@ INSERT INTO 名称 (名称種別コード, 名称コード, 名称値1, 名称�
   ('個人法人', '法人', '法人', NULL, 2, '1', '1');
 INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m4-4', '名称', '~/Name/名称種別List.aspx');
 INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m4-4', '2', '名称', 'm4-4', 44);
--- 得意先 (issue 4).
+-- 得意先.
 INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m4-1', '得意先', '~/Client/得意先Search.aspx');
 INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m4-1', '2', '得意先', 'm4-1', 41);
 
--- Products (issue 7): the product code setting, the products' code lists and the menu row.
+-- Products: the product code setting, the products' code lists and the menu row.
 INSERT INTO システム設定 (システム設定コード, システム設定カテゴリ, システム設定名, 設定値1, 備考) VALUES
   ('顧客商品コード管理', 'システム', '顧客商品コード管理', '1', '0: 商品コードを使わない (一覧・登録で隠す)');
 WITH k AS (
@@ -185,7 +185,7 @@ INSERT INTO 名称 (名称種別コード, 名称コード, 名称値1, 表示�
 INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m7-1', '商品', '~/Item/商品Search.aspx');
 INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m7-1', '2', '商品', 'm7-1', 71);
 
--- 商品 archive media (issue 8): 部課コード list, menu row of ItemGarsavo's search.
+-- 商品 archive media: 部課コード list, menu row of ItemGarsavo's search.
 INSERT INTO 名称種別 (名称種別コード, 名称種別名) VALUES ('部課コード', '部課コード');
 INSERT INTO 名称 (名称種別コード, 名称コード, 名称値1, 名称値2, 表示順, 初期表示, 表示) VALUES
   ('部課コード', '01', '報道部', NULL, 1, '0', '1'),
@@ -194,7 +194,7 @@ INSERT INTO 名称 (名称種別コード, 名称コード, 名称値1, 名称�
 INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m8-1', 'アーカイブ商品', '~/ItemGarsavo/商品Search.aspx');
 INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m8-1', '2', 'アーカイブ商品', 'm8-1', 80);
 
--- Receipts, binning, stock and movements (issue 12): their code lists and menu rows.
+-- Receipts, binning, stock and movements: their code lists and menu rows.
 INSERT INTO 名称種別 (名称種別コード, 名称種別名) VALUES ('入庫ステータス', '入庫ステータス'), ('イレギュラー区分', 'イレギュラー区分'),
   ('状態', '状態'), ('受払区分', '受払区分');
 INSERT INTO 名称 (名称種別コード, 名称コード, 名称値1, 表示順, 初期表示, 表示) VALUES
@@ -222,7 +222,7 @@ INSERT INTO サブメニュー (サブメニューID, トップメニューID, �
   ('m12-4', '5', '受払', 'm12-4', 124),
   ('m12-5', '5', '受払(副題名)', 'm12-5', 125);
 
--- Orders (issue 9): order statuses, the code lists of the order pages, the settings and the menu row.
+-- Orders: order statuses, the code lists of the order pages, the settings and the menu row.
 UPDATE 名称 SET 表示順 = 7 WHERE 名称種別コード = '注文ステータス' AND 名称コード = '出荷済';
 UPDATE 名称 SET 表示順 = 8 WHERE 名称種別コード = '注文ステータス' AND 名称コード = 'キャンセル';
 INSERT INTO 名称種別 (名称種別コード, 名称種別名) VALUES
@@ -246,7 +246,7 @@ INSERT INTO システム設定 (システム設定コード, システム設定�
 INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m9-1', '注文', '~/Order/注文Search.aspx');
 INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m9-1', '3', '注文', 'm9-1', 91);
 
--- Returns and the HA unshipped orders (issue 10): the returns' code lists (a return line's 状態 shows 名称値2) and
+-- Returns and the HA unshipped orders: the returns' code lists (a return line's 状態 shows 名称値2) and
 -- the menu rows.
 INSERT INTO 名称種別 (名称種別コード, 名称種別名) VALUES ('返品理由', '返品理由'), ('返品ステータス', '返品ステータス');
 INSERT INTO 名称 (名称種別コード, 名称コード, 名称値1, 名称値2, 表示順, 初期表示, 表示) VALUES
@@ -265,7 +265,7 @@ INSERT INTO サブメニュー (サブメニューID, トップメニューID, �
   ('m10-1', '3', '返品', 'm10-1', 101),
   ('m10-2', '3', '未発送', 'm10-2', 102);
 
--- Expected receipts (issue 11): the receipt and line status lists and the menu row.
+-- Expected receipts: the receipt and line status lists and the menu row.
 WITH k AS (
   INSERT INTO 名称種別 (名称種別コード, 名称種別名) VALUES ('入庫予定ステータス', '入庫予定ステータス'), ('入庫予定明細ステータス', '入庫予定明細ステータス')
     RETURNING 名称種別コード)
@@ -275,7 +275,7 @@ INSERT INTO 名称 (名称種別コード, 名称コード, 名称値1, 表示�
 INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m11-1', '入庫予定', '~/DueIn/入庫予定Search.aspx');
 INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m11-1', '4', '入庫予定', 'm11-1', 111);
 
--- Uploads (issue 13): the Excel upload types with their layouts, the supplier and the Yamato slip type the fixed
+-- Uploads: the Excel upload types with their layouts, the supplier and the Yamato slip type the fixed
 -- sheets name (仕入先コード ウィニング, 伝票種別 発払い), and the menu rows that open the pages with their type.
 INSERT INTO アップロードレイアウト (アップロードレイアウトID, レイアウト名) VALUES
   ('13-1', '注文書 (Excel)'), ('13-2', '商品一覧 (Excel)'), ('13-3', '入庫予定 (Excel)');
@@ -295,12 +295,12 @@ INSERT INTO サブメニュー (サブメニューID, トップメニューID, �
   ('m13-2', '6', '商品アップロード', 'm13-2', 132),
   ('m13-3', '6', '入庫予定アップロード', 'm13-3', 133);
 
--- Downloads (issue 14): a download type with its layout and the menu row that opens the page with it.
+-- Downloads: a download type with its layout and the menu row that opens the page with it.
 INSERT INTO ダウンロードファイルレイアウト (ダウンロードファイルレイアウトID, レイアウト名) VALUES ('D14-1', '出荷実績 (CSV)');
 INSERT INTO ダウンロードファイル種別 (ダウンロードファイル種別ID, ダウンロードファイル種別名, ダウンロードファイルレイアウトID) VALUES ('14-1', '出荷実績', 'D14-1');
 INSERT INTO メニュー (メニューID, メニュー名, URL) VALUES ('m14-5', '出荷実績ダウンロード', '~/FileDownload/ダウンロード.aspx?DownloadFileTypeID=14-1');
 INSERT INTO サブメニュー (サブメニューID, トップメニューID, サブメニュー名, メニューID, 表示順) VALUES ('m14-5', '6', '出荷実績ダウンロード', 'm14-5', 145);
--- Uploads by a configured class (issue 14): a type per page with its layouts and the menu rows.
+-- Uploads by a configured class: a type per page with its layouts and the menu rows.
 INSERT INTO アップロードレイアウト (アップロードレイアウトID, レイアウト名) VALUES
   ('14-1', '汎用 (Excel)'), ('14-2', '汎用 (テキスト)'), ('14-3', 'ヘッダ (テキスト)'), ('14-4', '明細 (テキスト)'), ('14-5', '汎用ファイル');
 INSERT INTO アップロードファイル種別 (アップロードファイル種別ID, アップロードファイル種別名, 単一ファイルレイアウトID, 複合ヘッダレイアウトID, 複合明細レイアウトID, アセンブリ名, クラス名) VALUES

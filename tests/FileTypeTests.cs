@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Tests;
 
-/// <summary>Issue 14: uploads through the class the upload type names (XLS, single file, header and detail), the generic upload, downloads.</summary>
+/// <summary>Uploads through the class the upload type names (XLS, single file, header and detail), the generic upload, downloads.</summary>
 public class FileTypeTests
 {
     static string U() => Guid.NewGuid().ToString("N")[..10];

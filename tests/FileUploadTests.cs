@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests;
 
-/// <summary>Issue 13: Excel uploads of orders, products and expected receipts, the error list, past uploaded files.</summary>
+/// <summary>Excel uploads of orders, products and expected receipts, the error list, past uploaded files.</summary>
 public class FileUploadTests
 {
     static FileUploadTests() => Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Tests;
 
-/// <summary>Issue 8: archive-media products (src/ItemGarsavo), the 商品JASC variant of the product pages.</summary>
+/// <summary>Archive-media products (src/ItemGarsavo), the 商品JASC variant of the product pages.</summary>
 public class ItemGarsavoTests
 {
     static string Uid() => Guid.NewGuid().ToString("N")[..8];

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Tests;
 
-/// <summary>Issue 4: categories, menus, code lists (名称種別/名称) and customers (得意先).</summary>
+/// <summary>Categories, menus, code lists (名称種別/名称) and customers (得意先).</summary>
 public class MastersTests
 {
     static string Uid() => Guid.NewGuid().ToString("N")[..8];

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Tests;
 
-/// <summary>Issue 9: orders (search, list, CSV, register and modify with lines), the product and customer pickers, the order sheet, the parcel inquiry.</summary>
+/// <summary>Orders (search, list, CSV, register and modify with lines), the product and customer pickers, the order sheet, the parcel inquiry.</summary>
 public class OrderTests
 {
     static string U() => Guid.NewGuid().ToString("N")[..10];
