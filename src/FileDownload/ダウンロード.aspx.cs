@@ -105,7 +105,7 @@ namespace Fenroto.Logistics.Customer.Web.FileDownload
 
 			SetUpPage();
 
-			// Sessionのキャッシュ管理：第4段階
+			// Sessionのキャッシュ管理
 			if (SessionCVO == null)
 			{
 				SessionCVO = CreateCVO();
@@ -126,7 +126,7 @@ namespace Fenroto.Logistics.Customer.Web.FileDownload
 				return;
 			}
 
-			// Sessionのキャッシュ管理：第3段階
+			// Sessionのキャッシュ管理
 			SessionCVO = CreateCVO();
 			SessionPageInfo.PageIndex = 0;
 			CreateファイルList();
@@ -241,14 +241,14 @@ namespace Fenroto.Logistics.Customer.Web.FileDownload
 			this.lblファイルAllCount.Text = totalCount.ToString();
 
 			// ファイルリストを取得
-			var hoge = logicファイルLogic.GetファイルLVOList(SessionCVO, SessionSortInfo, SessionPageInfo.PageSize, SessionPageInfo.PageIndex * SessionPageInfo.PageSize, false, new ファイルLogic.Join(dao => dao.Join更新ユーザ()));
+			var ファイルLVOList = logicファイルLogic.GetファイルLVOList(SessionCVO, SessionSortInfo, SessionPageInfo.PageSize, SessionPageInfo.PageIndex * SessionPageInfo.PageSize, false, new ファイルLogic.Join(dao => dao.Join更新ユーザ()));
 
 			// 表示用のデータリストを作成
 			var fileDataList = new System.Collections.Generic.List<ファイルData>();
 
-			for (int i = 0; i < hoge.Count; i++)
+			for (int i = 0; i < ファイルLVOList.Count; i++)
 			{
-				var vo = hoge[i];
+				var vo = ファイルLVOList[i];
 
 				var data = new ファイルData();
 				data.ファイル_ファイルID = vo.ファイルID.ToString();
