@@ -138,7 +138,7 @@ namespace Fenroto.Logistics.Customer.Web.BulletinBoard {
 
             // 件数が減った場合は最終ページに合わせる
             if (SessionPageInfo.PageIndex * SessionPageInfo.PageSize >= count) {
-                SessionPageInfo.PageIndex = (int)((count - 1) / SessionPageInfo.PageSize);
+                SessionPageInfo.PageIndex = (count - 1) / SessionPageInfo.PageSize;
             }
 
             // The row offset is the page index times the page size. Example: index 2 with size 20

@@ -55,7 +55,7 @@ namespace Fenroto.Logistics.Customer.Web.FileUpload
             // A type already in session is reused unless the query string names a different one.
             string _アップロードファイル種別ID = Request.QueryString[QueryStringKey_アップロードファイル種別ID];
             if (Sessionアップロードファイル種別LVO == null
-                || (!string.IsNullOrEmpty(_アップロードファイル種別ID) && _アップロードファイル種別ID != Sessionアップロードファイル種別LVO.アップロードファイル種別ID.Value.ToString()))
+                || (!string.IsNullOrEmpty(_アップロードファイル種別ID) && _アップロードファイル種別ID != Sessionアップロードファイル種別LVO.アップロードファイル種別ID))
             {
                 if (string.IsNullOrEmpty(_アップロードファイル種別ID))
                 {

@@ -107,7 +107,7 @@ namespace Fenroto.Logistics.Customer.Web.ItemKeyword
             this.lbl商品キーワードAllCount.Text = count.ToString();
 
             // A stored page index past the last page (e.g. after rows were deleted) moves to the last page.
-            var lastPageIndex = (int)((count - 1) / SessionPageInfo.PageSize);
+            var lastPageIndex = (count - 1) / SessionPageInfo.PageSize;
             if (SessionPageInfo.PageIndex > lastPageIndex)
             {
                 SessionPageInfo.PageIndex = lastPageIndex;
