@@ -107,7 +107,7 @@ namespace Fenroto.Logistics.Customer.Web.FileUpload
         {
             // This needs Sessionアップロードファイル種別LVO and its 単一ファイルレイアウト to be set. Page_Load reaches
             // this call only after that holds.
-            lblレイアウト_レイアウト名.Text = (string)Sessionアップロードファイル種別LVO.単一ファイルレイアウト.レイアウト名;
+            lblレイアウト_レイアウト名.Text = Sessionアップロードファイル種別LVO.単一ファイルレイアウト.レイアウト名;
 
             SetUpPage_最新アップロード情報();
         }
@@ -329,7 +329,7 @@ namespace Fenroto.Logistics.Customer.Web.FileUpload
                     if (!hasError)
                     {
                         // ファイルのアップロード
-                        ファイルID = SaveFile((string)Sessionアップロードファイル種別LVO.単一ファイルレイアウト.アップロードレイアウトID, file, new FileInfo(fileファイル_ファイル.PostedFile.FileName).Name, RowCount);
+                        ファイルID = SaveFile(Sessionアップロードファイル種別LVO.単一ファイルレイアウト.アップロードレイアウトID, file, new FileInfo(fileファイル_ファイル.PostedFile.FileName).Name, RowCount);
 
                         // ファイルの名寄せ----
                         ProcessRegisterData();

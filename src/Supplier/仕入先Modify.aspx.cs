@@ -59,12 +59,12 @@ namespace Fenroto.Logistics.Customer.Web.Supplier
                 {
                     Base仕入先Logic.Join Join = null;
                     仕入先Logic l仕入先Logic = new 仕入先Logic(SessionLoginUser, null);
-                    仕入先List.Session仕入先VO = l仕入先Logic.Get仕入先LVO((String)Session仕入先ID, false, Join);
+                    仕入先List.Session仕入先VO = l仕入先Logic.Get仕入先LVO(Session仕入先ID, false, Join);
                     Base仕入先担当者Logic.Join Join仕入先担当者 = null;
                     仕入先担当者Logic l仕入先担当者Logic = new 仕入先担当者Logic(SessionLoginUser, null);
                     // Contact persons are attached to the shared supplier object so the contact
                     // pages and the grid below read the same list.
-                    仕入先List.Session仕入先VO.仕入先担当者List = l仕入先担当者Logic.Get仕入先担当者LVOListBy仕入先ID((String)Session仕入先ID, null, true, Join仕入先担当者).ToList();
+                    仕入先List.Session仕入先VO.仕入先担当者List = l仕入先担当者Logic.Get仕入先担当者LVOListBy仕入先ID(Session仕入先ID, null, true, Join仕入先担当者).ToList();
                 }
                 this.SetUpPage();
 
@@ -104,7 +104,7 @@ namespace Fenroto.Logistics.Customer.Web.Supplier
                     仕入先Logic l仕入先Logic = new 仕入先Logic(SessionLoginUser, null);
                     // CreateVO runs only after validation passes. It writes form values into the
                     // session object, which is then saved under the session ID.
-                    l仕入先Logic.ModifyByPK(CreateVO(), (String)Session仕入先ID, true);
+                    l仕入先Logic.ModifyByPK(CreateVO(), Session仕入先ID, true);
                 }
                 catch (UserException ex)
                 {
@@ -130,13 +130,13 @@ namespace Fenroto.Logistics.Customer.Web.Supplier
         {
             Base仕入先Logic.Join Join = null;
             仕入先Logic l仕入先Logic = new 仕入先Logic(SessionLoginUser, null);
-            仕入先List.Session仕入先VO = l仕入先Logic.Get仕入先LVO((String)Session仕入先ID, false, Join);
+            仕入先List.Session仕入先VO = l仕入先Logic.Get仕入先LVO(Session仕入先ID, false, Join);
             // The form is refilled before contacts are attached. SetUpVO reads only supplier
             // fields, so this order does not affect the grid.
             SetUpVO();
             Base仕入先担当者Logic.Join Join仕入先担当者 = null;
             仕入先担当者Logic l仕入先担当者Logic = new 仕入先担当者Logic(SessionLoginUser, null);
-            仕入先List.Session仕入先VO.仕入先担当者List = l仕入先担当者Logic.Get仕入先担当者LVOListBy仕入先ID((String)Session仕入先ID, null, true, Join仕入先担当者).ToList();
+            仕入先List.Session仕入先VO.仕入先担当者List = l仕入先担当者Logic.Get仕入先担当者LVOListBy仕入先ID(Session仕入先ID, null, true, Join仕入先担当者).ToList();
             // Rebinds the grid explicitly, because its Load handler binds only on the first
             // request.
             this.Create仕入先担当者List();
@@ -150,7 +150,7 @@ namespace Fenroto.Logistics.Customer.Web.Supplier
             try
             {
                 仕入先Logic l仕入先Logic = new 仕入先Logic(SessionLoginUser, null);
-                l仕入先Logic.削除((String)Session仕入先ID, null);
+                l仕入先Logic.削除(Session仕入先ID, null);
             }
             catch (UserException ex)
             {
