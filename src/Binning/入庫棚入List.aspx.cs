@@ -264,7 +264,7 @@ namespace Fenroto.Logistics.Customer.Web.Binning
                 if (SessionSortInfo == null)
                 {
                     // By default the grid sorts on the first grid column, newest first.
-                    string defaultSortExp = dgd入庫棚入List.Columns[0].SortExpression;
+                    string defaultSortExp = dgd入庫棚入List.Columns[(int)Columns.棚入日].SortExpression;
                     SessionSortInfo = new SortInfo(defaultSortExp, SortOrderType.DESC);
                 }
                 if (SessionPageInfo == null)

@@ -136,7 +136,7 @@ namespace Fenroto.Logistics.Customer.Web.FileUpload
             if (SessionSortInfo == null)
             {
                 // The default sort is the first grid column, descending.
-                SessionSortInfo = new SortInfo(dgdファイルエラー.Columns[0].SortExpression, SortOrderType.DESCENDING);
+                SessionSortInfo = new SortInfo(dgdファイルエラー.Columns[(int)Columns.ファイルエラー_行番号].SortExpression, SortOrderType.DESCENDING);
             }
             if (SessionPageInfo == null)
             {

@@ -156,7 +156,7 @@ namespace Fenroto.Logistics.Customer.Web.InOut {
         // 初回ロード時の初期化処理
 
         // セッション値が未設定であれば初期化
-        if (SessionSortInfo == null) { SessionSortInfo = new SortInfo(dgd受払List.Columns[0].SortExpression, SortOrderType.ASC); }
+        if (SessionSortInfo == null) { SessionSortInfo = new SortInfo(dgd受払List.Columns[(int)Columns.受払_受払日].SortExpression, SortOrderType.ASC); }
         // A stored PageInfo wins over the control's default, so the chosen page size and page
         // survive leaving and coming back to this page.
         if (SessionPageInfo == null) { SessionPageInfo = new PageInfo(this.uctl受払PageSize.Value, 0); }

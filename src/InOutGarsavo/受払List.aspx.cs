@@ -174,7 +174,7 @@ namespace Fenroto.Logistics.Customer.Web.InOutGarsavo
                 // column, descending.
                 if(SessionSortInfo == null){
                     //初期化
-                    SessionSortInfo = new SortInfo(dgd受払List.Columns[0].SortExpression , SortOrderType.Desc);
+                    SessionSortInfo = new SortInfo(dgd受払List.Columns[(int)Columns.受払_受払日].SortExpression , SortOrderType.Desc);
                 }
                 // Likewise, paging survives a return visit; when restored, the page-size selector
                 // is pushed back from Session because the control starts at its default.

@@ -131,7 +131,7 @@ namespace Fenroto.Logistics.Customer.Web.Item{
 			{
                 // The default sort is ascending on the first column's sort expression, even when
                 // that column is hidden below.
-                SessionSortInfo = new SortInfo(dgd商品List.Columns[0].SortExpression, SortOrderType.Ascending);
+                SessionSortInfo = new SortInfo(dgd商品List.Columns[(int)Columns.商品_商品コード].SortExpression, SortOrderType.Ascending);
 			}
 
 			// page
@@ -149,7 +149,7 @@ namespace Fenroto.Logistics.Customer.Web.Item{
 			// When 設定値1 of 顧客商品コード管理 is "0", the first column is hidden.
 			if( システム設定Factory.GetInstance().顧客商品コード管理.設定値1 == "0")
 			{
-				dgd商品List.Columns[0].Visible = false ;
+				dgd商品List.Columns[(int)Columns.商品_商品コード].Visible = false ;
 			}
 
 			Create商品List();

@@ -107,7 +107,7 @@ namespace Fenroto.Logistics.Customer.Web.Menu
             if (SessionSortInfo == null)
             {
                 // The default sort is the first grid column in ascending order.
-                SessionSortInfo = new SortInfo(dgdメニューList.Columns[0].SortExpression, SortOrderType.Asc);
+                SessionSortInfo = new SortInfo(dgdメニューList.Columns[(int)Columns.メニュー_メニューID].SortExpression, SortOrderType.Asc);
             }
 
             // ページ情報が未設定なら初期化

@@ -153,7 +153,7 @@ namespace Fenroto.Logistics.Customer.Web.Name
             // ソート情報をセッションにセット
             if (SessionSortInfo == null)
             {
-                SessionSortInfo = new SortInfo(this.dgd名称種別List.Columns[0].SortExpression, SortOrderType.ASC);
+                SessionSortInfo = new SortInfo(this.dgd名称種別List.Columns[(int)Columns.名称種別_名称種別コード].SortExpression, SortOrderType.ASC);
             }
 
             // ページ情報をセッションにセット

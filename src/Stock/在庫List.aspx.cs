@@ -88,7 +88,7 @@ namespace Fenroto.Logistics.Customer.Web.Stock {
 				if (SessionSortInfo == null) {
 					// The default sort is the first grid column, ascending; it persists in session
 					// across visits to this page.
-					SessionSortInfo = new SortInfo(dgd在庫List.Columns[0].SortExpression, SortOrderType.Ascending);
+					SessionSortInfo = new SortInfo(dgd在庫List.Columns[(int)Columns.商品_商品コード].SortExpression, SortOrderType.Ascending);
 				}
 				// ページング情報
 				if (SessionPageInfo == null) {

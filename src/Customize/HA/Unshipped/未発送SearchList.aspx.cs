@@ -319,9 +319,9 @@ namespace Fenroto.Logistics.Customer.Web.Customize.HA.Unshipped {
                 return;
             }
             //グリッドの検索画面へのリンクを押下
-            this.hdn注文ID.Value = e.Item.Cells[7].Text;
-            this.hdn注文コード.Value = e.Item.Cells[3].Text;
-            this.hdn講座番号.Value = ((LinkButton)e.Item.Cells[0].FindControl("lbtn講座番号")).Text;
+            this.hdn注文ID.Value = e.Item.Cells[(int)Columns.注文ID].Text;
+            this.hdn注文コード.Value = e.Item.Cells[(int)Columns.注文コード].Text;
+            this.hdn講座番号.Value = ((LinkButton)e.Item.Cells[(int)Columns.講座番号].FindControl("lbtn講座番号")).Text;
             this.ModalPopupExtender.Show();
             // The hidden fields are filled before building the popup list because Create注文明細在庫List
             // reads its search keys from them.
