@@ -137,9 +137,7 @@ namespace Fenroto.Logistics.Customer.Web.BulletinBoard {
             lbl掲示板AllCount.Text = count.ToString();
 
             // 件数が減った場合は最終ページに合わせる
-            if (SessionPageInfo.PageIndex * SessionPageInfo.PageSize >= count) {
-                SessionPageInfo.PageIndex = (count - 1) / SessionPageInfo.PageSize;
-            }
+            SessionPageInfo.KeepWithin(count);
 
             // The row offset is the page index times the page size. Example: index 2 with size 20
             // skips 40 rows and reads 20.

@@ -196,10 +196,7 @@ namespace Fenroto.Logistics.Customer.Web.Category
 			// カテゴリ件数
 			this.lblカテゴリAllCount.Text = カテゴリCount.ToString();
 			// A saved page past the last one, after rows were removed, moves to the last page.
-			if (SessionPageInfo.PageIndex * SessionPageInfo.PageSize >= カテゴリCount)
-			{
-				SessionPageInfo.PageIndex = (カテゴリCount - 1) / SessionPageInfo.PageSize;
-			}
+			SessionPageInfo.KeepWithin(カテゴリCount);
 
 			// カテゴリ一覧 ※明細取得
 			List<カテゴリLVO> カテゴリLVOList = カテゴリLogic.GetカテゴリLVOList(null, SessionSortInfo, SessionPageInfo.PageSize, SessionPageInfo.PageIndex * SessionPageInfo.PageSize, true);

@@ -112,11 +112,7 @@ namespace Fenroto.Logistics.Customer.Web.Client
 			this.lbl得意先AllCount.Text = int得意先ListAllCount.ToString();
 
 			// 件数減少で保存されたページが範囲外になった場合：最終ページに補正
-			int intLastPageIndex = Math.Max(0, (int得意先ListAllCount - 1) / SessionPageInfo.PageSize);
-			if (SessionPageInfo.PageIndex > intLastPageIndex)
-			{
-				SessionPageInfo.PageIndex = intLastPageIndex;
-			}
+			SessionPageInfo.KeepWithin(int得意先ListAllCount);
 
 			//得意先リストを取得
 			List<得意先LVO> list得意先LVOList = logic得意先Logic.Get得意先LVOList(SessionCVO, SessionSortInfo, SessionPageInfo.PageSize, SessionPageInfo.PageIndex * SessionPageInfo.PageSize, false);

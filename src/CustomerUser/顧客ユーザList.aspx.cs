@@ -172,10 +172,7 @@ namespace Fenroto.Logistics.Customer.Web.CustomerUser
 			}
 			lbl顧客ユーザAllCount.Text = allCount.ToString();
 			// A saved page past the last one, after rows were removed, moves to the last page.
-			if (SessionPageInfo.PageIndex * SessionPageInfo.PageSize >= allCount)
-			{
-				SessionPageInfo.PageIndex = (allCount - 1) / SessionPageInfo.PageSize;
-			}
+			SessionPageInfo.KeepWithin(allCount);
 
 			Base顧客ユーザLogic.Join join = new Base顧客ユーザLogic.Join((顧客ユーザDAO 顧客ユーザDAO) =>
 			{

@@ -308,10 +308,7 @@ namespace Fenroto.Logistics.Customer.Web.DueIn
 			// 検索件数
 			this.lbl入庫予定AllCount.Text = count.ToString();
 			// A saved page past the last one, after rows were removed, moves to the last page.
-			if (SessionPageInfo.PageIndex * SessionPageInfo.PageSize >= count)
-			{
-				SessionPageInfo.PageIndex = (count - 1) / SessionPageInfo.PageSize;
-			}
+			SessionPageInfo.KeepWithin(count);
 
 			// 一覧 ※明細取得
 			List<入庫予定LVO> 入庫予定LVOList = 入庫予定Logic.Get入庫予定LVOList(SessionCVO, SessionSortInfo, SessionPageInfo.PageSize, SessionPageInfo.PageIndex * SessionPageInfo.PageSize, false, join入庫予定);

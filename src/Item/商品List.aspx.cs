@@ -184,10 +184,7 @@ namespace Fenroto.Logistics.Customer.Web.Item{
 
 			lbl商品AllCount.Text = count.ToString();
 			// A saved page past the last one, after rows were removed, moves to the last page.
-			if (SessionPageInfo.PageIndex * SessionPageInfo.PageSize >= count)
-			{
-				SessionPageInfo.PageIndex = (count - 1) / SessionPageInfo.PageSize;
-			}
+			SessionPageInfo.KeepWithin(count);
 
 			var join = new Customer.Common.Logic.Base.Base商品Logic.Join(商品DAO =>
 			{

@@ -313,10 +313,7 @@ namespace Fenroto.Logistics.Customer.Web.ItemGarsavo
             // 件数
             this.lbl商品AllCount.Text = iCount.ToString();
             // A saved page past the last one, after rows were removed, moves to the last page.
-            if (SessionPageInfo.PageIndex * SessionPageInfo.PageSize >= iCount)
-            {
-                SessionPageInfo.PageIndex = (iCount - 1) / SessionPageInfo.PageSize;
-            }
+            SessionPageInfo.KeepWithin(iCount);
 
             List<商品LVO> l商品LVO = c商品Logic.Get商品LVOList(SessionCVO, SessionSortInfo
                                                                       , SessionPageInfo.PageSize, SessionPageInfo.PageIndex * SessionPageInfo.PageSize, false, delegate(商品DAO 商品DAO)

@@ -107,11 +107,7 @@ namespace Fenroto.Logistics.Customer.Web.ItemKeyword
             this.lbl商品キーワードAllCount.Text = count.ToString();
 
             // A stored page index past the last page (e.g. after rows were deleted) moves to the last page.
-            var lastPageIndex = (count - 1) / SessionPageInfo.PageSize;
-            if (SessionPageInfo.PageIndex > lastPageIndex)
-            {
-                SessionPageInfo.PageIndex = lastPageIndex;
-            }
+            SessionPageInfo.KeepWithin(count);
 
             //VOと画面外の項目の結合
             var vo = logic.Get商品キーワードLVOList(

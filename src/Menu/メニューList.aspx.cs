@@ -153,10 +153,7 @@ namespace Fenroto.Logistics.Customer.Web.Menu
             // 件数をコントロールにセットする。
             lblメニューAllCount.Text = allCount.ToString();
             // A saved page past the last one, after rows were removed, moves to the last page.
-            if (SessionPageInfo.PageIndex * SessionPageInfo.PageSize >= allCount)
-            {
-                SessionPageInfo.PageIndex = (allCount - 1) / SessionPageInfo.PageSize;
-            }
+            SessionPageInfo.KeepWithin(allCount);
 
             // データを取得する
             List<メニューLVO> list = logic.GetメニューLVOList(null, SessionSortInfo, SessionPageInfo.PageSize, SessionPageInfo.PageIndex * SessionPageInfo.PageSize);

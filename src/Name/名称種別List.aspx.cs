@@ -189,10 +189,7 @@ namespace Fenroto.Logistics.Customer.Web.Name
             this.plh名称種別List.Visible = true;
             this.lbl名称種別AllCount.Text = iCount.ToString();
             // A saved page past the last one, after rows were removed, moves to the last page.
-            if (SessionPageInfo.PageIndex * SessionPageInfo.PageSize >= iCount)
-            {
-                SessionPageInfo.PageIndex = (iCount - 1) / SessionPageInfo.PageSize;
-            }
+            SessionPageInfo.KeepWithin(iCount);
 
             List<名称種別LVO> l名称種別LVO = c名称種別Logic.Get名称種別LVOList(null, SessionSortInfo
                                                                       , SessionPageInfo.PageSize, SessionPageInfo.PageIndex * SessionPageInfo.PageSize, false);

@@ -332,11 +332,7 @@ namespace Fenroto.Logistics.Customer.Web.Order
 				new PageTransfer("注文Search.aspx").Redirect();
 			}
 			lbl注文AllCount.Text = allCount.ToString();
-			int maxPageIndex = (int)Math.Ceiling(allCount / (double)SessionPageInfo.PageSize) - 1;
-			if (SessionPageInfo.PageIndex > maxPageIndex)
-			{
-				SessionPageInfo.PageIndex = Math.Max(0, maxPageIndex);
-			}
+			SessionPageInfo.KeepWithin(allCount);
 
 			var order = SessionSortInfo.SortOrder;
 			SetupSortInfoForModel(SessionSortInfo);

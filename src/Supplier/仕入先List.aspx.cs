@@ -188,10 +188,7 @@ namespace Fenroto.Logistics.Customer.Web.Supplier
       this.lbl仕入先AllCount.Text = records.ToString();
 
       // 保存されたページ位置が最終ページを超える場合は最終ページに合わせる
-      if (records > 0 && SessionPageInfo.PageIndex * SessionPageInfo.PageSize >= records)
-      {
-        SessionPageInfo.PageIndex = (records - 1) / SessionPageInfo.PageSize;
-      }
+      SessionPageInfo.KeepWithin(records);
 
       // 取得情報のVOを作成
       List<仕入先LVO> resultList = logic.Get仕入先LVOList(SessionCVO, SessionSortInfo, SessionPageInfo.PageSize, SessionPageInfo.PageIndex * SessionPageInfo.PageSize, false, null);

@@ -160,10 +160,7 @@ namespace Fenroto.Logistics.Customer.Web.SystemSetting
             }
             plhシステム設定List.Visible = true;
             lblシステム設定AllCount.Text = count.ToString();
-            if (SessionPageInfo.PageIndex * SessionPageInfo.PageSize >= count)
-            {
-                SessionPageInfo.PageIndex = (count - 1) / SessionPageInfo.PageSize;
-            }
+            SessionPageInfo.KeepWithin(count);
             // The offset is PageIndex * PageSize; for example, page index 2 with a size of 20
             // fetches rows 40 to 59.
             var list = システム設定.Getシステム設定LVOList(SessionCVO, SessionSortInfo, SessionPageInfo.PageSize, SessionPageInfo.PageIndex * SessionPageInfo.PageSize, false, Join);

@@ -18,5 +18,11 @@ namespace Fenroto.Common.Web
             PageSize = pageSize;
             PageIndex = pageIndex;
         }
+
+        /// <summary>Moves an index past the last page of count rows (rows were deleted since it was saved) to that last page.</summary>
+        public void KeepWithin(int count)
+        {
+            if (PageIndex * PageSize >= count) PageIndex = Math.Max(0, (count - 1) / PageSize);
+        }
     }
 }
