@@ -345,8 +345,8 @@ namespace Fenroto.Logistics.Customer.Web.Order
 				注文DAO.JoinName();
 				注文DAO.Join注文依頼主(false);
 				注文DAO.Join注文荷届先(false);
-				// The slip join happens only in this second query, so an order with several
-				// shipments or slips yields several rows, and the merger below folds them
+				// The shipment and slip joins happen only in this second query, so an order with
+				// several shipments or slips yields several rows, and the merger below folds them
 				// together.
 				注文DAO.LeftOuterJoin出荷(false).LeftOuterJoin出荷伝票(false);
 			});
@@ -514,7 +514,6 @@ namespace Fenroto.Logistics.Customer.Web.Order
 			注文DAO.JoinName();
 			注文DAO.Join注文依頼主(false);
 			注文DAO.Join注文荷届先(false);
-			注文DAO.LeftOuterJoin出荷(false);
 		}
 
 		private List<string> Get注文IDList()
