@@ -125,7 +125,8 @@ public class OrderTests
         Assert.Equal("22", page.Text("lbl注文AllCount"));
         Assert.True(page.Has($">P29{u}<") && !page.Has($">O{u}<"));
         Assert.True(Click(page, "2").Has($">O{u}<"));
-        // Ascending, the order shipped twice comes first and still takes one place of page 1's twenty.
+        // Ascending, the order shipped twice comes first and takes one place of page 1's twenty, so page 2 (still the
+        // session's page) holds only the last two orders.
         page = Click(page, "注文コード");
         Assert.True(page.Has($">P28{u}<") && !page.Has($">P27{u}<"));
         string csv = page.Post("clbtnダウンロード").Html;
